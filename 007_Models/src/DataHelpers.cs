@@ -1,0 +1,5 @@
+using Sherpa.Data.Models;
+
+namespace Sherpa.Data
+{
+}

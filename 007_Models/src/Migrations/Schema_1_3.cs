@@ -1,0 +1,4 @@
+namespace Sherpa.Data.Migrations
+{
+
+}

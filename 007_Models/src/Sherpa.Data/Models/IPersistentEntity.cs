@@ -1,0 +1,7 @@
+namespace Sherpa.Data.Models
+{
+    public interface IPersistentEntity<T>
+    {
+        T Id { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+using System;
+
+namespace Sherpa.Data.Models
+{
+    public interface ITimestampedEntity
+    {
+        DateTimeOffset Modified { get; set; }
+    }
+}
