@@ -356,7 +356,7 @@ namespace Sherpa.Data
 
         public TaskPoint AddTaskOnRoutePoint(Guid routeId, double lon, double lat, Author supervisor, string description, string tag)
         {
-            var route = dbContext.Routes.SingleOrDefault(x => x.Id == routeId);
+            var route = Context.Routes.SingleOrDefault(x => x.Id == routeId);
 
             if (route == null)
                 throw new ArgumentException($"Не найден маршрут с id={routeId}", nameof(routeId));
@@ -376,8 +376,8 @@ namespace Sherpa.Data
                 Description = description,
                 PointTag = tag
             };
-            route.AddPoint(p);
-            dbContext.TaskPoints.Add(t);
+            route.AddPoint(p, false);
+            Context.TaskPoints.Add(t);
             return t;
         }
 
@@ -387,7 +387,7 @@ namespace Sherpa.Data
             if (author == null)
             {
                 // временный автор
-                author = dbContext.GetAuthor(@"Импорт данных");
+                author = Context.GetAuthor(@"Импорт данных");
             }
             var p = new Point()
             {
@@ -406,8 +406,8 @@ namespace Sherpa.Data
             };
             var o = new OffRoutePoint(p, author);
 
-            dbContext.OffRoutePoints.Add(o);
-            dbContext.TaskPoints.Add(t);
+            Context.OffRoutePoints.Add(o);
+            Context.TaskPoints.Add(t);
             return t;
         }
 
