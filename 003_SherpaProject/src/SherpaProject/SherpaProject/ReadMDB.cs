@@ -5,6 +5,7 @@ using System.IO;
 using System.Text;
 using ImportExt;
 using Microsoft.VisualBasic;
+using Microsoft.VisualBasic.CompilerServices;
 using RouteBase.Elements;
 using static ImportExt.ImportClasses;
 
