@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.Common;
 using System.Data.Entity;
 using System.Data.Entity.Core.Common;
+using System.Data.Entity.Infrastructure;
 using System.Data.SQLite;
 using System.Data.SQLite.EF6;
 using System.IO;
@@ -111,7 +112,7 @@ namespace Sherpa.Data
         public static void ConvertFromRoutes1(string path1, string path2)
         {
             // удалить файл path2, если он  существует
-            if (Directory.Exists(path2))
+            if (File.Exists(path2))
                 File.Delete(path2);
             // создать библиотеку
             createDatabaseFile(path2);
@@ -413,10 +414,81 @@ namespace Sherpa.Data
 
         public void DeleteRoute(Guid id)
         {
+            var rec = Context.Routes.Where(x => x.Id == id).FirstOrDefault();
+            // Формирование списка фоток для их удаления
+            if (rec != null)
+            {
+                var points = rec.RoutePoints.Select(x => x.Point).ToList();
+                var pl = new List<Guid>();
+                foreach (var p in points)
+                    pl.AddRange(Context.GetPointPhotos(p).Select(x => x.Id));
+
+                using (var tran = Context.Database.BeginTransaction())
+                {
+                    try
+                    {
+                        foreach (var p in points)
+                            removePoint(p);
+                        Context.Routes.Remove(rec);
+                        Context.SaveChanges();
+                        // Удаление фоток
+                        deletePhotos(pl);
+                        tran.Commit();
+                    }
+                    catch (Exception ex)
+                    {
+                        tran.Rollback();
+                        throw new ApplicationException($@"Произошла ошибка при удалении маршрута с Id={rec.Id:B}.", ex);
+                    }
+                }
+            }
         }
 
         public void DeleteObservation(Guid id)
         {
+            var rec = Context.Points.Where(x => x.Id == id).FirstOrDefault();
+            if (rec != null)
+            {
+                var pl = Context.GetPointPhotos(rec).Select(x => x.Id).ToList();
+                using (var tran = Context.Database.BeginTransaction())
+                {
+                    try
+                    {
+                        removePoint(rec);
+                        Context.SaveChanges();
+                        // Удаление фоток
+                        deletePhotos(pl);
+                        tran.Commit();
+                    }
+                    catch (Exception ex)
+                    {
+                        tran.Rollback();
+                        throw new ApplicationException($@"Произошла ошибка при удалении объекта наблюдения с Id={rec.Id:B}.", ex);
+                    }
+                }
+            }
+        }
+
+        // удаляет точку со всем, что на ней записано
+        private void removePoint(Point p)
+        {
+            Context.RoutePoints.RemoveRange(Context.RoutePoints.Where(x => x.PointId == p.Id));
+            Context.OffRoutePoints.RemoveRange(Context.OffRoutePoints.Where(x => x.PointId == p.Id));
+            Context.ObservationPoints.RemoveRange(Context.ObservationPoints.Where(x => x.Point.Id == p.Id));
+            Context.Intervals.RemoveRange(Context.Intervals.Where(x => x.Point.Id == p.Id));
+            Context.TaskPoints.RemoveRange(Context.TaskPoints.Where(x => x.Point.Id == p.Id));
+            Context.Samples.RemoveRange(Context.GetPointSamples(p));
+            Context.StrikeDips.RemoveRange(Context.GetPointStrikes(p));
+            Context.PhotoSets.RemoveRange(Context.GetPointPhotos(p));
+            Context.Points.Remove(p);
+        }
+
+        private void deletePhotos(IEnumerable<Guid> photoSets)
+        {
+            var di = new DirectoryInfo(ImagesPath);
+            foreach (var guid in photoSets)
+                foreach (var fileInfo in di.GetFiles($@"*{guid:N}*.jpg"))
+                    fileInfo.Delete();
         }
 
         public Observation GetObservation(Guid id)
@@ -439,7 +511,15 @@ namespace Sherpa.Data
             SetProviderFactory("System.Data.SQLite", SQLiteFactory.Instance);
             SetProviderFactory("System.Data.SQLite.EF6", SQLiteProviderFactory.Instance);
             SetProviderServices("System.Data.SQLite", (DbProviderServices)SQLiteProviderFactory.Instance.GetService(typeof(DbProviderServices)));
+            // под Mono SQLiteConnection не находит своей фабрики (System.Data.SQLite не зарегистрирован в DbProviderFactories)
+            SetProviderFactoryResolver(new SQLiteProviderFactoryResolver());
         }
+    }
+
+    class SQLiteProviderFactoryResolver : IDbProviderFactoryResolver
+    {
+        public DbProviderFactory ResolveProviderFactory(DbConnection connection) =>
+            connection is SQLiteConnection ? SQLiteFactory.Instance : DbProviderFactories.GetFactory(connection);
     }
 
 }

@@ -1,0 +1,127 @@
+-- Схема базы данных маршрутов routes2.sqlite (версия 2) по модели EF: RoutesContext и Models/*.cs.
+-- Идентификаторы Guid хранятся текстом (BinaryGUID = false).
+
+CREATE TABLE [Authors] (
+    [Id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Name] nvarchar,
+    [Code] nvarchar
+);
+
+CREATE TABLE [RouteTypes] (
+    [Id] integer NOT NULL PRIMARY KEY AUTOINCREMENT,
+    [Name] nvarchar
+);
+
+CREATE TABLE [ObservationPointTypes] (
+    [Id] integer NOT NULL PRIMARY KEY AUTOINCREMENT,
+    [Name] nvarchar
+);
+
+CREATE TABLE [StrikeDipTypes] (
+    [Id] integer NOT NULL PRIMARY KEY AUTOINCREMENT,
+    [Name] nvarchar
+);
+
+CREATE TABLE [SampleTypes] (
+    [Id] integer NOT NULL PRIMARY KEY AUTOINCREMENT,
+    [Name] nvarchar
+);
+
+CREATE TABLE [Routes] (
+    [Id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [routeDate] nvarchar,
+    [RouteNum] int NOT NULL,
+    [FirstPointNum] int NOT NULL,
+    [Nom] nvarchar,
+    [Objectives] nvarchar,
+    [Site] nvarchar,
+    [Resume] nvarchar,
+    [Author_Id] uniqueidentifier REFERENCES [Authors]([Id]),
+    [RouteType_Id] int REFERENCES [RouteTypes]([Id])
+);
+
+CREATE TABLE [Points] (
+    [Id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Lat] float NOT NULL,
+    [Lon] float NOT NULL,
+    [created] nvarchar,
+    [modified] nvarchar,
+    [PointType] int NOT NULL
+);
+
+CREATE TABLE [RoutePoints] (
+    [route_id] uniqueidentifier NOT NULL REFERENCES [Routes]([Id]) ON DELETE CASCADE,
+    [point_id] uniqueidentifier NOT NULL REFERENCES [Points]([Id]) ON DELETE CASCADE,
+    [InLineString] bit NOT NULL,
+    [PointOrder] int NOT NULL,
+    PRIMARY KEY ([route_id], [point_id])
+);
+
+CREATE TABLE [OffRoutePoints] (
+    [point_id] uniqueidentifier NOT NULL PRIMARY KEY REFERENCES [Points]([Id]) ON DELETE CASCADE,
+    [Author_Id] uniqueidentifier NOT NULL REFERENCES [Authors]([Id])
+);
+
+CREATE TABLE [ObservationPoints] (
+    [Id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Description] nvarchar,
+    [Reference] nvarchar,
+    [PointNum] nvarchar,
+    [PointType_Id] int REFERENCES [ObservationPointTypes]([Id]),
+    [Point_Id] uniqueidentifier NOT NULL REFERENCES [Points]([Id]) ON DELETE CASCADE
+);
+
+CREATE TABLE [Intervals] (
+    [Id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Description] nvarchar,
+    [Point_Id] uniqueidentifier REFERENCES [Points]([Id]) ON DELETE CASCADE
+);
+
+CREATE TABLE [Samples] (
+    [Id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [SampleNum] nvarchar,
+    [FieldDesc] nvarchar,
+    [PetrogDesc] nvarchar,
+    [Privyzka] nvarchar,
+    [Point_Id] uniqueidentifier NOT NULL REFERENCES [Points]([Id]) ON DELETE CASCADE
+);
+
+CREATE TABLE [SampleToSampleTypes] (
+    [Sample_Id] uniqueidentifier NOT NULL REFERENCES [Samples]([Id]) ON DELETE CASCADE,
+    [SampleType_Id] int NOT NULL REFERENCES [SampleTypes]([Id]) ON DELETE CASCADE,
+    PRIMARY KEY ([Sample_Id], [SampleType_Id])
+);
+
+CREATE TABLE [StrikeDips] (
+    [Id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Reference] nvarchar,
+    [Direction] float,
+    [Angle] float,
+    [Type_Id] int REFERENCES [StrikeDipTypes]([Id]),
+    [Point_Id] uniqueidentifier REFERENCES [Points]([Id]) ON DELETE CASCADE
+);
+
+CREATE TABLE [PhotoSets] (
+    [Id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Description] nvarchar,
+    [Point_Id] uniqueidentifier REFERENCES [Points]([Id]) ON DELETE CASCADE
+);
+
+CREATE TABLE [TaskPoints] (
+    [Id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [Description] nvarchar,
+    [tag] nvarchar,
+    [Point_Id] uniqueidentifier REFERENCES [Points]([Id]) ON DELETE CASCADE,
+    [Supervisor_Id] uniqueidentifier REFERENCES [Authors]([Id])
+);
+
+CREATE TABLE [UserObjects] (
+    [Id] uniqueidentifier NOT NULL PRIMARY KEY,
+    [created] nvarchar,
+    [modified] nvarchar,
+    [Description] nvarchar,
+    [Geometry] blob,
+    [Author_Id] uniqueidentifier NOT NULL REFERENCES [Authors]([Id])
+);
+
+PRAGMA user_version = 2;
