@@ -47,7 +47,7 @@ namespace RouteLib.UI
             var smi = this.DataContext as EditPointViewModel;
 
             var type = smi.CurrentObject.PointType;
-            if (type == PointTypeEnum.Помощь && smi.PrevPoint == null && string.IsNullOrEmpty(smi.IntervalDescription))
+            if (type == PointTypeEnum.Observation && smi.PrevPoint == null && string.IsNullOrEmpty(smi.IntervalDescription))
             {
                 var link = this.MenuLinkGroups[0].Links.FirstOrDefault(x => x.DisplayName == "Интервал наблюдений");
                 if (link != null)
@@ -55,7 +55,7 @@ namespace RouteLib.UI
                     this.MenuLinkGroups[0].Links.Remove(link);
                 }
             }
-            if (type == PointTypeEnum.Образец_или_проба)
+            if (type == PointTypeEnum.Sample)
             {
                 var link = this.MenuLinkGroups[0].Links.FirstOrDefault(x => x.DisplayName == "Точка наблюдения");
                 if (link != null)
@@ -77,7 +77,7 @@ namespace RouteLib.UI
                 link = this.MenuLinkGroups[0].Links.FirstOrDefault(x => x.DisplayName == "Журнал образцов и проб");
                 this.ContentSource = link.Source;
             }
-            if (type == PointTypeEnum.Данные_о_документации_образца)
+            if (type == PointTypeEnum.Photo)
             {
                 var link = this.MenuLinkGroups[0].Links.FirstOrDefault(x => x.DisplayName == "Точка наблюдения");
                 if (link != null)

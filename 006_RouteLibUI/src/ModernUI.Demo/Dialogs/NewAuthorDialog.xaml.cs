@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Sherpa.Data.Helpers;
 using Sherpa.Data.Models;
 using System.Windows;
 using System.Windows.Controls;

@@ -2,9 +2,6 @@ using FirstFloor.ModernUI.Presentation;
 using FirstFloor.ModernUI.Windows.Controls;
 using Sherpa.Data;
 using Sherpa.Data.Models;
-using RouteLib.UI.Commands;
-using RouteLib.UI.Controls.Customize;
-using RouteLib.UI.Windows;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -116,7 +113,7 @@ namespace RouteLib.UI.ViewModels
 				}
 			}
 
-			if (point.PointType == PointTypeEnum.OBSERVATION)
+			if (point.PointType == PointTypeEnum.Observation)
 			{
 				PointView = new PointViewModel(dataContext, Context.GetObservationPoint(point), editable);
 				Interval intPoint = Context.GetIntervalPoint(point);
@@ -129,7 +126,7 @@ namespace RouteLib.UI.ViewModels
 				fillSamples(point, editable);
 				fillPhotoSets(point, editable);
 			}
-			else if (point.PointType == PointTypeEnum.MARCH)
+			else if (point.PointType == PointTypeEnum.Interval)
 			{
 				Interval intPoint = Context.GetIntervalPoint(point);
 				IntervalDescription = intPoint.Description;
@@ -148,7 +145,7 @@ namespace RouteLib.UI.ViewModels
 					PointView.IsReadOnly = !editable;
 					var i = 1;
 					foreach (var pntMarch
-						in dataContext.GetMarch(PrevPoint, false).Where(p => p.PointType == PointTypeEnum.MARCH))
+						in dataContext.GetMarch(PrevPoint, false).Where(p => p.PointType == PointTypeEnum.Interval))
 					{
 						if (pntMarch.Equals(CurrentObject)) break;
 						i++;
@@ -156,13 +153,13 @@ namespace RouteLib.UI.ViewModels
 					PointView.PointNum = PrevPoint.PointNum + "-" + i;
 				}
 			}
-			else if (point.PointType == PointTypeEnum.SAMPLE)
+			else if (point.PointType == PointTypeEnum.Sample)
 			{
 				fillStrikeAndDips(point, editable);
 				fillSamples(point, editable);
 				fillPhotoSets(point, editable);
 			}
-			else if (point.PointType == PointTypeEnum.PHOTO_SET)
+			else if (point.PointType == PointTypeEnum.Photo)
 			{
 				fillPhotoSets(point, editable);
 			}
@@ -202,7 +199,7 @@ namespace RouteLib.UI.ViewModels
 				}
 			}
 
-			if (CurrentObject.PointType == PointTypeEnum.SAMPLE)
+			if (CurrentObject.PointType == PointTypeEnum.Sample)
 			{
 				NewSampleCommand.Execute(null);
 			}
@@ -217,14 +214,14 @@ namespace RouteLib.UI.ViewModels
 			p.PointType = pointType;
 			switch (pointType)
 			{
-				case PointTypeEnum.OBSERVATION:
+				case PointTypeEnum.Observation:
 					new ObservationPoint(p);
 					break;
-				case PointTypeEnum.MARCH:
+				case PointTypeEnum.Interval:
 					new Interval(p);
 					break;
-				case PointTypeEnum.SAMPLE:
-				case PointTypeEnum.PHOTO_SET:
+				case PointTypeEnum.Sample:
+				case PointTypeEnum.Photo:
 					return p;
 				default:
 					throw new ArgumentOutOfRangeException("objectType", "Недопустимый тип создаваемого объекта наблюдения.");
@@ -293,7 +290,7 @@ namespace RouteLib.UI.ViewModels
 			get
 			{
 				var result = base.IsValid;
-				if (CurrentObject.PointType == PointTypeEnum.SAMPLE)
+				if (CurrentObject.PointType == PointTypeEnum.Sample)
 				{
 					foreach (var sample in samples)
 					{
@@ -330,8 +327,8 @@ namespace RouteLib.UI.ViewModels
 		{
 			ObservationPoint obsPoint;
 			Interval intPoint;
-			if (CurrentObject.PointType == PointTypeEnum.OBSERVATION ||
-				CurrentObject.PointType == PointTypeEnum.MARCH)
+			if (CurrentObject.PointType == PointTypeEnum.Observation ||
+				CurrentObject.PointType == PointTypeEnum.Interval)
 			{
 				obsPoint = Context.GetObservationPoint(CurrentObject);
 				if (obsPoint == null)
@@ -415,8 +412,8 @@ namespace RouteLib.UI.ViewModels
 
             ObservationPoint obsPoint;
 			Interval intPoint;
-			if (CurrentObject.PointType == PointTypeEnum.OBSERVATION ||
-				CurrentObject.PointType == PointTypeEnum.MARCH)
+			if (CurrentObject.PointType == PointTypeEnum.Observation ||
+				CurrentObject.PointType == PointTypeEnum.Interval)
 			{
 				obsPoint = new ObservationPoint(CurrentObject);
 				obsPoint.PointNum = PointView.PointNum;
@@ -542,18 +539,18 @@ namespace RouteLib.UI.ViewModels
 								currentSample.SampleTypes = new SelectionList<SampleType>(SampleTypes);
 								switch (CurrentObject.PointType)
 								{
-									case PointTypeEnum.OBSERVATION:
+									case PointTypeEnum.Observation:
 										currentSample.IsSampleNumEnabled = false;
 										currentSample.SampleNum =
 											string.Format("{0}/{1}", PointView.PointNum, ++PointView.LastSampleNum);
 										break;
-									case PointTypeEnum.MARCH:
+									case PointTypeEnum.Interval:
 										currentSample.IsSampleNumEnabled = false;
 										currentSample.SampleNum =
 											string.Format("{0}/{1}", PrevPointView.PointNum,
 														  ++PrevPointView.LastSampleNum);
 										break;
-									case PointTypeEnum.SAMPLE:
+									case PointTypeEnum.Sample:
 										currentSample.IsSampleNumEnabled = Route == null;
 										if (PrevPointView != null)
 										{
@@ -592,7 +589,7 @@ namespace RouteLib.UI.ViewModels
 								currentSample = samples.LastOrDefault();
 							}
 
-							if (CurrentObject.PointType == PointTypeEnum.OBSERVATION)
+							if (CurrentObject.PointType == PointTypeEnum.Observation)
 							{
 								PointView.LastSampleNum--;
 							}
@@ -943,12 +940,12 @@ namespace RouteLib.UI.ViewModels
 
 		public Visibility RouteAuthorVisibilitySample
 		{
-			get { return CurrentObject.PointType == PointTypeEnum.SAMPLE ? Visibility.Visible : Visibility.Collapsed; }
+			get { return CurrentObject.PointType == PointTypeEnum.Sample ? Visibility.Visible : Visibility.Collapsed; }
 		}
 
 		public Visibility RouteAuthorVisibilityPhotoSet
 		{
-			get { return CurrentObject.PointType == PointTypeEnum.PHOTO_SET ? Visibility.Visible : Visibility.Collapsed; }
+			get { return CurrentObject.PointType == PointTypeEnum.Photo ? Visibility.Visible : Visibility.Collapsed; }
 		}
 		#endregion
 

@@ -33,7 +33,7 @@ namespace RouteLib.UI.ViewModels
 
         // Конструктор
         public EditRouteViewModel(RoutesContext dataContext, Route route, bool editable)
-            : base(dataContext, route)
+            : base(dataContext, route, null)
         {
             RouteView = new RouteViewModel(route);
             CurrentObject = route;

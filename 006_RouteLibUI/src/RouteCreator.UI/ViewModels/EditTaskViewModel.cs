@@ -11,6 +11,7 @@ using RouteLib.UI.Dialogs;
 using Sherpa.Data;
 using Sherpa.Data.Models;
 using System.Text;
+using Point = Sherpa.Data.Models.Point;
 
 namespace RouteLib.UI.ViewModels
 {
@@ -66,7 +67,7 @@ namespace RouteLib.UI.ViewModels
             CurrentObject.Point = new Point() { Id = pointGuid };
             CurrentObject.Point.Lat = lat;
             CurrentObject.Point.Lon = lon;
-            CurrentObject.Point.PointType = PointTypeEnum.TaskPoint;            
+            CurrentObject.Point.PointType = PointTypeEnum.Task;            
             // Создаем команду отмены
             CancelCommand = new RelayCommand(
                 param => this.CancelEdit(param)

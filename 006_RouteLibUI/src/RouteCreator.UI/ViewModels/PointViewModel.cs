@@ -43,14 +43,14 @@ namespace RouteLib.UI.ViewModels
             {
                 // Добавляем в точку маршрута новую точку
                 this.routeNum = routeModel.RouteNum;
-                var lastPoint = routeModel.RoutePoints.Where(p => p.Point.PointType == PointTypeEnum.ObservationPoint).LastOrDefault();
+                var lastPoint = routeModel.RoutePoints.Where(p => p.Point.PointType == PointTypeEnum.Observation).LastOrDefault();
                 // Если на маршруте уже есть точки
                 if (lastPoint != null)
                 {
                     // увеличиваем  номер предыдущей точки на 1
                     ObservationPoint op = Context.GetObservationPoint(lastPoint.Point);
                     // Если добавляемая точка типа OP, то номер +1
-                    if (pointType == PointTypeEnum.ObservationPoint)           
+                    if (pointType == PointTypeEnum.Observation)           
                         this.pointNum = (int.Parse(op.PointNum) + 1).ToString();
                     // Иначе, если тип точки не OP, то добавляем номер точки "-номер_интервала" к номеру последней OP
                     else                        

@@ -1,6 +1,5 @@
 using FirstFloor.ModernUI.Presentation;
 using RouteLib.UI.Dialogs;
-using RouteLib.UI.Validation;
 using Sherpa.Data;
 using Sherpa.Data.Models;
 using System;
@@ -27,7 +26,7 @@ namespace RouteLib.UI.ViewModels
         }
 
         public RouteWindowViewModel(RoutesContext dataContext, Author author)
-            : base(dataContext, author: author)
+            : base(dataContext, null, author)
         {
             context = dataContext;
             //заполним список типов маршрутов

@@ -1,4 +1,3 @@
-using RouteLib.UI.Validation;
 using Sherpa.Data;
 using Sherpa.Data.Models;
 using System;

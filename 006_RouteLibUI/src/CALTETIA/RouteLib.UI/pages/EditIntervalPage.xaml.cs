@@ -1,6 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using RouteLib.UI.Controls;
 using RouteLib.UI.Dialogs;
 using RouteLib.UI.ViewModels;
 using Sherpa.Data.Models;

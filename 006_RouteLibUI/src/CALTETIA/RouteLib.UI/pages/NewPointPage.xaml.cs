@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using RouteLib.UI.Dialogs;
-using RouteLib.UI.Helpers;
 using RouteLib.UI.ViewModels;
 using Sherpa.Data.Models;
 
