@@ -9,7 +9,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace SherpaProject
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class Form1 : Form
     {
 
@@ -178,8 +177,8 @@ namespace SherpaProject
             List<Guid> ObsFilterIds = null;
             if (!TripObject.DatesFilter.FilterNotDefind)
             {
-                RouteFilter = ObsFilter.get_RouteIds(MyProject);
-                ObsFilterIds = ObsFilter.get_ObsIds(MyProject);
+                RouteFilter = ObsFilter.RouteIds(MyProject);
+                ObsFilterIds = ObsFilter.ObsIds(MyProject);
             }
             // Создаем библиотеку MDB и заполняем ее записями
             var MdbTables = new MdbExporter.MdbWriter(MyProject.MyDbLib);
@@ -249,7 +248,6 @@ namespace SherpaProject
                                 eContainsOW = false;
                                 switch (ObsPoint.Type)
                                 {
-                                    case ObsPoint.ObsPointType.StartPoint:
                                     case ObsPoint.ObsPointType.ObsPoint:
                                     case ObsPoint.ObsPointType.IntervalPoint:
                                         {
@@ -257,7 +255,6 @@ namespace SherpaProject
                                             break;
                                         }
 
-                                    case ObsPoint.ObsPointType.EndPoint:
                                     case ObsPoint.ObsPointType.VertexPoint:
                                         {
                                             eContainsOW = oRoutePoint.InLineString;
@@ -352,7 +349,7 @@ namespace SherpaProject
                                     tmpPoint = MyProject.MyDbLib.Context.Points.Find(ObsPoint.Id);
                                     switch (ObsPoint.Type)
                                     {
-                                        case ObsPoint.ObsPointType.StartPoint:
+                                        case ObsPoint.ObsPointType.IntervalPoint:
                                         case ObsPoint.ObsPointType.ObsPoint:
                                             {
                                                 if (PointNum == LineArrStart)
@@ -495,7 +492,7 @@ namespace SherpaProject
                             ToWriteObsPoint = false;
                             switch (ObsPoint.Type)
                             {
-                                case ObsPoint.ObsPointType.StartPoint:
+                                case ObsPoint.ObsPointType.ObsPoint:
                                     {
                                         ToWriteObsPoint = true;
                                         ObsPointNameTxt = ObsPoint.sNmb;
@@ -507,7 +504,7 @@ namespace SherpaProject
                                         break;
                                     }
 
-                                case ObsPoint.ObsPointType.ObsPoint:
+                                case ObsPoint.ObsPointType.IntervalPoint:
                                     {
                                         ToWriteObsPoint = true;
                                         k = checked(k + 1);
@@ -517,7 +514,7 @@ namespace SherpaProject
                                         break;
                                     }
 
-                                case ObsPoint.ObsPointType.EndPoint:
+                                case ObsPoint.ObsPointType.VertexPoint:
                                     {
                                         ToWriteObsPoint = false;
                                         PointNameText = Strings.Trim(ObsPoint.sNmb);
@@ -544,7 +541,7 @@ namespace SherpaProject
                 var loopTo10 = MyProject.ObsPoints.Count - 1;
                 for (i = 0; i <= loopTo10; i++)
                 {
-                    if (ObsFilter.get_IsObsSelected(i))
+                    if (ObsFilter.IsObsSelected(i))
                     {
                         ObsPoint ObsPoint;
                         ObsPoint = MyProject.ObsPoints[i];
@@ -606,15 +603,15 @@ namespace SherpaProject
                 var loopTo11 = MyProject.ObsPoints.Count - 1;
                 for (i = 0; i <= loopTo11; i++)
                 {
-                    if (ObsFilter.get_IsObsSelected(i))
+                    if (ObsFilter.IsObsSelected(i))
                     {
                         ObsPoint ObsPoint;
                         ObsPoint = MyProject.ObsPoints[i];
                         switch (ObsPoint.Type)
                         {
-                            case ObsPoint.ObsPointType.StartPoint:
+                            case ObsPoint.ObsPointType.IntervalPoint:
                             case ObsPoint.ObsPointType.ObsPoint:
-                            case ObsPoint.ObsPointType.EndPoint:
+                            case ObsPoint.ObsPointType.SamplePoint:
                                 {
                                     List<int> SampleTypeIds;
                                     Sherpa.Data.Models.Point oPoint;
@@ -677,15 +674,15 @@ namespace SherpaProject
             var loopTo12 = MyProject.ObsPoints.Count - 1;
             for (i = 0; i <= loopTo12; i++)
             {
-                if (ObsFilter.get_IsObsSelected(i))
+                if (ObsFilter.IsObsSelected(i))
                 {
                     ObsPoint ObsPoint;
                     ObsPoint = MyProject.ObsPoints[i];
                     switch (ObsPoint.Type)
                     {
-                        case ObsPoint.ObsPointType.StartPoint:
+                        case ObsPoint.ObsPointType.IntervalPoint:
                         case ObsPoint.ObsPointType.ObsPoint:
-                        case ObsPoint.ObsPointType.EndPoint:
+                        case ObsPoint.ObsPointType.SamplePoint:
                             {
                                 Sherpa.Data.Models.Point oPoint;
                                 oPoint = MyProject.MyDbLib.Context.Points.Find(ObsPoint.Id);

@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
-using Sherpa.My;
 using System.Windows.Forms;
 using System.Drawing;
 using PortableDevices;
 using System.IO;
-using Sherpa.Classes;
-using PointMapLib;
 using RouteLib;
 
 namespace SherpaProject
@@ -1158,6 +1155,7 @@ namespace SherpaProject
         /// </summary>
         static public void mtpDeleteFolder(PortableDeviceFolder MtpFolder, PortableDevice Tablet)
         {
+            Tablet.DeleteFile(MtpFolder);
         }
 
         /// <summary>

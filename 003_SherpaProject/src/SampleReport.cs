@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Aspose.Words;
+using Aspose.Words.Tables;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Linq;
 using Font = System.Drawing.Font;

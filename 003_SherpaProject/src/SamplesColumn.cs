@@ -112,10 +112,11 @@ namespace SherpaProject
             GraphicsUnit UnitOld;
 
             UnitOld = g.PageUnit;
-            g.PageUnit = GraphicsUnit.Millimeter;
+            g.PageUnit = GraphicsUnit.Pixel;
             fRes = g.MeasureString(Txt, MyFont);
             g.PageUnit = UnitOld;
-            return fRes;
+            // в миллиметрах: libgdiplus (Mono) не учитывает PageUnit в MeasureString
+            return new SizeF(fRes.Width * 25.4f / g.DpiX, fRes.Height * 25.4f / g.DpiY);
         }
     }
 }

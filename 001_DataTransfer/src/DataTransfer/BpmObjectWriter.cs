@@ -97,7 +97,7 @@ namespace MdbExporter
             row.Code_M = code.Code;
             row.Marshrut = obj.RouteNum;
             row.Geolog = obj.Author.Name;
-            row.Data = obj.RouteDate.Date.ToShortDateString();
+            row.Data = obj.RouteDate.Date.ToString("dd.MM.yyyy");
             row.List = obj.Nom;
             row.Uchastok = obj.Site;
             row.Tsel_M = obj.Objectives;
@@ -131,7 +131,7 @@ namespace MdbExporter
 
                 foreach (var rp in othersPoints)
                 {
-                    if (rp.Point.PointType == PointTypeEnum.StructLine)
+                    if (rp.Point.PointType == PointTypeEnum.Interval)
                     {
                         var structLine = lib.Context.GetObservationPoint(rp.Point);
                         WriteObservation(structLine, observationCode.Code + "-" + lineCounter.ToString() + "Н");
@@ -147,7 +147,7 @@ namespace MdbExporter
                         break;
                     }
 
-                    if (rp.Point.PointType == PointTypeEnum.Mine)
+                    if (rp.Point.PointType == PointTypeEnum.Sample)
                     {
                         foreach (var sample in lib.Context.GetPointSamples(rp.Point))
                         {
@@ -250,7 +250,7 @@ namespace MdbExporter
 
             dataSet.TBL_OBJECT_N.AddTBL_OBJECT_NRow(row);
 
-            if (point.PointType == PointTypeEnum.StructLine)
+            if (point.PointType == PointTypeEnum.Interval)
             {
                 int num = 1;
                 foreach (var strike in lib.Context.GetPointStrikes(point))

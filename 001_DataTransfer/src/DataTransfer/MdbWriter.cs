@@ -5,7 +5,8 @@ using System.Data;
 using Sherpa.Data;
 using Sherpa.Data.Models;
 using System.IO;
-using System.Data.OleDb;
+using System.Data.Common;
+using AccessEngine;
 using MdbExporter;
 using System.Drawing.Imaging;
 
@@ -80,11 +81,11 @@ namespace MdbExporter
         {
             var dataSet = new BPM151short();
             CreateMdb(pathDb);
-            OleDbConnection accessConnection = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + pathDb);
+            DbConnection accessConnection = Jet.Connection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + pathDb);
 
-            OleDbDataAdapter accessAdapter = new OleDbDataAdapter("SELECT * FROM TBL_MARSHRUT", accessConnection);
+            DbDataAdapter accessAdapter = Jet.Adapter("SELECT * FROM TBL_MARSHRUT", accessConnection);
 
-            OleDbCommandBuilder accessCmdBuilder;
+            DbCommandBuilder accessCmdBuilder;
 
             writer = new BpmObjectWriter(dataSet, db, pathFotoRel);
 
@@ -93,30 +94,30 @@ namespace MdbExporter
                 if (Filter(route))
                     writer.Write(route);
             }
-            accessCmdBuilder = new OleDbCommandBuilder(accessAdapter);
+            accessCmdBuilder = Jet.CommandBuilder(accessAdapter);
             accessCmdBuilder.QuotePrefix = "[";
             accessCmdBuilder.QuoteSuffix = "]";
             accessAdapter.Update(dataSet, "TBL_MARSHRUT");
 
-            accessAdapter = new OleDbDataAdapter("SELECT * FROM TBL_OBJECT_N", accessConnection);
+            accessAdapter = Jet.Adapter("SELECT * FROM TBL_OBJECT_N", accessConnection);
             foreach (var obs in db.Context.ObservationPoints.Where(p => p.Point.PointType == PointTypeEnum.Observation))
             {
                 if (Filter(obs.Point))
                     writer.Write(obs);
             }
-            accessCmdBuilder = new OleDbCommandBuilder(accessAdapter);
+            accessCmdBuilder = Jet.CommandBuilder(accessAdapter);
             accessCmdBuilder.QuotePrefix = "[";
             accessCmdBuilder.QuoteSuffix = "]";
             accessAdapter.Update(dataSet, "TBL_OBJECT_N");
 
-            accessAdapter = new OleDbDataAdapter("SELECT * FROM TBL_Zaleg", accessConnection);
-            accessCmdBuilder = new OleDbCommandBuilder(accessAdapter);
+            accessAdapter = Jet.Adapter("SELECT * FROM TBL_Zaleg", accessConnection);
+            accessCmdBuilder = Jet.CommandBuilder(accessAdapter);
             accessCmdBuilder.QuotePrefix = "[";
             accessCmdBuilder.QuoteSuffix = "]";
             accessAdapter.Update(dataSet, "TBL_Zaleg");
 
-            accessAdapter = new OleDbDataAdapter("SELECT * FROM TBL_OPROB_OBRZT", accessConnection);
-            accessCmdBuilder = new OleDbCommandBuilder(accessAdapter);
+            accessAdapter = Jet.Adapter("SELECT * FROM TBL_OPROB_OBRZT", accessConnection);
+            accessCmdBuilder = Jet.CommandBuilder(accessAdapter);
             accessCmdBuilder.QuotePrefix = "[";
             accessCmdBuilder.QuoteSuffix = "]";
             accessAdapter.Update(dataSet, "TBL_OPROB_OBRZT");
@@ -124,9 +125,6 @@ namespace MdbExporter
             db.Close();
             externalCodeMap = new Dictionary<Guid, ExternalCode>(writer.mdbCodesMap);
                        
-            if (!pathFotoAbs.EndsWith("\\"))
-                pathFotoAbs += "\\";
-
             notInDbFotoList = new List<string>();
             int k = 0;
             foreach (var observation in db.Context.ObservationPoints)
@@ -136,7 +134,7 @@ namespace MdbExporter
                     var author = db.Context.GetAuthorFromPoint(observation.Point);
                     var route = db.Context.GetRouteFromPoint(observation.Point);
 
-                    string signDir = pathFotoAbs + author.Name.ToString() + "_TRIP_" + observation.Point.Created.Year.ToString() + "\\" + (route != null ? "Маршрут" + route.RouteNum : "Вне_маршрута");
+                    string signDir = Path.Combine(pathFotoAbs, author.Name.ToString() + "_TRIP_" + observation.Point.Created.Year.ToString(), (route != null ? "Маршрут" + route.RouteNum : "Вне_маршрута"));
                     if (!Directory.Exists(signDir))
                         Directory.CreateDirectory(signDir);
 
@@ -146,14 +144,14 @@ namespace MdbExporter
                     }
                 }
             }
-            foreach (var drilling in db.Context.Points.Where(p => p.PointType == PointTypeEnum.Drilling))
+            foreach (var drilling in db.Context.Points.Where(p => p.PointType == PointTypeEnum.Photo))
             {
                 if (Filter(drilling))
                 {
                     var author = db.Context.GetAuthorFromPoint(drilling);
                     var route = db.Context.GetRouteFromPoint(drilling);
 
-                    string signDir = pathFotoAbs + author.Name.ToString() + "_TRIP_" + drilling.Created.Year.ToString() + "\\" + (route != null ? "Маршрут" + route.RouteNum : "Вне_маршрута");
+                    string signDir = Path.Combine(pathFotoAbs, author.Name.ToString() + "_TRIP_" + drilling.Created.Year.ToString(), (route != null ? "Маршрут" + route.RouteNum : "Вне_маршрута"));
                     if (!Directory.Exists(signDir))
                         Directory.CreateDirectory(signDir);
 
@@ -163,14 +161,14 @@ namespace MdbExporter
                     }
                 }
             }
-            foreach (var well in db.Context.Points.Where(p => p.PointType == PointTypeEnum.Mine))
+            foreach (var well in db.Context.Points.Where(p => p.PointType == PointTypeEnum.Sample))
             {
                 if (Filter(well))
                 {
                     var author = db.Context.GetAuthorFromPoint(well);
                     var route = db.Context.GetRouteFromPoint(well);
 
-                    string signDir = pathFotoAbs + author.Name.ToString() + "_TRIP_" + well.Created.Year.ToString() + "\\" + (route != null ? "Маршрут" + route.RouteNum : "Вне_маршрута");
+                    string signDir = Path.Combine(pathFotoAbs, author.Name.ToString() + "_TRIP_" + well.Created.Year.ToString(), (route != null ? "Маршрут" + route.RouteNum : "Вне_маршрута"));
                     if (!Directory.Exists(signDir))
                         Directory.CreateDirectory(signDir);
 
@@ -184,8 +182,22 @@ namespace MdbExporter
 
         public void CreateMdb(string path)
         {
-            string exeDir = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
-            System.IO.File.Copy(System.IO.Path.Combine(exeDir, "DB_BPM_151.mdb"), path);
+            // шаблона DB_BPM_151.mdb нет: таблицы создаются по описанию набора данных BPM151short
+            string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + path;
+            Jet.CreateDatabase(connectionString);
+            using (var connection = Jet.Connection(connectionString))
+            {
+                connection.Open();
+                foreach (DataTable table in new BPM151short().Tables)
+                {
+                    var columns = table.Columns.Cast<DataColumn>().Select(c => "[" + c.ColumnName + "] " + (c.DataType == typeof(int) ? "INT"
+                        : c.DataType == typeof(bool) ? "BIT" : c.MaxLength > 0 ? "VARCHAR(" + c.MaxLength + ")" : "MEMO"));
+                    var command = connection.CreateCommand();
+                    command.CommandText = "CREATE TABLE [" + table.TableName + "] (" + string.Join(", ", columns)
+                        + ", CONSTRAINT [PK_" + table.TableName + "] PRIMARY KEY ([" + table.PrimaryKey[0].ColumnName + "]))";
+                    command.ExecuteNonQuery();
+                }
+            }
         }
 
         private int CopyImages(RoutesLibrary lib, PhotoSet set, string dir)
@@ -199,8 +211,8 @@ namespace MdbExporter
                 try
                 {
                     string sourcePath = foto.FullName.Replace("_thm", "");
-                    string destinationPath = dir + "\\" + foto.Name.Replace("_thm", "").Replace("_" + set.Id.ToString("N"), "");
-                    if (ImageHelper.RotateImageByExifOrientationData(sourcePath, destinationPath, ImageFormat.Jpeg, rotateRiased: true) == System.Drawing.RotateFlipType.RotateNoneFlipNone)
+                    string destinationPath = Path.Combine(dir, foto.Name.Replace("_thm", "").Replace("_" + set.Id.ToString("N"), ""));
+                    if (ImageHelper.RotateImageByExifOrientationData(sourcePath, destinationPath, ImageFormat.Jpeg, updateExifData: true) == System.Drawing.RotateFlipType.RotateNoneFlipNone)
                     {                        
                         File.Copy(sourcePath, destinationPath);
                     }

@@ -11,7 +11,11 @@ namespace ImportExt {
 			
 			public enum ImStrikeType {
 				NoDefined = 0, Type1 = 1, Type2 = 2, Type3 = 3, Type4 = 4,
-				Type5 = 5, Type6 = 6, Type7 = 7, Type8 = 8, Type9 = 9
+				Type5 = 5, Type6 = 6, Type7 = 7, Type8 = 8, Type9 = 9,
+				// те же типы под именами, которыми их называет ReadMDB
+				ImStrikeTypeUnknow = NoDefined, ImStrikeTypeSlogNorm = Type1, ImStrikeTypeKliv = Type2, ImStrikeTypeOtdel = Type3,
+				ImStrikeTypeKristal = Type4, ImStrikeTypeMetam = Type5, ImStrikePoverh = Type6, ImStrikeTypeZercla = Type7,
+				ImStrikeTypeZercl = Type8, ImStrikeTypeSlogOprokin = Type9
 			};
 			
 			public string Reference;

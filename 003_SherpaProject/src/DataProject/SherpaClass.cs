@@ -793,7 +793,7 @@ namespace SherpaProject
         string RestoreTemporarilyFreedLayer(int GroupIndx, int LayerIndx, List<string> Rasters)
         {
             RasterLayer L = this.GetRasterLayer(GroupIndx, LayerIndx); // OK
-            if (L.Img != null)
+            if (L.Img == null)
             {
                 string RasterFullPath = GetRasterFullPath(L);
                 bool b = (Rasters == null || Rasters.Contains(Path.GetFileNameWithoutExtension(RasterFullPath)));
@@ -971,6 +971,8 @@ namespace SherpaProject
                     for (int i2 = 0, loopTo1 = gr.Layers.Count - 1; i2 <= loopTo1; i2++)
                     {
                         RasterLayer rl = gr.Layers[i2];
+                        if (rl.Img == null)
+                            continue; // слой пропущен при открытии
                         if (PrjDataRect == null)
                             PrjDataRect = rl.Img.VariantXYrect_0;
                         else
@@ -980,6 +982,8 @@ namespace SherpaProject
                 else
                 {
                     RasterLayer rl = (RasterLayer)layers[i1];
+                    if (rl.Img == null)
+                        continue; // слой пропущен при открытии
                     if (PrjDataRect == null)
                         PrjDataRect = rl.Img.VariantXYrect_0;
                     else

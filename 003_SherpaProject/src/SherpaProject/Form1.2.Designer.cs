@@ -2,6 +2,7 @@ namespace SherpaProject
 {
 	public partial class Form1 : global::System.Windows.Forms.Form
 	{
+		private global::System.Windows.Forms.Panel _CntrlPanel;
 		internal virtual global::System.Windows.Forms.Panel CntrlPanel
 		{
 			get
@@ -14,6 +15,7 @@ namespace SherpaProject
 				this._CntrlPanel = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _RasterDefEditPanel;
 		internal virtual global::System.Windows.Forms.Panel RasterDefEditPanel
 		{
 			get
@@ -26,6 +28,7 @@ namespace SherpaProject
 				this._RasterDefEditPanel = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _RasterDefEditFileTextBox;
 		internal virtual global::System.Windows.Forms.TextBox RasterDefEditFileTextBox
 		{
 			get
@@ -38,6 +41,7 @@ namespace SherpaProject
 				this._RasterDefEditFileTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _RasterDefEditFileLabel;
 		internal virtual global::System.Windows.Forms.Label RasterDefEditFileLabel
 		{
 			get
@@ -50,6 +54,7 @@ namespace SherpaProject
 				this._RasterDefEditFileLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label15;
 		internal virtual global::System.Windows.Forms.Label Label15
 		{
 			get
@@ -62,6 +67,7 @@ namespace SherpaProject
 				this._Label15 = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _RasterDefEditTrasparentTextBox;
 		internal virtual global::System.Windows.Forms.TextBox RasterDefEditTrasparentTextBox
 		{
 			get
@@ -74,6 +80,7 @@ namespace SherpaProject
 				this._RasterDefEditTrasparentTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _RasterDefEditTrasparentLabel;
 		internal virtual global::System.Windows.Forms.Label RasterDefEditTrasparentLabel
 		{
 			get
@@ -86,6 +93,7 @@ namespace SherpaProject
 				this._RasterDefEditTrasparentLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.CheckBox _RasterDefEditShowCheckBox;
 		internal virtual global::System.Windows.Forms.CheckBox RasterDefEditShowCheckBox
 		{
 			get
@@ -98,6 +106,7 @@ namespace SherpaProject
 				this._RasterDefEditShowCheckBox = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _RasterDefEditNameTextBox;
 		internal virtual global::System.Windows.Forms.TextBox RasterDefEditNameTextBox
 		{
 			get
@@ -110,6 +119,7 @@ namespace SherpaProject
 				this._RasterDefEditNameTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _RasterDefEditNameLabel;
 		internal virtual global::System.Windows.Forms.Label RasterDefEditNameLabel
 		{
 			get
@@ -122,6 +132,7 @@ namespace SherpaProject
 				this._RasterDefEditNameLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _RasterDefEditHeaderLabel;
 		internal virtual global::System.Windows.Forms.Label RasterDefEditHeaderLabel
 		{
 			get
@@ -134,6 +145,7 @@ namespace SherpaProject
 				this._RasterDefEditHeaderLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _ImportRasterPanel;
 		internal virtual global::System.Windows.Forms.Panel ImportRasterPanel
 		{
 			get
@@ -146,6 +158,7 @@ namespace SherpaProject
 				this._ImportRasterPanel = value;
 			}
 		}
+		private global::System.Windows.Forms.CheckBox _ExternalPriorityCheckBox;
 		internal virtual global::System.Windows.Forms.CheckBox ExternalPriorityCheckBox
 		{
 			get
@@ -158,6 +171,7 @@ namespace SherpaProject
 				this._ExternalPriorityCheckBox = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _NewRasterImportPathTextBox;
 		internal virtual global::System.Windows.Forms.TextBox NewRasterImportPathTextBox
 		{
 			get
@@ -170,6 +184,7 @@ namespace SherpaProject
 				this._NewRasterImportPathTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _NewRasterImportPathButton;
 		internal virtual global::System.Windows.Forms.Button NewRasterImportPathButton
 		{
 			get
@@ -191,6 +206,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Label _NewRasterImportPathLabel;
 		internal virtual global::System.Windows.Forms.Label NewRasterImportPathLabel
 		{
 			get
@@ -203,6 +219,7 @@ namespace SherpaProject
 				this._NewRasterImportPathLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _CopyRasterPanel;
 		internal virtual global::System.Windows.Forms.Panel CopyRasterPanel
 		{
 			get
@@ -215,6 +232,7 @@ namespace SherpaProject
 				this._CopyRasterPanel = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Project2RasterLayersLabel;
 		internal virtual global::System.Windows.Forms.Label Project2RasterLayersLabel
 		{
 			get
@@ -227,6 +245,7 @@ namespace SherpaProject
 				this._Project2RasterLayersLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _Project2RasterLayersPathTextBox;
 		internal virtual global::System.Windows.Forms.TextBox Project2RasterLayersPathTextBox
 		{
 			get
@@ -239,6 +258,7 @@ namespace SherpaProject
 				this._Project2RasterLayersPathTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _Project2RasterLayersFindButton;
 		internal virtual global::System.Windows.Forms.Button Project2RasterLayersFindButton
 		{
 			get
@@ -260,6 +280,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Label _Label29;
 		internal virtual global::System.Windows.Forms.Label Label29
 		{
 			get
@@ -272,6 +293,7 @@ namespace SherpaProject
 				this._Label29 = value;
 			}
 		}
+		private global::System.Windows.Forms.ComboBox _Project2RasterLayersComboBox;
 		internal virtual global::System.Windows.Forms.ComboBox Project2RasterLayersComboBox
 		{
 			get
@@ -293,6 +315,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Panel _RasterDefPanel;
 		internal virtual global::System.Windows.Forms.Panel RasterDefPanel
 		{
 			get
@@ -305,6 +328,7 @@ namespace SherpaProject
 				this._RasterDefPanel = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _RasterDefFileTextBox;
 		internal virtual global::System.Windows.Forms.TextBox RasterDefFileTextBox
 		{
 			get
@@ -317,6 +341,7 @@ namespace SherpaProject
 				this._RasterDefFileTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _RasterDefFileLabel;
 		internal virtual global::System.Windows.Forms.Label RasterDefFileLabel
 		{
 			get
@@ -329,6 +354,7 @@ namespace SherpaProject
 				this._RasterDefFileLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _RasterDefHeader0Label;
 		internal virtual global::System.Windows.Forms.Label RasterDefHeader0Label
 		{
 			get
@@ -341,6 +367,7 @@ namespace SherpaProject
 				this._RasterDefHeader0Label = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _RasterDefTrasparentTextBox;
 		internal virtual global::System.Windows.Forms.TextBox RasterDefTrasparentTextBox
 		{
 			get
@@ -353,6 +380,7 @@ namespace SherpaProject
 				this._RasterDefTrasparentTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _RasterDefTrasparentLabel;
 		internal virtual global::System.Windows.Forms.Label RasterDefTrasparentLabel
 		{
 			get
@@ -365,6 +393,7 @@ namespace SherpaProject
 				this._RasterDefTrasparentLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.CheckBox _RasterDefShowCheckBox;
 		internal virtual global::System.Windows.Forms.CheckBox RasterDefShowCheckBox
 		{
 			get
@@ -377,6 +406,7 @@ namespace SherpaProject
 				this._RasterDefShowCheckBox = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _RasterDefNameTextBox;
 		internal virtual global::System.Windows.Forms.TextBox RasterDefNameTextBox
 		{
 			get
@@ -389,6 +419,7 @@ namespace SherpaProject
 				this._RasterDefNameTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _RasterDefNameLabel;
 		internal virtual global::System.Windows.Forms.Label RasterDefNameLabel
 		{
 			get
@@ -401,6 +432,7 @@ namespace SherpaProject
 				this._RasterDefNameLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _RasterDefHeaderLabel;
 		internal virtual global::System.Windows.Forms.Label RasterDefHeaderLabel
 		{
 			get
@@ -413,6 +445,7 @@ namespace SherpaProject
 				this._RasterDefHeaderLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _ProjectRastersLabel;
 		internal virtual global::System.Windows.Forms.Label ProjectRastersLabel
 		{
 			get
@@ -425,6 +458,7 @@ namespace SherpaProject
 				this._ProjectRastersLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _RasterOperationDoButton;
 		internal virtual global::System.Windows.Forms.Button RasterOperationDoButton
 		{
 			get
@@ -446,6 +480,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Label _RasterOperationLabel;
 		internal virtual global::System.Windows.Forms.Label RasterOperationLabel
 		{
 			get
@@ -458,6 +493,7 @@ namespace SherpaProject
 				this._RasterOperationLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.ComboBox _RasterOperationComboBox;
 		internal virtual global::System.Windows.Forms.ComboBox RasterOperationComboBox
 		{
 			get
@@ -479,6 +515,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.TreeView _RastersTreeView;
 		internal virtual global::System.Windows.Forms.TreeView RastersTreeView
 		{
 			get
@@ -515,6 +552,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.ImageList _RastersTreeImageList;
 		internal virtual global::System.Windows.Forms.ImageList RastersTreeImageList
 		{
 			get
@@ -527,6 +565,7 @@ namespace SherpaProject
 				this._RastersTreeImageList = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _PreViewPanel;
 		internal virtual global::System.Windows.Forms.Panel PreViewPanel
 		{
 			get
@@ -539,6 +578,7 @@ namespace SherpaProject
 				this._PreViewPanel = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _PreViewCoordPanel;
 		internal virtual global::System.Windows.Forms.Panel PreViewCoordPanel
 		{
 			get
@@ -551,6 +591,7 @@ namespace SherpaProject
 				this._PreViewCoordPanel = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _RasterOperationWait_TextBox;
 		internal virtual global::System.Windows.Forms.TextBox RasterOperationWait_TextBox
 		{
 			get
@@ -563,6 +604,7 @@ namespace SherpaProject
 				this._RasterOperationWait_TextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _PreViewButtonsPanel;
 		internal virtual global::System.Windows.Forms.Panel PreViewButtonsPanel
 		{
 			get
@@ -575,6 +617,7 @@ namespace SherpaProject
 				this._PreViewButtonsPanel = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _RasterPointButton;
 		internal virtual global::System.Windows.Forms.Button RasterPointButton
 		{
 			get
@@ -596,6 +639,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Button _RasterMoveButton;
 		internal virtual global::System.Windows.Forms.Button RasterMoveButton
 		{
 			get
@@ -617,6 +661,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Button _RasterAllViewButton;
 		internal virtual global::System.Windows.Forms.Button RasterAllViewButton
 		{
 			get
@@ -638,6 +683,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Button _RasterMinusButton;
 		internal virtual global::System.Windows.Forms.Button RasterMinusButton
 		{
 			get
@@ -659,6 +705,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Button _RasterPlusButton;
 		internal virtual global::System.Windows.Forms.Button RasterPlusButton
 		{
 			get
@@ -680,6 +727,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Button _StrongRasterViewButton;
 		internal virtual global::System.Windows.Forms.Button StrongRasterViewButton
 		{
 			get
@@ -701,6 +749,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.ImageList _StrongRasterViewButton_ImageList;
 		internal virtual global::System.Windows.Forms.ImageList StrongRasterViewButton_ImageList
 		{
 			get
@@ -713,6 +762,7 @@ namespace SherpaProject
 				this._StrongRasterViewButton_ImageList = value;
 			}
 		}
+		private global::System.Windows.Forms.ImageList _RasterMoveButton_ImageList;
 		internal virtual global::System.Windows.Forms.ImageList RasterMoveButton_ImageList
 		{
 			get
@@ -725,6 +775,7 @@ namespace SherpaProject
 				this._RasterMoveButton_ImageList = value;
 			}
 		}
+		private global::System.Windows.Forms.ImageList _RasterPointButton_ImageList;
 		internal virtual global::System.Windows.Forms.ImageList RasterPointButton_ImageList
 		{
 			get
@@ -737,6 +788,7 @@ namespace SherpaProject
 				this._RasterPointButton_ImageList = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _PreViewXYPanel;
 		internal virtual global::System.Windows.Forms.Panel PreViewXYPanel
 		{
 			get
@@ -749,6 +801,7 @@ namespace SherpaProject
 				this._PreViewXYPanel = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _PreViewXYPanel_LatLon_Label;
 		internal virtual global::System.Windows.Forms.Label PreViewXYPanel_LatLon_Label
 		{
 			get
@@ -761,6 +814,7 @@ namespace SherpaProject
 				this._PreViewXYPanel_LatLon_Label = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _PreViewXYPanel_XY_Label;
 		internal virtual global::System.Windows.Forms.Label PreViewXYPanel_XY_Label
 		{
 			get
@@ -773,6 +827,7 @@ namespace SherpaProject
 				this._PreViewXYPanel_XY_Label = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _XY_HDR_Label;
 		internal virtual global::System.Windows.Forms.Label XY_HDR_Label
 		{
 			get
@@ -785,6 +840,7 @@ namespace SherpaProject
 				this._XY_HDR_Label = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _SelectRasterButton;
 		internal virtual global::System.Windows.Forms.Button SelectRasterButton
 		{
 			get
@@ -806,6 +862,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.ImageList _SelectRasterButton_ImageList;
 		internal virtual global::System.Windows.Forms.ImageList SelectRasterButton_ImageList
 		{
 			get
@@ -818,6 +875,7 @@ namespace SherpaProject
 				this._SelectRasterButton_ImageList = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _RasterDefEditCommentTextBox;
 		internal virtual global::System.Windows.Forms.TextBox RasterDefEditCommentTextBox
 		{
 			get
@@ -830,6 +888,7 @@ namespace SherpaProject
 				this._RasterDefEditCommentTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _RasterDefEditCommLabel;
 		internal virtual global::System.Windows.Forms.Label RasterDefEditCommLabel
 		{
 			get
@@ -842,6 +901,7 @@ namespace SherpaProject
 				this._RasterDefEditCommLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _RasterDefCommLabel;
 		internal virtual global::System.Windows.Forms.Label RasterDefCommLabel
 		{
 			get
@@ -854,6 +914,7 @@ namespace SherpaProject
 				this._RasterDefCommLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _RasterDefCommentTextBox;
 		internal virtual global::System.Windows.Forms.TextBox RasterDefCommentTextBox
 		{
 			get
@@ -866,6 +927,7 @@ namespace SherpaProject
 				this._RasterDefCommentTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _RasterBasePanel;
 		internal virtual global::System.Windows.Forms.Panel RasterBasePanel
 		{
 			get
@@ -878,6 +940,7 @@ namespace SherpaProject
 				this._RasterBasePanel = value;
 			}
 		}
+		private global::System.Windows.Forms.ComboBox _RasterEditTypeComboBox;
 		internal virtual global::System.Windows.Forms.ComboBox RasterEditTypeComboBox
 		{
 			get
@@ -899,6 +962,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Panel _LayersTreePanel;
 		internal virtual global::System.Windows.Forms.Panel LayersTreePanel
 		{
 			get
@@ -911,6 +975,7 @@ namespace SherpaProject
 				this._LayersTreePanel = value;
 			}
 		}
+		private global::System.Windows.Forms.SplitContainer _LayersTreePanel_SplitContainer;
 		internal virtual global::System.Windows.Forms.SplitContainer LayersTreePanel_SplitContainer
 		{
 			get
@@ -923,6 +988,7 @@ namespace SherpaProject
 				this._LayersTreePanel_SplitContainer = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _baseRastersTreeView_Panel;
 		internal virtual global::System.Windows.Forms.Panel baseRastersTreeView_Panel
 		{
 			get
@@ -935,6 +1001,7 @@ namespace SherpaProject
 				this._baseRastersTreeView_Panel = value;
 			}
 		}
+		private global::System.Windows.Forms.TreeView _baseRastersTreeView;
 		internal virtual global::System.Windows.Forms.TreeView baseRastersTreeView
 		{
 			get
@@ -947,6 +1014,7 @@ namespace SherpaProject
 				this._baseRastersTreeView = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _baseRasterCommentTextBox_Panel;
 		internal virtual global::System.Windows.Forms.Panel baseRasterCommentTextBox_Panel
 		{
 			get
@@ -959,6 +1027,7 @@ namespace SherpaProject
 				this._baseRasterCommentTextBox_Panel = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _baseRasterCommentTextBox;
 		internal virtual global::System.Windows.Forms.TextBox baseRasterCommentTextBox
 		{
 			get
@@ -971,6 +1040,7 @@ namespace SherpaProject
 				this._baseRasterCommentTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _workRastersCentral_Panel;
 		internal virtual global::System.Windows.Forms.Panel workRastersCentral_Panel
 		{
 			get
@@ -983,6 +1053,7 @@ namespace SherpaProject
 				this._workRastersCentral_Panel = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _workRasters_Panel;
 		internal virtual global::System.Windows.Forms.Panel workRasters_Panel
 		{
 			get
@@ -995,6 +1066,7 @@ namespace SherpaProject
 				this._workRasters_Panel = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _workRastersCentral_Panel2;
 		internal virtual global::System.Windows.Forms.Panel workRastersCentral_Panel2
 		{
 			get
@@ -1007,6 +1079,7 @@ namespace SherpaProject
 				this._workRastersCentral_Panel2 = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _workRastersCentral_Panel1;
 		internal virtual global::System.Windows.Forms.Panel workRastersCentral_Panel1
 		{
 			get
@@ -1019,6 +1092,7 @@ namespace SherpaProject
 				this._workRastersCentral_Panel1 = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _workRastersBottom_Panel;
 		internal virtual global::System.Windows.Forms.Panel workRastersBottom_Panel
 		{
 			get
@@ -1031,6 +1105,7 @@ namespace SherpaProject
 				this._workRastersBottom_Panel = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _workRastersDelete_Button;
 		internal virtual global::System.Windows.Forms.Button workRastersDelete_Button
 		{
 			get
@@ -1043,6 +1118,7 @@ namespace SherpaProject
 				this._workRastersDelete_Button = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _baseRastersTreeOpenCloseMode_Button;
 		internal virtual global::System.Windows.Forms.Button baseRastersTreeOpenCloseMode_Button
 		{
 			get
@@ -1055,6 +1131,7 @@ namespace SherpaProject
 				this._baseRastersTreeOpenCloseMode_Button = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _workRastersTop_Panel;
 		internal virtual global::System.Windows.Forms.Panel workRastersTop_Panel
 		{
 			get
@@ -1067,6 +1144,7 @@ namespace SherpaProject
 				this._workRastersTop_Panel = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _workRastersResetAll_Button;
 		internal virtual global::System.Windows.Forms.Button workRastersResetAll_Button
 		{
 			get
@@ -1079,6 +1157,7 @@ namespace SherpaProject
 				this._workRastersResetAll_Button = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _workRastersClearAll_Button;
 		internal virtual global::System.Windows.Forms.Button workRastersClearAll_Button
 		{
 			get
@@ -1091,6 +1170,7 @@ namespace SherpaProject
 				this._workRastersClearAll_Button = value;
 			}
 		}
+		private global::System.Windows.Forms.Panel _RasterDefVariantsPanel;
 		internal virtual global::System.Windows.Forms.Panel RasterDefVariantsPanel
 		{
 			get

@@ -10,10 +10,8 @@ namespace SherpaProject {
 	using Microsoft.VisualBasic.CompilerServices;
 	using Aspose.Words;
 	using Sherpa.Data;
-	using Proj4Net.Core;
 	using MapTools;
 	using System.Text;
-	using gdalexp;
 
     public partial class Form1 : System.Windows.Forms.Form {
 
@@ -83,7 +81,7 @@ namespace SherpaProject {
                 }
             }
             Report.FinishCreateTable();
-            Report.Close();
+            if (!Report.Close()) CreateSamplesDoc = "не записан документ " + DocPath;
              return CreateSamplesDoc;
         }
 

@@ -1,9 +1,9 @@
 namespace SherpaProject
 {
-	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	public partial class Form1 : global::System.Windows.Forms.Form
 	{
 
+		private global::System.Windows.Forms.TabControl _TabControl1;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TabControl TabControl1
 		{
@@ -28,6 +28,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.TabPage _NewProjectTabPage;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TabPage NewProjectTabPage
 		{
@@ -42,6 +43,7 @@ namespace SherpaProject
 				this._NewProjectTabPage = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label3;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label3
 		{
@@ -56,6 +58,7 @@ namespace SherpaProject
 				this._Label3 = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label4;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label4
 		{
@@ -70,6 +73,7 @@ namespace SherpaProject
 				this._Label4 = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _NewProjectMaxScaleTextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox NewProjectMaxScaleTextBox
 		{
@@ -84,6 +88,7 @@ namespace SherpaProject
 				this._NewProjectMaxScaleTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label2;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label2
 		{
@@ -98,6 +103,7 @@ namespace SherpaProject
 				this._Label2 = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label1;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label1
 		{
@@ -112,6 +118,7 @@ namespace SherpaProject
 				this._Label1 = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _NewProjectMinScaleTextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox NewProjectMinScaleTextBox
 		{
@@ -126,6 +133,7 @@ namespace SherpaProject
 				this._NewProjectMinScaleTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.TabPage _OpenProjectTabPage;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TabPage OpenProjectTabPage
 		{
@@ -140,6 +148,7 @@ namespace SherpaProject
 				this._OpenProjectTabPage = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _CreateNewProjectButton;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Button CreateNewProjectButton
 		{
@@ -164,6 +173,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Button _NewProjectFindPathButton;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Button NewProjectFindPathButton
 		{
@@ -188,6 +198,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Label _Label5;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label5
 		{
@@ -202,6 +213,7 @@ namespace SherpaProject
 				this._Label5 = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _NewProjectPathTextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox NewProjectPathTextBox
 		{
@@ -216,6 +228,7 @@ namespace SherpaProject
 				this._NewProjectPathTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label7;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label7
 		{
@@ -230,6 +243,7 @@ namespace SherpaProject
 				this._Label7 = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _NewProjectNameTextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox NewProjectNameTextBox
 		{
@@ -244,6 +258,7 @@ namespace SherpaProject
 				this._NewProjectNameTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label8;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label8
 		{
@@ -258,6 +273,7 @@ namespace SherpaProject
 				this._Label8 = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _ProjectTextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox ProjectTextBox
 		{
@@ -272,6 +288,7 @@ namespace SherpaProject
 				this._ProjectTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _FindProjectButton;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Button FindProjectButton
 		{
@@ -296,6 +313,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Label _Label9;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label9
 		{
@@ -310,6 +328,7 @@ namespace SherpaProject
 				this._Label9 = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _ProjectPathTextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox ProjectPathTextBox
 		{
@@ -324,6 +343,7 @@ namespace SherpaProject
 				this._ProjectPathTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label10;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label10
 		{
@@ -338,6 +358,7 @@ namespace SherpaProject
 				this._Label10 = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label11;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label11
 		{
@@ -352,6 +373,7 @@ namespace SherpaProject
 				this._Label11 = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _ProjectMaxScaleTextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox ProjectMaxScaleTextBox
 		{
@@ -366,6 +388,7 @@ namespace SherpaProject
 				this._ProjectMaxScaleTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label12;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label12
 		{
@@ -380,6 +403,7 @@ namespace SherpaProject
 				this._Label12 = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label13;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label13
 		{
@@ -394,6 +418,7 @@ namespace SherpaProject
 				this._Label13 = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _ProjectMinScaleTextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox ProjectMinScaleTextBox
 		{
@@ -408,6 +433,7 @@ namespace SherpaProject
 				this._ProjectMinScaleTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.OpenFileDialog _OpenFileDialog1;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.OpenFileDialog OpenFileDialog1
 		{
@@ -422,6 +448,7 @@ namespace SherpaProject
 				this._OpenFileDialog1 = value;
 			}
 		}
+		private global::System.Windows.Forms.FolderBrowserDialog _FolderBrowserDialog1;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.FolderBrowserDialog FolderBrowserDialog1
 		{
@@ -436,6 +463,7 @@ namespace SherpaProject
 				this._FolderBrowserDialog1 = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _ChangeScalesButton;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Button ChangeScalesButton
 		{
@@ -460,6 +488,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.TabPage _RastersTabPage;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TabPage RastersTabPage
 		{
@@ -474,6 +503,7 @@ namespace SherpaProject
 				this._RastersTabPage = value;
 			}
 		}
+		private global::System.Windows.Forms.TabPage _DbTabPage;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TabPage DbTabPage
 		{
@@ -488,6 +518,7 @@ namespace SherpaProject
 				this._DbTabPage = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _NotProjectAddLabel;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label NotProjectAddLabel
 		{
@@ -502,6 +533,7 @@ namespace SherpaProject
 				this._NotProjectAddLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.TabPage _ExportTabPage;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TabPage ExportTabPage
 		{
@@ -516,6 +548,7 @@ namespace SherpaProject
 				this._ExportTabPage = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _ExportDoButton;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Button ExportDoButton
 		{
@@ -540,6 +573,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Label _NotProjectExportLabel;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label NotProjectExportLabel
 		{
@@ -554,6 +588,7 @@ namespace SherpaProject
 				this._NotProjectExportLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.GroupBox _ExportGroupBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.GroupBox ExportGroupBox
 		{
@@ -568,6 +603,7 @@ namespace SherpaProject
 				this._ExportGroupBox = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _ExportFolderTextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox ExportFolderTextBox
 		{
@@ -582,6 +618,7 @@ namespace SherpaProject
 				this._ExportFolderTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label20;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label20
 		{
@@ -596,6 +633,7 @@ namespace SherpaProject
 				this._Label20 = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _FindExportFolderButton;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Button FindExportFolderButton
 		{
@@ -620,6 +658,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.GroupBox _GroupBox2;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.GroupBox GroupBox2
 		{
@@ -634,6 +673,7 @@ namespace SherpaProject
 				this._GroupBox2 = value;
 			}
 		}
+		private global::System.Windows.Forms.GroupBox _GroupBox4;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.GroupBox GroupBox4
 		{
@@ -648,6 +688,7 @@ namespace SherpaProject
 				this._GroupBox4 = value;
 			}
 		}
+		private global::System.Windows.Forms.Timer _Timer1;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Timer Timer1
 		{
@@ -662,6 +703,7 @@ namespace SherpaProject
 				this._Timer1 = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _OpenProjectWait_TextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox OpenProjectWait_TextBox
 		{
@@ -676,6 +718,7 @@ namespace SherpaProject
 				this._OpenProjectWait_TextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _ListNameTextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox ListNameTextBox
 		{
@@ -690,6 +733,7 @@ namespace SherpaProject
 				this._ListNameTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label6;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label6
 		{
@@ -704,6 +748,7 @@ namespace SherpaProject
 				this._Label6 = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _ExportWait_TextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox ExportWait_TextBox
 		{
@@ -718,6 +763,7 @@ namespace SherpaProject
 				this._ExportWait_TextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.CheckBox _FullProtocolCheckBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.CheckBox FullProtocolCheckBox
 		{
@@ -732,6 +778,7 @@ namespace SherpaProject
 				this._FullProtocolCheckBox = value;
 			}
 		}
+		private global::System.Windows.Forms.GroupBox _AddDataGroupBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.GroupBox AddDataGroupBox
 		{
@@ -746,6 +793,7 @@ namespace SherpaProject
 				this._AddDataGroupBox = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _AddWait_TextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox AddWait_TextBox
 		{
@@ -760,6 +808,7 @@ namespace SherpaProject
 				this._AddWait_TextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _ExecuteAddOperationButton;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Button ExecuteAddOperationButton
 		{
@@ -784,6 +833,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Label _Label14;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label14
 		{
@@ -798,6 +848,7 @@ namespace SherpaProject
 				this._Label14 = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _AddProjectPathTextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox AddProjectPathTextBox
 		{
@@ -812,6 +863,7 @@ namespace SherpaProject
 				this._AddProjectPathTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _FindAddProjectButton;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Button FindAddProjectButton
 		{
@@ -836,6 +888,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.GroupBox _ExportDateGroupBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.GroupBox ExportDateGroupBox
 		{
@@ -850,6 +903,7 @@ namespace SherpaProject
 				this._ExportDateGroupBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _ExportDateToLabel;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label ExportDateToLabel
 		{
@@ -864,6 +918,7 @@ namespace SherpaProject
 				this._ExportDateToLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _ExportDateFromLabel;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label ExportDateFromLabel
 		{
@@ -878,6 +933,7 @@ namespace SherpaProject
 				this._ExportDateFromLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.DateTimePicker _ExportDateTimePickerTo;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.DateTimePicker ExportDateTimePickerTo
 		{
@@ -892,6 +948,7 @@ namespace SherpaProject
 				this._ExportDateTimePickerTo = value;
 			}
 		}
+		private global::System.Windows.Forms.DateTimePicker _ExportDateTimePickerFrom;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.DateTimePicker ExportDateTimePickerFrom
 		{
@@ -906,6 +963,7 @@ namespace SherpaProject
 				this._ExportDateTimePickerFrom = value;
 			}
 		}
+		private global::System.Windows.Forms.TabPage _DocumentsTabPage;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TabPage DocumentsTabPage
 		{
@@ -920,6 +978,7 @@ namespace SherpaProject
 				this._DocumentsTabPage = value;
 			}
 		}
+		private global::System.Windows.Forms.GroupBox _DocumentsAuthorsGroupBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.GroupBox DocumentsAuthorsGroupBox
 		{
@@ -934,6 +993,7 @@ namespace SherpaProject
 				this._DocumentsAuthorsGroupBox = value;
 			}
 		}
+		private global::System.Windows.Forms.CheckedListBox _DocumentsAuthorsCheckedListBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.CheckedListBox DocumentsAuthorsCheckedListBox
 		{
@@ -948,6 +1008,7 @@ namespace SherpaProject
 				this._DocumentsAuthorsCheckedListBox = value;
 			}
 		}
+		private global::System.Windows.Forms.GroupBox _DocumentsDateGroupBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.GroupBox DocumentsDateGroupBox
 		{
@@ -962,6 +1023,7 @@ namespace SherpaProject
 				this._DocumentsDateGroupBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _DocumentsDateToLabel;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label DocumentsDateToLabel
 		{
@@ -976,6 +1038,7 @@ namespace SherpaProject
 				this._DocumentsDateToLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _DocumentsDateFromLabel;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label DocumentsDateFromLabel
 		{
@@ -990,6 +1053,7 @@ namespace SherpaProject
 				this._DocumentsDateFromLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.DateTimePicker _DocumentsDateTimePickerTo;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.DateTimePicker DocumentsDateTimePickerTo
 		{
@@ -1004,6 +1068,7 @@ namespace SherpaProject
 				this._DocumentsDateTimePickerTo = value;
 			}
 		}
+		private global::System.Windows.Forms.DateTimePicker _DocumentsDateTimePickerFrom;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.DateTimePicker DocumentsDateTimePickerFrom
 		{
@@ -1018,6 +1083,7 @@ namespace SherpaProject
 				this._DocumentsDateTimePickerFrom = value;
 			}
 		}
+		private global::System.Windows.Forms.CheckBox _DocumentsAllAuthorsCheckBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.CheckBox DocumentsAllAuthorsCheckBox
 		{
@@ -1042,6 +1108,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.CheckBox _DocumentsAllDatesCheckBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.CheckBox DocumentsAllDatesCheckBox
 		{
@@ -1066,6 +1133,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.TextBox _DocumentsWait_TextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox DocumentsWait_TextBox
 		{
@@ -1080,6 +1148,7 @@ namespace SherpaProject
 				this._DocumentsWait_TextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _DocumentsDoButton;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Button DocumentsDoButton
 		{
@@ -1104,6 +1173,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Label _NotDocumentsProjectLabel;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label NotDocumentsProjectLabel
 		{
@@ -1118,6 +1188,7 @@ namespace SherpaProject
 				this._NotDocumentsProjectLabel = value;
 			}
 		}
+		private global::System.Windows.Forms.GroupBox _DocumentsGroupBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.GroupBox DocumentsGroupBox
 		{
@@ -1132,6 +1203,7 @@ namespace SherpaProject
 				this._DocumentsGroupBox = value;
 			}
 		}
+		private global::System.Windows.Forms.GroupBox _GroupBox5;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.GroupBox GroupBox5
 		{
@@ -1146,6 +1218,7 @@ namespace SherpaProject
 				this._GroupBox5 = value;
 			}
 		}
+		private global::System.Windows.Forms.CheckBox _SamplesDocFormCheckBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.CheckBox SamplesDocFormCheckBox
 		{
@@ -1160,6 +1233,7 @@ namespace SherpaProject
 				this._SamplesDocFormCheckBox = value;
 			}
 		}
+		private global::System.Windows.Forms.CheckBox _FieldObsDocFormCheckBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.CheckBox FieldObsDocFormCheckBox
 		{
@@ -1184,6 +1258,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.CheckBox _SplitByAuthorsDocumentsCheckBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.CheckBox SplitByAuthorsDocumentsCheckBox
 		{
@@ -1198,6 +1273,7 @@ namespace SherpaProject
 				this._SplitByAuthorsDocumentsCheckBox = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _DocumentsFolderTextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox DocumentsFolderTextBox
 		{
@@ -1212,6 +1288,7 @@ namespace SherpaProject
 				this._DocumentsFolderTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.Label _Label19;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label19
 		{
@@ -1226,6 +1303,7 @@ namespace SherpaProject
 				this._Label19 = value;
 			}
 		}
+		private global::System.Windows.Forms.Button _FindDocumentsFolderButton;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Button FindDocumentsFolderButton
 		{
@@ -1250,6 +1328,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.Label _Label18;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.Label Label18
 		{
@@ -1264,6 +1343,7 @@ namespace SherpaProject
 				this._Label18 = value;
 			}
 		}
+		private global::System.Windows.Forms.TextBox _DocumentsPrefixTextBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.TextBox DocumentsPrefixTextBox
 		{
@@ -1278,6 +1358,7 @@ namespace SherpaProject
 				this._DocumentsPrefixTextBox = value;
 			}
 		}
+		private global::System.Windows.Forms.CheckBox _ExportAllDatesCheckBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.CheckBox ExportAllDatesCheckBox
 		{
@@ -1302,6 +1383,7 @@ namespace SherpaProject
 				}
 			}
 		}
+		private global::System.Windows.Forms.GroupBox _FieldObsCoordGroupBox;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.GroupBox FieldObsCoordGroupBox
 		{
@@ -1316,6 +1398,7 @@ namespace SherpaProject
 				this._FieldObsCoordGroupBox = value;
 			}
 		}
+		private global::System.Windows.Forms.RadioButton _FieldObsCoordGradRadioButton;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.RadioButton FieldObsCoordGradRadioButton
 		{
@@ -1330,6 +1413,7 @@ namespace SherpaProject
 				this._FieldObsCoordGradRadioButton = value;
 			}
 		}
+		private global::System.Windows.Forms.RadioButton _FieldObsCoordDecimalRadioButton;
 		[global::System.Diagnostics.DebuggerNonUserCode()]
 		internal virtual global::System.Windows.Forms.RadioButton FieldObsCoordDecimalRadioButton
 		{

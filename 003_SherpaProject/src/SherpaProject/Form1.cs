@@ -306,6 +306,7 @@ namespace SherpaProject
             {
                 string msg;
                 string MyPrjFolder = MyProject.ProjectFolder;
+                DataTransfer.RoutesContextExtensions.ImportIm(MyProject.MyDbLib, Res);
                 // changes are always saved
                 MyProject.MyDbLib.Context.SaveChanges();
                 MyProject.Close();

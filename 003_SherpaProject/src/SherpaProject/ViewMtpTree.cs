@@ -92,6 +92,10 @@ namespace SherpaProject
 				return;
 			}
 			
+			if (RootComboBox.SelectedIndex < 0) { //нет устройства или на нем нет места для проектов
+				Interaction.MsgBox(Tablet == null ? TabletLabel.Text : RootLabel.Text, MsgBoxStyle.Exclamation, null);
+				return;
+			}
 			PortableDeviceFolder CardFolder = Cards[RootComboBox.SelectedIndex];
 			PortableDeviceFolder TargetFolder = TargetFolders[RootComboBox.SelectedIndex];
 			

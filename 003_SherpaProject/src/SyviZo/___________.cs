@@ -56,6 +56,16 @@ namespace SherpaProject
 
 		public double kPx2Y;
 
+		public PanelDef(Size _PanelSize, PointD _PanelPosUp, double _Scale, double _dpiX, double _dpiY, SherpaProject.CoordPar _CoordDef)
+		{
+			this.PanelSize = _PanelSize;
+			this.PanelPosUp = _PanelPosUp.Clone();
+			this.dpiX = _dpiX;
+			this.dpiY = _dpiY;
+			this.CoordDef = _CoordDef;
+			this.newScale(_Scale);
+		}
+
 		public SizeD pxlSize
 		{
 			get

@@ -23,6 +23,11 @@ namespace SherpaProject
 			{
 				return;
 			}
+			ctrl.ReadDelimiter(false, true);
+			if (ctrl.ErrIndx >= 0)
+			{
+				return;
+			}
 			int num = ctrl.WKTString.IndexOf("]", ctrl.fIndx);
 			if (num < 0)
 			{

@@ -11,12 +11,7 @@ using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using OSGeo.OSR;
 
-using SherpaProject.Xls_stuff;
 using Sherpa.Data.Models;
-using Sherpa.Data.Services.Interfaces;
-using Sherpa.Data.Services.Queries;
-using SherpaProject.traceLogQuery;
-using traceLogQuery;
 using System.Linq.Expressions;
 using System.Collections.Concurrent;
 using System.Security.Cryptography;
@@ -27,7 +22,6 @@ using Aspose.Words.Drawing;
 using System.Xml.Serialization;
 
 
-using OSGeo.OGR;
 using OSGeo.GDAL;
 using System.Data.SqlTypes;
 
@@ -418,7 +412,7 @@ namespace SherpaProject
                     {
                         if (MyProject.Routes[i_Route].RouteWithObservations)
                         {
-                            RoutesSelection.Add(DatesFilter.Intersect(MyProject.Routes[i_Route].DatesInterval));
+                            RoutesSelection.Add(DatesFilter.get_Intersect(MyProject.Routes[i_Route].DatesInterval));
                         }
                         else
                         {
@@ -882,7 +876,7 @@ namespace SherpaProject
                         if (MyObsPoint.Type == ObsPoint.ObsPointType.ObsPoint)
                         {
                             cObservationPoint = MyProject.MyDbLib.Context.GetObservationPoint(cPoint);
-                            Num = Strings.Trim(Conversion.Str(cObservationPoint.PointNum));
+                            Num = Strings.Trim(cObservationPoint.PointNum);
                             if (cObservationPoint.Description == null)
                             {
                                 Description = "";

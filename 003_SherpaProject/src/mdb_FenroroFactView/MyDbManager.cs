@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
-using System.Data.OleDb;
+using System.Data.Common;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
@@ -46,14 +46,14 @@ namespace SherpaProject
 				return false;
 			}
 		}
-		public mdbTable(OleDbConnection myConnection, DataSet MyDs, string _mdbTableName, string _dsTableName, List<ColumnDef> _ProcessedFields, List<MdbError> MDB_ErrorsList)
+		public mdbTable(DbConnection myConnection, DataSet MyDs, string _mdbTableName, string _dsTableName, List<ColumnDef> _ProcessedFields, List<MdbError> MDB_ErrorsList)
 		{
 			this.mdbTableName = _mdbTableName;
 			this.dsTableName = _dsTableName;
 			this.ProcessedFields = _ProcessedFields;
 			this.Refs = new List<Im_Ref>();
 			this.Errors = new List<MdbError>();
-			OleDbDataAdapter MyAdapter = new OleDbDataAdapter("SELECT * FROM [" + this.mdbTableName.Replace("]", "]]") + "]", myConnection);
+			DbDataAdapter MyAdapter = AccessEngine.Jet.Adapter("SELECT * FROM [" + this.mdbTableName.Replace("]", "]]") + "]", myConnection);
 			try
 			{
 				MyAdapter.Fill(MyDs, this.dsTableName);
@@ -303,7 +303,6 @@ namespace SherpaProject
 		}
 		public void AddRelToParentTable(mdbTable ParentTable, int ParentKeyNmb, bool FlagParentSortedByKey, int DaughterKeyNmb, bool FlagDauterSortedByKey)
 		{
-			if (this.Refs.Count != 0)
 			{
 				int lastParIndex = -1;
 				List<Im_Ref> ParentTableRefs = ParentTable.Refs;
@@ -430,7 +429,7 @@ namespace SherpaProject
 				return result;
 			}
 		}
-		public mdbTableRoute(OleDbConnection myConnection, DataSet MyDs, string _mdbTableName, string _dsTableName, List<ColumnDef> _ProcessedFields, DatesInterval DatesFilter, List<Route> ExistRoutes, List<MdbError> MDB_ErrorsList) : base(myConnection, MyDs, _mdbTableName, _dsTableName, _ProcessedFields, MDB_ErrorsList)
+		public mdbTableRoute(DbConnection myConnection, DataSet MyDs, string _mdbTableName, string _dsTableName, List<ColumnDef> _ProcessedFields, DatesInterval DatesFilter, List<Route> ExistRoutes, List<MdbError> MDB_ErrorsList) : base(myConnection, MyDs, _mdbTableName, _dsTableName, _ProcessedFields, MDB_ErrorsList)
 		{
 			if (!this.WithFatalErrors && this.isExist)
 			{
@@ -492,7 +491,7 @@ namespace SherpaProject
 				return result;
 			}
 		}
-		public mdbTableObject_N(OleDbConnection myConnection, DataSet MyDs, string _mdbTableName, string _dsTableName, List<ColumnDef> _ProcessedFields, List<MdbError> MDB_ErrorsList, List<string> Code_M_Filter = null) : base(myConnection, MyDs, _mdbTableName, _dsTableName, _ProcessedFields, MDB_ErrorsList)
+		public mdbTableObject_N(DbConnection myConnection, DataSet MyDs, string _mdbTableName, string _dsTableName, List<ColumnDef> _ProcessedFields, List<MdbError> MDB_ErrorsList, List<string> Code_M_Filter = null) : base(myConnection, MyDs, _mdbTableName, _dsTableName, _ProcessedFields, MDB_ErrorsList)
 		{
 			if (!this.WithFatalErrors && this.isExist)
 			{
@@ -519,7 +518,7 @@ namespace SherpaProject
 	}
 	internal class mdbTableObrzt : mdbTable
 	{
-		public mdbTableObrzt(OleDbConnection myConnection, DataSet MyDs, string _mdbTableName, string _dsTableName, List<ColumnDef> _ProcessedFields, List<MdbError> MDB_ErrorsList, List<string> Nomer_ON_Filter = null) : base(myConnection, MyDs, _mdbTableName, _dsTableName, _ProcessedFields, MDB_ErrorsList)
+		public mdbTableObrzt(DbConnection myConnection, DataSet MyDs, string _mdbTableName, string _dsTableName, List<ColumnDef> _ProcessedFields, List<MdbError> MDB_ErrorsList, List<string> Nomer_ON_Filter = null) : base(myConnection, MyDs, _mdbTableName, _dsTableName, _ProcessedFields, MDB_ErrorsList)
 		{
 			if (!this.WithFatalErrors && this.isExist)
 			{
@@ -546,7 +545,7 @@ namespace SherpaProject
 	}
 	internal class mdbTableZaleg : mdbTable
 	{
-		public mdbTableZaleg(OleDbConnection myConnection, DataSet MyDs, string _mdbTableName, string _dsTableName, List<ColumnDef> _ProcessedFields, List<MdbError> MDB_ErrorsList, List<string> Nomer_ON_Filter = null) : base(myConnection, MyDs, _mdbTableName, _dsTableName, _ProcessedFields, MDB_ErrorsList)
+		public mdbTableZaleg(DbConnection myConnection, DataSet MyDs, string _mdbTableName, string _dsTableName, List<ColumnDef> _ProcessedFields, List<MdbError> MDB_ErrorsList, List<string> Nomer_ON_Filter = null) : base(myConnection, MyDs, _mdbTableName, _dsTableName, _ProcessedFields, MDB_ErrorsList)
 		{
 			if (!this.WithFatalErrors && this.isExist)
 			{
@@ -891,6 +890,84 @@ namespace SherpaProject
 				}
 				return result;
 			}
+		}
+	}
+	internal class Im_Obrzt_Ref : Im_Ref
+	{
+		public string Nomer_ON;
+		public string Nomer_OBR;
+		public bool FlagNotInObs;
+		public Im_Obrzt_Ref(int _jRow, string _Nomer_ON, string _Nomer_OBR) : base(_jRow)
+		{
+			this.Nomer_ON = Strings.Trim(_Nomer_ON);
+			this.Nomer_OBR = Strings.Trim(_Nomer_OBR);
+			this.FlagNotInObs = false;
+		}
+		public override string Id(int KeyNmb)
+		{
+			if (KeyNmb == 1)
+			{
+				return this.Nomer_ON;
+			}
+			if (KeyNmb == 2)
+			{
+				return this.Nomer_OBR;
+			}
+			return "";
+		}
+		public static int Compare_NomerON_NomerOBR(Im_Obrzt_Ref x, Im_Obrzt_Ref y)
+		{
+			int num = string.Compare(x.Nomer_ON, y.Nomer_ON);
+			if (num == 0)
+			{
+				num = string.Compare(x.Nomer_OBR, y.Nomer_OBR);
+			}
+			return Math.Sign(num);
+		}
+	}
+	internal class Im_Zaleg_Ref : Im_Ref
+	{
+		public string Nomer_ON;
+		public Im_Zaleg_Ref(int _jRow, string _Nomer_ON) : base(_jRow)
+		{
+			this.Nomer_ON = Strings.Trim(_Nomer_ON);
+		}
+		public override string Id(int KeyNmb)
+		{
+			if (KeyNmb == 1)
+			{
+				return this.Nomer_ON;
+			}
+			return "";
+		}
+		public static int Compare_NomerON(Im_Zaleg_Ref x, Im_Zaleg_Ref y)
+		{
+			return Math.Sign(string.Compare(x.Nomer_ON, y.Nomer_ON));
+		}
+	}
+	/// <summary>
+	/// Ошибка чтения базы данных BPM: уровень, текст, поле, код строки (IdStr), таблица
+	/// </summary>
+	internal class MdbError
+	{
+		public enum ErrorLevel
+		{
+			FalalError,
+			ServError,
+			Warning
+		}
+		public MdbError.ErrorLevel Level;
+		public string Message;
+		public string FieldName;
+		public string IdStr;
+		public string TableName;
+		public MdbError(MdbError.ErrorLevel _Level, string _Message, string _FieldName, string _IdStr, string _TableName)
+		{
+			this.Level = _Level;
+			this.Message = _Message;
+			this.FieldName = _FieldName;
+			this.IdStr = _IdStr;
+			this.TableName = _TableName;
 		}
 	}
 }

@@ -708,6 +708,7 @@ namespace Sherpa
             // 
             this.RasterLayersButton_ImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("RasterLayersButton_ImageList.ImageStream")));
             this.RasterLayersButton_ImageList.TransparentColor = System.Drawing.Color.Transparent;
+            this.RasterLayersButton_ImageList.Images.AddRange(new System.Drawing.Image[] { new System.Drawing.Bitmap(16, 16), new System.Drawing.Bitmap(16, 16) }); // пустые картинки: ImageListStreamer под Mono не создаётся
             this.RasterLayersButton_ImageList.Images.SetKeyName(0, "Delete_Button.bmp");
             this.RasterLayersButton_ImageList.Images.SetKeyName(1, "Select2.bmp");
             // 

@@ -11,6 +11,8 @@ using System.Runtime.CompilerServices;
 using System.Device.Location;
 
 using RouteLib.UI;
+using SherpaProject;
+using Route = SherpaProject.Route;
 using System.Xml.Linq;
 
 namespace Sherpa
@@ -961,13 +963,14 @@ namespace Sherpa
 				MyXScale = pWidth / (Extent.width * MyProject.CoordDef.x2m);
 				MyYScale = pHeight / (Extent.height * MyProject.CoordDef.x2m);
 				MyXYscale = Math.Min(MyXScale, MyYScale);
-				MyScaleTrackBarValue = MyProject[MyXYscale];
+				MyScaleTrackBarValue = MyProject[MyXYscale, false];
 				newScale = MyProject.get_ScaleTrackBarValue2Scale(MyScaleTrackBarValue);
 
 			}
 
 			MyInfo.ResetScale(newScale);
 			MyProject.oldScaleTrackBarValue = MyScaleTrackBarValue;
+			ScaleTrackBar.Value = MyScaleTrackBarValue;
 			Graphics = tPanel.CreateGraphics();
 			Screen = new PanelDef(new System.Drawing.Size(tPanel.Width, tPanel.Height),
 								MyProject.PanelPos, MyProject.Scale,

@@ -2,6 +2,7 @@ namespace Sherpa
 {
     using System;
     using System.Device.Location;
+    using SherpaProject;
     using System.Runtime.CompilerServices;
 
     internal class Locator

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using RouteLib;
-using SherpaData;
 
 namespace SherpaProject
 {

@@ -6,8 +6,7 @@ using System.Text;
 using ImportExt;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using RouteBase.Elements;
-using static ImportExt.ImportClasses;
+using ImportClasses = ImportExt.ImportClasses;
 
 namespace SherpaProject
 {
@@ -127,8 +126,8 @@ namespace SherpaProject
                 Errors.Add(new MdbError(MdbError.ErrorLevel.FalalError, "Файл " + PathDB + " не существует", "", "", ""));
                 return null;
             }
-            var con = default(System.Data.OleDb.OleDbConnection);
-            con = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + PathDB);
+            var con = default(System.Data.Common.DbConnection);
+            con = AccessEngine.Jet.Connection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + PathDB);
             con.Open();
             ds = new DataSet();
             Routes = new mdbTableRoute(con, ds, MDBrouteTableName, DSrouteTableName, RoutesDef, Job.DatesFilter, ExistRoutes, Errors);
@@ -277,8 +276,7 @@ namespace SherpaProject
                     if (PointShapeOOPR.FlagFatalErrors)
                     {
                         PointShapeOOPR.Close();
-                        Im Im = null;
-                        return Im;
+                        return null;
                     }
 
                     for (int i = 0; i <= Obrzt.Refs.Count - 1; i++)

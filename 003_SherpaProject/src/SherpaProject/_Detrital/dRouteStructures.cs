@@ -225,10 +225,10 @@ namespace SherpaProject
                 switch (Type)
                 {
                     case ObsPoint.ObsPointType.ObsPoint:
-                        if ((SelectedCodes & ((int)PanelSherpa.SelectCodes.ObsSelect)) != 0)
+                        if ((SelectedCodes & ((int)SherpaClass.SelectObjCode.ObsPoint)) != 0)
                         {
                             DrawPars.RouteObsPointDef.DrawPoint(Graphics, Screen, this);
-                            if ((SelectedCodes & ((int)PanelSherpa.SelectCodes.Obs_Numbers)) != 0)
+                            if ((SelectedCodes & ((int)SherpaClass.SelectObjCode.IdObg)) != 0)
                             {
                                 ObsIdForDraw IdObs = new ObsIdForDraw(new textForDraw(Strings.Trim(sNmb), IdObsPointFont),
                                     DrawPars.RouteObsPointDef.UpperRight(Screen, this));
@@ -246,10 +246,10 @@ namespace SherpaProject
                         }
                         break;
                     case ObsPoint.ObsPointType.IntervalPoint:
-                        if ((SelectedCodes & ((int)PanelSherpa.SelectCodes.IntervalSelect)) != 0)
+                        if ((SelectedCodes & ((int)SherpaClass.SelectObjCode.IntervalPoint)) != 0)
                         {
                             DrawPars.RouteIntervalPointDef.DrawPoint(Graphics, Screen, this);
-                            if ((SelectedCodes & ((int)PanelSherpa.SelectCodes.Intervals_Numbers)) != 0)
+                            if ((SelectedCodes & ((int)SherpaClass.SelectObjCode.IdInt)) != 0)
                             {
                                 ObsIdForDraw IdInterval = new ObsIdForDraw(
                                     new textForDraw(Strings.Trim(sNmb) + "-" + Strings.Trim(Conversion.Str(((ObsIntervalPoint)this).IntNmb)), IdObsPointFont),
@@ -260,7 +260,7 @@ namespace SherpaProject
                         break;
 
                     case ObsPoint.ObsPointType.SamplePoint:
-                        if ((SelectedCodes & ((int)PanelSherpa.SelectCodes.SamplesSelect)) != 0)
+                        if ((SelectedCodes & ((int)SherpaClass.SelectObjCode.SamplePoint)) != 0)
                         {
                             if (this.RouteRef != null)
                             {
@@ -273,7 +273,7 @@ namespace SherpaProject
                         }
                         break;
                     case ObsPoint.ObsPointType.PhotoPoint:
-                        if ((SelectedCodes & ((int)PanelSherpa.SelectCodes.PhotosSelect)) != 0)
+                        if ((SelectedCodes & ((int)SherpaClass.SelectObjCode.PhotoPoint)) != 0)
                         {
                             if (this.RouteRef != null)
                             {
@@ -286,7 +286,7 @@ namespace SherpaProject
                         }
                         break;
                     case ObsPoint.ObsPointType.TaskPoint:
-                        if ((SelectedCodes & ((int)PanelSherpa.SelectCodes.TaskSelect)) != 0)
+                        if ((SelectedCodes & ((int)SherpaClass.SelectObjCode.TaskPoint)) != 0)
                         {
                             string taskText = Strings.Trim(sNmb);
                             if (this.RouteRef != null)
@@ -313,7 +313,7 @@ namespace SherpaProject
                         break;
 
                     case ObsPoint.ObsPointType.UserPoint:
-                        if ((SelectedCodes & ((int)PanelSherpa.SelectCodes.SelectUserPoint)) != 0)
+                        if ((SelectedCodes & ((int)SherpaClass.SelectObjCode.Point)) != 0)
                         {
                             if (this.RouteRef != null)
                             {
@@ -692,7 +692,7 @@ namespace SherpaProject
             {
                 Pen LinePen = DrawPars.RouteLinePen;
 
-                if ((LinePen != null) && ((SelectedCodes & ((int)PanelSherpa.SelectCodes.RouteLine)) != 0))
+                if ((LinePen != null) && ((SelectedCodes & ((int)SherpaClass.SelectObjCode.Line)) != 0))
                 {
                     BrokenLine RouteLine = new BrokenLine();
                     for (int i = 0; i <= this.ObsPointRef.Count - 1; i++)

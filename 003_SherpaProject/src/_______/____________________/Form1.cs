@@ -415,7 +415,7 @@ namespace SherpaProject
                 int upTo2 = MyProject.ObsPoints.Count - 1;
                 for (iObs = 0;iObs <= upTo2;iObs++)
                 {
-                    if (ObsSelectedByDatesFilter.get_IsObsSelected(iObs))
+                    if (ObsSelectedByDatesFilter.IsObsSelected(iObs))
                     {
                         ObsPoint fObs = MyProject.ObsPoints[iObs];
                         if (fObs.RouteRef == null)

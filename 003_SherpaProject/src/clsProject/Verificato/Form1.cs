@@ -7,7 +7,6 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace SherpaProject
 {
-    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class Form1 : System.Windows.Forms.Form
     {
         internal virtual System.Windows.Forms.Panel RasterDefType_Panel { get; set; }
@@ -27,6 +26,7 @@ namespace SherpaProject
         internal virtual System.Windows.Forms.TextBox UserExtentEastTextBox { get; set; }
         internal virtual System.Windows.Forms.Label Label26 { get; set; }
         internal virtual System.Windows.Forms.TextBox UserExtentWestTextBox { get; set; }
+        private System.Windows.Forms.CheckBox _UserExtentCheckBox;
         internal virtual System.Windows.Forms.CheckBox UserExtentCheckBox
         {
             get
@@ -51,6 +51,7 @@ namespace SherpaProject
             }
         }
 
+        private System.Windows.Forms.Button _ChangeUserExtentButton;
         internal virtual System.Windows.Forms.Button ChangeUserExtentButton
         {
             get
@@ -80,6 +81,7 @@ namespace SherpaProject
         internal virtual System.Windows.Forms.RadioButton FieldObsDataStandartRadioButton { get; set; }
         internal virtual System.Windows.Forms.CheckBox CopyFromTabletCopyRastersCheckBox { get; set; }
         internal virtual System.Windows.Forms.GroupBox ReadTaskPointsGroupBox { get; set; }
+        private System.Windows.Forms.Button _ExecuteReadTaskPointsOperationButton;
         internal virtual System.Windows.Forms.Button ExecuteReadTaskPointsOperationButton
         {
             get
@@ -106,6 +108,7 @@ namespace SherpaProject
 
         internal virtual System.Windows.Forms.Label ReadTaskPointsLabel { get; set; }
         internal virtual System.Windows.Forms.TextBox ReadTaskPointsPathTextBox { get; set; }
+        private System.Windows.Forms.Button _FindReadTaskPointsButton;
         internal virtual System.Windows.Forms.Button FindReadTaskPointsButton
         {
             get
@@ -130,6 +133,7 @@ namespace SherpaProject
             }
         }
 
+        private TransparencyPanel _PreViewMapPanel;
         private TransparencyPanel PreViewMapPanel
         {
             get
@@ -163,7 +167,25 @@ namespace SherpaProject
             }
         }
 
-        
+        SherpaClass MyProject;
+        SherpaClass ExProject;
+        MtpSherpaFolder tmpMtpFolder;
+        SimpleWait Wait;
+        string TmpFolder = "";
+        string ExProjectWinPath = "";
+        string wrkMtpProjectName = "mtp_Project";
+
+        LayersCntrl ActiveLayersControl;
+        RasterPreViewParameters PreViewPanelPars;
+        RastersEditModeType RastersEditMode = RastersEditModeType.None;
+        List<string> RastersForDelete;
+        RasterOperation fRasterOperation = RasterOperation.None;
+        RasterTreeViewTag selectedRasterDef = null;
+        RasterTreeViewTag checkedRasterDef = null;
+        List<RasterGroup> expandedGroups;
+        int workLayerIndx = -1;
+        TiledImageClass ReadWrite;
+
         public Form1() : base()
         {
             this.FormClosing += Form1_FormClosing;
@@ -179,7 +201,7 @@ namespace SherpaProject
             PreViewMapPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             PreViewPanel.Controls.Add(PreViewMapPanel); 
 
-            RouteLib.Tiff2MyClass.ResetGdalEnv(System.Windows.Forms.Application.StartupPath + @"\GDAL");
+            SherpaProject.Tiff2MyClass.ResetGdalEnv(System.Windows.Forms.Application.StartupPath + @"\GDAL");
 
 
             

@@ -11,7 +11,6 @@ using Sherpa.Data;
 using Sherpa.Data.Models;
 using System.Runtime.InteropServices;
 using System.Data.Entity;
-using MapTools.UI;
 namespace SherpaProject
 {
     public partial class Form1

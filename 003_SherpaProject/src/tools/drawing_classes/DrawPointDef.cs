@@ -42,6 +42,41 @@ namespace SherpaProject
             Wrt.WriteLine("ShiftY=" + Strings.Trim(Conversions.ToString(TagShiftY)));
         }
 
+        public override string GetDef(TextReader Rdr, string IconsPath, int StyleZoomFactor)
+        {
+            string ErrorTxt;
+            string Name = "";
+            int W = 0, H = 0;
+
+            Clear();
+            // Icon=<файл иконки в папке IconsPath>
+            ErrorTxt = sRdr.Read_Name_Value(Rdr, ref Name, ref IconName, "Icon", true, true);
+            if (Operators.CompareString(ErrorTxt, "", false) != 0) return ErrorTxt;
+            ErrorTxt = sRdr.ReadIntValue(Rdr, "TagW", ref W, false);
+            if (Operators.CompareString(ErrorTxt, "", false) != 0) return ErrorTxt;
+            ErrorTxt = sRdr.ReadIntValue(Rdr, "TagH", ref H, false);
+            if (Operators.CompareString(ErrorTxt, "", false) != 0) return ErrorTxt;
+            ErrorTxt = sRdr.ReadIntValue(Rdr, "ShiftX", ref TagShiftX, false);
+            if (Operators.CompareString(ErrorTxt, "", false) != 0) return ErrorTxt;
+            ErrorTxt = sRdr.ReadIntValue(Rdr, "ShiftY", ref TagShiftY, false);
+            if (Operators.CompareString(ErrorTxt, "", false) != 0) return ErrorTxt;
+
+            string IconPath = IconsPath + "\\" + IconName;
+            if (!File.Exists(IconPath)) return "Не найден файл иконки " + IconPath;
+            try
+            {
+                IconImage = new Icon(IconPath);
+            }
+            catch (Exception)
+            {
+                return "Ошибка в файле иконки " + IconPath;
+            }
+            TagSize = new Size(checked(W * StyleZoomFactor), checked(H * StyleZoomFactor));
+            TagShiftX = checked(TagShiftX * StyleZoomFactor);
+            TagShiftY = checked(TagShiftY * StyleZoomFactor);
+            return "";
+        }
+
         public override void DrawPoint(Graphics Graphics, PanelDef Screen, ObsPoint OutPoint)
         {
             if (IconImage != null)

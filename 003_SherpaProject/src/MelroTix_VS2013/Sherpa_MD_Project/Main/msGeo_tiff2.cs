@@ -87,7 +87,7 @@ namespace SherpaProject
 
             // проекция целевого проекта
             //
-             if (Interaction.StrComp(TargetProjection, "", CompareMethod.Binary) != 0)
+             if (Strings.StrComp(TargetProjection, "", CompareMethod.Binary) != 0)
             {
                 TagProj.Init(TargetProjection);
                 if (TagProj.Status != ProjDef.ProjStatus.OK)
@@ -111,7 +111,7 @@ namespace SherpaProject
             // Создание класса определений цветов исходного растра
             //
             Src_BandsDef = new BandIndxDef(Ds);
-            if (Interaction.StrComp(Src_BandsDef.ErrTxt, "", CompareMethod.Binary) != 0)
+            if (Strings.StrComp(Src_BandsDef.ErrTxt, "", CompareMethod.Binary) != 0)
             {
                 string ss = String.Copy(Src_BandsDef.ErrTxt);
                 OpenFinality();
@@ -125,7 +125,7 @@ namespace SherpaProject
             //   (true при наличии хотя бы одного достаточных для целей перепроектирования)
             //
             Result = GetGeoReference(FlagExtDef,FilePath, out FlagNativeProjection, out FlagNativeTransform );
-            if (Interaction.StrComp(Result, "", CompareMethod.Binary) != 0)
+            if (Strings.StrComp(Result, "", CompareMethod.Binary) != 0)
             {
                 OpenFinality();
                 return Result;
@@ -175,7 +175,7 @@ namespace SherpaProject
 
 
             // Определение необходимости перевода исходного растра в целевую проекцию
-            if ((FlagNativeProjection && (Interaction.StrComp(Strings.Trim(SrcProj.Proj4), Strings.Trim(TagProj.Proj4), CompareMethod.Binary) == 0)) &&
+            if ((FlagNativeProjection && (Strings.StrComp(Strings.Trim(SrcProj.Proj4), Strings.Trim(TagProj.Proj4), CompareMethod.Binary) == 0)) &&
                 (Src_adfGeoTransform[2] == 0) &&
                 (Src_adfGeoTransform[4] == 0))
                 {
@@ -207,7 +207,7 @@ namespace SherpaProject
 
                         // создадим копию растра с точной его проекцией
                         string s = CreateTmpFile(FilePathRes, Ds, SrcProj.Wkt, Src_adfGeoTransform);
-                        if (Interaction.StrComp(s, "", CompareMethod.Binary) != 0)
+                        if (Strings.StrComp(s, "", CompareMethod.Binary) != 0)
                         {
                             OpenFinality();
                             return FilePath + ": " + s;
@@ -633,7 +633,7 @@ namespace SherpaProject
                 if (oSRS0.IsProjected() != 0)
                 {
                     ds = oSRS0.GetAttrValue("PROJECTION", 0);
-                    if (Interaction.StrComp(ds, "Gauss_Kruger", CompareMethod.Binary) == 0)
+                    if (Strings.StrComp(ds, "Gauss_Kruger", CompareMethod.Binary) == 0)
                     {
                         oSRS0.SetProjection("Transverse_Mercator");
                     }
@@ -664,7 +664,7 @@ namespace SherpaProject
                             break;
                     }
 
-                    if (Interaction.StrComp(addP, "", CompareMethod.Binary) != 0)
+                    if (Strings.StrComp(addP, "", CompareMethod.Binary) != 0)
                     {
 
                         p = Proj4Definition.IndexOf("+no_defs");
@@ -695,6 +695,7 @@ namespace SherpaProject
         {
             string GDAL_DATA = "GDAL_DATA";
             string a;
+            if (Path.DirectorySeparatorChar != '\\') return; // не Windows: GDAL из пакетов системы сам находит gdal-data, gdalwarp - в PATH
 
             a = System.Environment.GetEnvironmentVariable(GDAL_DATA);
             if (a != null)
@@ -1065,7 +1066,7 @@ namespace SherpaProject
          }
 
                 Result = Result1;
-            if (Interaction.StrComp(Result2,"",CompareMethod.Binary) != 0)
+            if (Strings.StrComp(Result2,"",CompareMethod.Binary) != 0)
             {
                     if ((Result ?? "") != "")
                     {
@@ -1186,7 +1187,7 @@ namespace SherpaProject
                     switch (Status)
                     {
                         case ParStatus.OK:
-                            if (Interaction.StrComp(PRJ_Projection,"",CompareMethod.Binary) == 0)
+                            if (Strings.StrComp(PRJ_Projection,"",CompareMethod.Binary) == 0)
                             {
                                 Result = "Пустой внешний файл (PRJ), задающий проекцию ";
                             }
@@ -1296,7 +1297,7 @@ namespace SherpaProject
             
             double[] res_dWorldTransform = new double[6];
 
-            int[] mask= { 1, 2, 4,   5, 0, 3 };
+            int[] mask= { 1, 4, 2,   5, 0, 3 };
 
             int clc;
             string sNum;
@@ -1319,6 +1320,9 @@ namespace SherpaProject
                 return null;
             }
             sr1.Close();
+            // в world-файле - центр левого верхнего пикселя, в GDAL - его угол
+            res_dWorldTransform[0] -= (res_dWorldTransform[1] + res_dWorldTransform[2]) / 2;
+            res_dWorldTransform[3] -= (res_dWorldTransform[4] + res_dWorldTransform[5]) / 2;
 
             iRet = ParStatus.OK;
             return res_dWorldTransform;
@@ -1363,9 +1367,9 @@ namespace SherpaProject
             // создали файл, теперь его можно изменить.
             try
             {
-                if (Interaction.StrComp(SrcProjection, "", CompareMethod.Binary) != 0)
+                if (Strings.StrComp(SrcProjection, "", CompareMethod.Binary) != 0)
                 {
-                    er = resDs.SetProjection("");
+                    er = resDs.SetProjection(SrcProjection);
                     if (er != CPLErr.CE_None)
                     {
                         sResult = "Создание временного файла: ошибка при присвоении проекции";
@@ -1413,7 +1417,7 @@ namespace SherpaProject
             oCommandProcess = new System.Diagnostics.Process();
 
             sPrjFilePath = "";
-            sPrjFilePath = System.IO.Path.GetDirectoryName(ResPath)+@"\s.prj";
+            sPrjFilePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(ResPath), "s.prj");
             if (File.Exists(sPrjFilePath)) File.Delete(sPrjFilePath);
             TextWriter sw0;
             sw0 = new StreamWriter(sPrjFilePath, false, System.Text.Encoding.GetEncoding("windows-1251"));
@@ -1421,24 +1425,25 @@ namespace SherpaProject
             sw0.Close();
 
             tPrjFilePath = "";
-            tPrjFilePath = System.IO.Path.GetDirectoryName(ResPath) + @"\t.prj";
+            tPrjFilePath = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(ResPath), "t.prj");
             if (File.Exists(tPrjFilePath)) File.Delete(tPrjFilePath);
              sw0 = new StreamWriter(tPrjFilePath, false, System.Text.Encoding.GetEncoding("windows-1251"));
             sw0.Write(TargetProjection);
             sw0.Close();
 
             Comand = "-dstalpha";        // добавим под rgba
-            if (Interaction.StrComp(sPrjFilePath, "", CompareMethod.Binary) != 0)
+            if (Strings.StrComp(sPrjFilePath, "", CompareMethod.Binary) != 0)
             {
                 Comand = Comand + " -s_srs" + " \"" + sPrjFilePath + "\"";
             }   
-            if (Interaction.StrComp(tPrjFilePath, "", CompareMethod.Binary) != 0)
+            if (Strings.StrComp(tPrjFilePath, "", CompareMethod.Binary) != 0)
             {
                  Comand = Comand + " -t_srs" + " \"" + tPrjFilePath + "\"";
             }
             Comand = Comand + " \"" + SrcPath + "\""+ " \"" + ResPath+ "\"";
 
-            oCommandProcess.StartInfo.FileName = "gdalwarp.exe";
+            if (Path.DirectorySeparatorChar != '\\') Comand = Comand.Replace('\\', '/'); // не Windows: gdalwarp из gdal-bin
+            oCommandProcess.StartInfo.FileName = Path.DirectorySeparatorChar == '\\' ? "gdalwarp.exe" : "gdalwarp";
             oCommandProcess.StartInfo.Arguments = unicodeString_utf8String(Comand);
             oCommandProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
             oCommandProcess.StartInfo.CreateNoWindow = true;
@@ -1488,7 +1493,7 @@ namespace SherpaProject
                 Dispose();
 
                 string sProj1 = Strings.Trim(sProj);
-                if (Interaction.StrComp(sProj1, "", CompareMethod.Binary) == 0)
+                if (Strings.StrComp(sProj1, "", CompareMethod.Binary) == 0)
                 {
                     //  Повторная установка на неопределённость проекции 
                     //  было бы здесь вполне уместным. Однако более предпочтительной позицией
@@ -1498,7 +1503,7 @@ namespace SherpaProject
                     return (false);
                 }
 
-                if (Interaction.StrComp(sProj1.Substring(0,1), "+", CompareMethod.Binary) == 0)
+                if (Strings.StrComp(sProj1.Substring(0,1), "+", CompareMethod.Binary) == 0)
                 {
                     Proj4 = sProj1;
                     try
@@ -1520,7 +1525,7 @@ namespace SherpaProject
                 {
                     Wkt = sProj1;
                     Proj4 = ConvertWkt2Proj4(Wkt);
-                    if ((Proj4 == null) || (Interaction.StrComp(Proj4, "", CompareMethod.Binary) == 0))
+                    if ((Proj4 == null) || (Strings.StrComp(Proj4, "", CompareMethod.Binary) == 0))
                     {
                         Dispose();
                         Status = ProjStatus.ErrType;
@@ -1803,6 +1808,7 @@ namespace SherpaProject
                                 palt.Dispose();
                                 ErrTxt = "необрабатываемая цветовая схема палитры";
                         }
+                        else
                         {	
                             palt.Dispose();
             	        }

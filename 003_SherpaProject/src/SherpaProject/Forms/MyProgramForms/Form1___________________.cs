@@ -5,21 +5,15 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using PortableDeviceApiLib;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.IO;
 using Aspose.Words;
 using Sherpa.Data;
-using Sherpa.Data.DbLib;
 using Sherpa.Data.Models;
-using Sherpa.GisDataLib;
-using Sherpa.Misc;
 using MapTools;
 using ImportExt;
-using static SherpaProject.MtpSherpaFolder.LinkedSherpaClassKind;
 using static SherpaProject.MtpSherpaFolder.ElType;
-using static SherpaProject.QuerySupport;
 using static Aspose.Words.BuildingBlock;
 
 
@@ -481,7 +475,7 @@ namespace SherpaProject
                 }
             }
 
-            Report.Close();
+            if (!Report.Close()) res = "не записан документ " + DocPath;
             return res;
         }
 

@@ -3,21 +3,14 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 
-using rProj.MapActions;
-using rProj.CoordCalculationNet;
 using RouteLib;
-using RouteLib.ProjectorTypes;
-using SherpaBase;
 
 using System.Data.Entity.Core.Objects;
 using Sherpa.Data;
 using Sherpa.Data.Models;
-using SherpaUI;
 using System.IO;
 using System.Linq;
-using rProj;
 using System.Drawing.Printing;
-using RAIsePubl2018;
 using RouteLib.UI;
 using Microsoft.VisualBasic;
 
