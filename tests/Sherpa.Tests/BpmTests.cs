@@ -4,10 +4,8 @@ using System.Data;
 using System.Data.Entity;
 using System.Drawing;
 using System.Drawing.Imaging;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using DataTransfer;
 using ImportExt.ImportClasses;
 using MdbExporter;
@@ -125,7 +123,6 @@ namespace Sherpa.Tests
         [Fact]
         public void ReadingBpmTablesReportsErrors()
         {
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
             var mdb = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName() + ".mdb");
             new MdbWriter(null).CreateMdb(mdb);
             var con = AccessEngine.Jet.Connection(Jet(mdb));

@@ -4,6 +4,11 @@
 -- порядок точек на маршруте - порядок их записи.
 
 INSERT INTO p.[Authors] ([Id], [Name], [Code]) SELECT [Id], [Name], [Code] FROM [Authors];
+-- справочники новой базы заменяются справочниками старой (на их Id ссылаются её данные)
+DELETE FROM p.[RouteTypes];
+DELETE FROM p.[ObservationPointTypes];
+DELETE FROM p.[StrikeDipTypes];
+DELETE FROM p.[SampleTypes];
 INSERT INTO p.[RouteTypes] ([Id], [Name]) SELECT [Id], [Name] FROM [RouteTypes];
 INSERT INTO p.[ObservationPointTypes] ([Id], [Name]) SELECT [Id], [Name] FROM [ObservationPointTypes];
 INSERT INTO p.[StrikeDipTypes] ([Id], [Name]) SELECT [Id], [Name] FROM [StrikeDipTypes];
