@@ -20,8 +20,8 @@ namespace Sherpa.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("ru-RU");
         }
 
-        // выполняет действие, закрывая все модальные окна, которые оно открыло; возвращает их тексты
-        static List<string> Run(Action action)
+        // выполняет действие, закрывая все модальные окна, которые оно открыло (или отвечая в них через answer); возвращает их тексты
+        internal static List<string> Run(Action action, Func<Form, bool> answer = null)
         {
             var texts = new List<string>();
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
@@ -29,6 +29,8 @@ namespace Sherpa.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
                 {
+                    if (answer != null && answer(f))
+                        continue;
                     var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     texts.Add(text == null ? f.Text : (string)text.GetValue(f));
                     f.Close();
@@ -40,12 +42,12 @@ namespace Sherpa.Tests
             return texts;
         }
 
-        static object Field(Form1 form, string name)
+        internal static object Field(Form1 form, string name)
         {
             return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
-        static List<string> Click(Form1 form, string handler)
+        internal static List<string> Click(Form1 form, string handler)
         {
             var m = typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);
             return Run(() => m.Invoke(form, new object[] { form, EventArgs.Empty }));
@@ -60,7 +62,7 @@ namespace Sherpa.Tests
 
         // J1: новый проект из заготовки StartProject (обработчик берёт её рядом с программой - здесь рядом с testhost);
         // сначала без имени - сообщение и ничего не создано
-        static Form1 NewProject(out string folder)
+        internal static Form1 NewProject(out string folder)
         {
             string template = Path.Combine(Application.StartupPath, "StartProject");
             if (!Directory.Exists(template) || Directory.GetFiles(template, "*.txt", SearchOption.AllDirectories).Length == 0)

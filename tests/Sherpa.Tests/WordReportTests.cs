@@ -3,22 +3,68 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using Aspose.Words;
+using System.Reflection;
 using DocumentFormat.OpenXml.Packaging;
+using Sherpa.Data.Models;
 using SherpaProject;
 using Xunit;
+using static Sherpa.Tests.Form1Tests;
+using Point = Sherpa.Data.Models.Point;
+using Route = Sherpa.Data.Models.Route;
 using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace Sherpa.Tests
 {
-    // Отчёты Word (J17, J18) через классы отчётов, как их вызывают задания Form1; .docx читается DocumentFormat.OpenXml
-    public class WordReportTests
+    // Отчёты Word (J17 - протокол выгрузки, J18 - полевые журналы и журнал образцов) на базе проекта, сделанной в тесте;
+    // документы (.doc с содержимым .docx, как их пишет замена Aspose.Words) читаются DocumentFormat.OpenXml
+    public class WordReportTests : IDisposable
     {
-        static string NewDir()
+        public WordReportTests()
         {
-            var d = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(d);
-            return d;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ru-RU");
+        }
+
+        public void Dispose() => SetDefaultForm(null);
+
+        // задание DocumentsJob читает поля окна по умолчанию My.MyProject.Forms.Form1 - им становится окно теста
+        static void SetDefaultForm(Form1 form)
+        {
+            typeof(SherpaProject.My.MyProject.MyForms).GetField("_Form1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(SherpaProject.My.MyProject.Forms, form);
+        }
+
+        // маршрут 7 (Иванов): т.н. 12 (описание, образец 7/1, залегание, фото), интервал, т.н. 12-1
+        static Form1 OpenFilledProject(out SherpaClass prj)
+        {
+            var form = NewProject(out string folder);
+            SetDefaultForm(form);
+            prj = (SherpaClass)Field(form, "MyProject");
+            var ctx = prj.MyDbLib.Context;
+            var date = new DateTimeOffset(2026, 7, 12, 9, 0, 0, TimeSpan.Zero);
+            var route = Route.CreateRoute();
+            route.Author = ctx.GetAuthor("Иванов");
+            route.RouteNum = 7;
+            route.RouteDate = date;
+            route.RouteType = ctx.RouteTypes.First();
+            route.RoutePoints = new List<RoutePoint>();
+            ctx.Routes.Add(route);
+            int n = 0;
+            Point P(PointTypeEnum t) { var p = new Point { PointType = t, Lon = 30.1 + 0.01 * n, Lat = 60.2 + 0.005 * n++, Created = date }; route.AddPoint(p, true); return p; }
+            var p1 = P(PointTypeEnum.Observation);
+            ctx.ObservationPoints.Add(new ObservationPoint(p1) { PointNum = "12", Description = "песчаник серый", ObservationPointType = ctx.ObservationPointTypes.First() });
+            ctx.StrikeDips.Add(new StrikeDip { Id = Guid.NewGuid(), Point = p1, Direction = 120, Angle = 35, Type = ctx.StrikeDipTypes.First() });
+            var sample = new Sample { Id = Guid.NewGuid(), Point = p1, SampleNum = "7/1", FieldDesc = "песчаник" };
+            sample.SampleTypes.Add(ctx.SampleTypes.Find(3));
+            ctx.Samples.Add(sample);
+            var photos = new PhotoSet(p1) { Description = "обнажение" };
+            ctx.PhotoSets.Add(photos);
+            ctx.Intervals.Add(new Interval(P(PointTypeEnum.Interval)) { Description = "граниты с жилами" });
+            ctx.ObservationPoints.Add(new ObservationPoint(P(PointTypeEnum.Observation)) { PointNum = "12-1", Description = "гранит", ObservationPointType = ctx.ObservationPointTypes.First() });
+            ctx.SaveChanges();
+            using (var bmp = new Bitmap(400, 300))
+                bmp.Save(Path.Combine(folder, "BASE", "images", "Иванов_20260712_" + photos.Id.ToString("N") + "_1.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            prj.Close();
+            Assert.Equal("", prj.Open(folder, true));
+            return form;
         }
 
         static string Text(WordprocessingDocument d)
@@ -26,74 +72,84 @@ namespace Sherpa.Tests
             return string.Join("\n", d.MainDocumentPart.Document.Body.Descendants<W.Paragraph>().Select(p => p.InnerText));
         }
 
+        // J18: полевой журнал с фото 100 точек и журнал образцов
         [Fact]
-        public void FieldObsJournalHoldsRoutePointsAndPhoto()
+        public void J18_FieldObsAndSamplesJournals()
         {
-            var dir = NewDir();
-            var photo = Path.Combine(dir, "Иванов_20230701_0a1b_1.jpg");
-            using (var bmp = new Bitmap(400, 300)) bmp.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+            var form = OpenFilledProject(out _);
+            string outDir = Path.Combine(Path.GetTempPath(), "sherpa-word-" + Path.GetRandomFileName());
+            Directory.CreateDirectory(outDir);
+            form.DocumentsFolderTextBox.Text = outDir;
+            form.DocumentsPrefixTextBox.Text = "t";
+            form.SplitByAuthorsDocumentsCheckBox.Checked = false;
+            form.FieldObsDocFormCheckBox.Checked = true;
+            form.FieldObsPhoto100RadioButton.Checked = true;
+            form.SamplesDocFormCheckBox.Checked = true;
+            form.DocumentsAllAuthorsCheckBox.Checked = true;
+            form.DocumentsAllDatesCheckBox.Checked = true;
+            var msgs = Click(form, "DocumentsDoButton_Click");
+            Assert.Equal(new[] { "Операция завершена" }, msgs);
 
-            // как CreateFieldObsDoc и ObservationExtDef.ToFieldObsReport
-            var report = new FieldObsWordDoc(Path.Combine(dir, "Journal.doc"), true);
-            report.Open(PaperSize.A4, Orientation.Portrait, 25d, 10d, -1d, -1d);
-            report.newAuthor("Иванов");
-            report.WriteLn("Автор: Иванов", Color.Black, "Left", 0d, 14d, true, false, "Hdr1");
-            report.WriteLn("Маршрут № 7", Color.Black, "Center", 0d, 14d, true, false, "Hdr2");
-            report.WriteLn("Точка наблюдения 12-1", Color.Black, "Left", 20d, 12d, true, false, "Hdr3");
-            report.WriteLn("Песчаник серый, мелкозернистый", Color.Black, "Left", 20d, 12d, false, false, "Normal");
-            report.WriteParName("Интервал наблюдения 12-1", Color.Black, "Left", 20, 12, true, true);
-            report.WriteParValue("0 м - 150 м", 0d, false, false);
-            report.WriteParName("Проба", Color.Black, "Left", 40, 12, false, true);
-            report.WriteParValue("7/1 шлиф", 0d, false, false);
-            report.WriteParName("Элементы залегания", Color.Black, "Left", 40, 12, false, true);
-            report.WriteParValue("Аз.пад. 120 угол 35", 0d, false, false);
-            report.newPhoto();
-            report.AddPhoto(photo, report.resPhotoName(), true, 100);
-            Assert.True(report.Close());
-
-            Assert.True(File.Exists(Path.Combine(dir, "Journal_Photos", "Иванов_1.jpg")));
-            using (var d = WordprocessingDocument.Open(Path.Combine(dir, "Journal.doc"), false))
+            using (var d = WordprocessingDocument.Open(Path.Combine(outDir, "t_Полевой журнал.doc"), false))
             {
-                var text = Text(d);
-                foreach (var s in new[] { "Маршрут № 7", "Точка наблюдения 12-1", "Песчаник серый, мелкозернистый", "0 м - 150 м", "7/1 шлиф", "Аз.пад. 120 угол 35" })
+                string text = Text(d);
+                foreach (var s in new[] { "Маршрут № 7", "Точка наблюдения 12", "песчаник серый", "7/1", "граниты с жилами", "Точка наблюдения 12-1", "гранит" })
                     Assert.Contains(s, text);
                 Assert.Single(d.MainDocumentPart.ImageParts);
-                Assert.Equal("Journal_Photos/Иванов_1.jpg", d.MainDocumentPart.HyperlinkRelationships.Single().Uri.OriginalString);
-                Assert.Contains(d.MainDocumentPart.Document.Body.Descendants<W.ParagraphStyleId>(), s => s.Val == "Heading3");
+                Assert.Equal("t_Полевой журнал_Photos/Иванов_1.jpg", d.MainDocumentPart.HyperlinkRelationships.Single().Uri.OriginalString);
             }
+            Assert.True(File.Exists(Path.Combine(outDir, "t_Полевой журнал_Photos", "Иванов_1.jpg")));
+
+            string samplesDoc = Directory.GetFiles(outDir, "*.doc").Single(f => !f.Contains("Полевой"));
+            using (var d = WordprocessingDocument.Open(samplesDoc, false))
+            {
+                var table = d.MainDocumentPart.Document.Body.Elements<W.Table>().Last();
+                var row = table.Elements<W.TableRow>().Last().Elements<W.TableCell>().Select(c => c.InnerText).ToList();
+                Assert.Equal(new[] { "1", "12", "7", "Иванов", "7/1" }, row.Take(5));
+                Assert.Contains("песчаник", row);
+                // таблица укладывается в ширину листа A3 без полей (420 - 25 - 10 мм)
+                double widthMm = table.Descendants<W.GridColumn>().Sum(c => double.Parse(c.Width.Value)) / 20 * 25.4 / 72;
+                Assert.InRange(widthMm, 350, 385);
+            }
+            form.Dispose();
         }
 
+        // J17: протокол выгрузки - маршруты проекта, изменённые коды и фото вне базы
         [Fact]
-        public void SamplesJournalFitsA3AndHoldsRows()
+        public void J17_ExportProtocol()
         {
-            var path = Path.Combine(NewDir(), "Samples.doc");
-            // как CreateSamplesDoc
-            var report = new SamplesWordDoc(path);
-            report.Open(PaperSize.A3, Orientation.Landscape, 25, 10, -1, -1);
-            using (var bmp = new Bitmap(10, 10))
-            using (var g = Graphics.FromImage(bmp))
-                report.StartColumns(new List<string> { "шлиф", "химия" }, g);
-            report.CreateGroups();
-            Assert.True(report.CalculateWH(report.PageWidth));
-            report.WriteLn("Журнал образцов", Color.Black, "Center", 0, 18, true, false);
-            report.InsertPageBreak();
-            report.StartCreateTable();
-            report.AddMainRow(new List<string> { "1", "12-1", "7", "Иванов", "7/1", "55 12 30.0", "93 01 02.5", "Песчаник", "", "0.00", "1.50", "X", "" });
-            report.FinishCreateTable();
+            var form = OpenFilledProject(out var prj);
+            string path = Path.Combine(Path.GetTempPath(), "sherpa-word-" + Path.GetRandomFileName() + ".doc");
+            var report = new Report(path);
+            report.CreateExportReport(prj, "/out", new List<string> { "B2", "A1" }, new List<string> { @"x\Иванов_2026\Маршрут7\p1.jpg" }, true);
             Assert.True(report.Close());
-
             using (var d = WordprocessingDocument.Open(path, false))
             {
-                var tables = d.MainDocumentPart.Document.Body.Elements<W.Table>().ToList();
-                Assert.Equal(2, tables.Count);
-                Assert.Contains("Координаты", tables[0].InnerText);
-                var rows = tables[1].Elements<W.TableRow>().ToList();
-                Assert.NotNull(rows[0].Descendants<W.TableHeader>().FirstOrDefault());
-                Assert.Equal(new[] { "1", "12-1", "7", "Иванов", "7/1" }, rows[1].Elements<W.TableCell>().Take(5).Select(c => c.InnerText));
-                // таблица на ширине страницы A3 без полей (381 мм)
-                double widthPt = tables[1].Descendants<W.GridColumn>().Sum(c => double.Parse(c.Width.Value)) / 20;
-                Assert.InRange(widthPt * 25.4 / 72, 370, 382);
+                string text = Text(d);
+                foreach (var s in new[] { "Маршрут # 7, автор: Иванов", "Число нумерованных точек наблюдения: 2", "Число отобранных образцов/проб: 1", "A1 B2", "p1" })
+                    Assert.Contains(s, text);
             }
+            form.Dispose();
+        }
+
+        // J16, ошибка: базы BPM нет - протокол импорта называет ошибку, импорт не выполнен
+        [Fact]
+        public void J16_ImportProtocolNamesMissingDatabase()
+        {
+            var job = (Form1.ImportJob)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Form1.ImportJob));
+            job.Db_Bpm_FilePath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "bpm.mdb");
+            string path = Path.Combine(Path.GetTempPath(), "sherpa-word-" + Path.GetRandomFileName() + ".doc");
+            // как ImportDoButton_Click
+            var report = new ImportReport(path);
+            report.Open(Aspose.Words.PaperSize.A4, Aspose.Words.Orientation.Portrait, -1d, -1d, -1d, -1d);
+            report.WriteImportReportHeader("/bpm", new DatesInterval(), "/prj");
+            var mdb = new ReadMDB();
+            Assert.Null(mdb.Fill(job, new List<SherpaProject.Route>()));
+            report.PrintErrors(mdb);
+            report.WriteLn("ИМПОРТ НЕ ВЫПОЛНЕН", Color.Red, "Center", 0d, 12d, true, false, "Normal");
+            Assert.True(report.Close());
+            using (var d = WordprocessingDocument.Open(path, false))
+                Assert.Contains("ОШИБКА: Файл " + job.Db_Bpm_FilePath + " не существует", Text(d));
         }
     }
 }

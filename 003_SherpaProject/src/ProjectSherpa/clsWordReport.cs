@@ -368,7 +368,8 @@ namespace SherpaProject
         public FieldObsWordDoc(string _Path, bool FlagWithPhotos)
             : base(_Path)
         {
-            ReportPath = _Path;
+            // "\" в путях - разделитель и под Mono: папка фотографий и ссылки на них строятся от папки документа
+            ReportPath = _Path.Replace('\\', Path.DirectorySeparatorChar);
             AuthorPhotoNmb = 0;
             fAuthor = "";
 
@@ -418,7 +419,7 @@ namespace SherpaProject
             string SrcName = PhotoResName + Path.GetExtension(PhotoPath);
 
             string strNewPhotoPath = PhotosPath + "/" + SrcName;
-            SrcImage = Image.FromFile(PhotoPath);
+            SrcImage = Image.FromFile(PhotoPath.Replace('\\', Path.DirectorySeparatorChar));
 
             DocImage.PerformImageOrientation(SrcImage);
             SrcImage.Save(strNewPhotoPath, System.Drawing.Imaging.ImageFormat.Jpeg);

@@ -636,7 +636,7 @@ namespace SherpaProject
             {
                 char[] DiigitChars = new[]
    {'0', '1', '2', '3', '4', '5', '6', '7', '8', '9'};
-                int i = ObsNmb.LastIndexOfAny(DiigitChars);
+                int i = ObsNmb.Length - ObsNmb.TrimStart(DiigitChars).Length - 1; // конец начальных цифр: "12-1" - это 12 и "-1"
                 var r = default(string);
                 if (i < 0)
                 {
