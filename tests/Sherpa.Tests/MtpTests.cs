@@ -8,7 +8,7 @@ using Xunit;
 namespace Sherpa.Tests
 {
     // Планшеты - подпапки папки SHERPA_MTP_ROOT (замена PortableDevices)
-    public class MtpTests
+    public partial class MtpTests
     {
         const string Files = "Android/data/com.daldalix.sherpa/files";
 

@@ -772,6 +772,15 @@ namespace SherpaProject
                 }
             }
 
+            // отбор пополняющих данных, как в журнале образцов: по автору и по пересечению интервала дат
+            public bool Selected(Sherpa.Data.Models.Author Author, System.Collections.Generic.IEnumerable<DateTime> Dates)
+            {
+                var Interval = new DatesInterval();
+                foreach (var d in Dates)
+                    Interval.AddDate(d);
+                return (Authors == null || Authors.Contains((Author?.Name ?? "").Trim())) && DatesFilter.get_Intersect(Interval);
+            }
+
             private void AddErr(string Err)
             {
                 string LcErr = Strings.Trim(Err);

@@ -117,7 +117,7 @@ namespace SherpaProject
             if (tmpMtpFolder.LinkedProject == MtpSherpaFolder.LinkedSherpaClassKind.ExtProject)
             {
                 // ЕСЛИ ИСТОЧНИК - ВНЕШНИЙ ПРОЕКТ
-                tmpMtpFolder.SetNewComponentStatusByWinFolder(MtpSherpaFolder.ElType.Config, MyProject.ProjectFolder);
+                tmpMtpFolder.CopyToMtp(sourcePrjFolder, MtpSherpaFolder.ElType.Config, "", MtpSherpaFolder.RefreshMtpFolderMode.None); // config внешнего проекта с отобранными изменениями
                 if (MyOpOptions.dB)
                 {
                     tmpMtpFolder.SetNewComponentStatusByWinFolder(MtpSherpaFolder.ElType.Db, MyProject.ProjectFolder);

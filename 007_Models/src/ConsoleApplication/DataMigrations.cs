@@ -18,7 +18,7 @@ namespace Sherpa.Data
             this.enableLog = enableLog;
         }
 
-        public void MergeDatabase(string sourcePath, string destPath)
+        public void MergeDatabase(string sourcePath, string destPath, Func<Author, IEnumerable<DateTime>, bool> filter = null)
         {
             var source = new RoutesLibrary(sourcePath, enableLog, false);
             var spath = source.ImagesPath;
@@ -101,6 +101,13 @@ namespace Sherpa.Data
                     invariants.SampleTypes.Add(sampleTypes.Where(p => p.Id == sampleType.Id).FirstOrDefault());
             }
 
+            // отбор данных (filter - по автору и датам): маршрут - целиком, по датам всех его точек; внемаршрутная точка - по своей дате
+            if (filter != null)
+            {
+                routes = routes.Where(r => filter(r.Author, routePoints.Where(rp => rp.Route == r).Select(rp => rp.Point.Created.DateTime))).ToList();
+                points = points.Where(p => routePoints.Any(rp => rp.Point == p && routes.Contains(rp.Route)) || offRoutePoints.Any(op => op.Point == p && filter(op.Author, new[] { p.Created.DateTime }))).ToList();
+            }
+
             var destContext = dest.Context;
             MergeSetById<Author, Guid>(destContext, authors);
             MergeSetById<RouteType, int>(destContext, routeTypes);
@@ -160,7 +167,7 @@ namespace Sherpa.Data
             
             foreach (var invariants in userObjects)
             {
-                if (!userObjectsDictionary.ContainsKey(invariants.Id))
+                if (!userObjectsDictionary.ContainsKey(invariants.Id) && (filter == null || filter(invariants.Author, new[] { invariants.Created.DateTime })))
                 {
                     invariants.Author = authors.Where(p => p.Id == invariants.Author.Id).FirstOrDefault();
                 destContext.Set<UserObject>().Add(invariants);

@@ -221,7 +221,7 @@ namespace SherpaProject
                         {
                             ActiveLayersControl.Finish();
                         }
-                        ActiveLayersControl = new LayersCntrl(MyProject.workLayers, MyProject, PreViewPanel, LayersTreePanel_SplitContainer, baseRastersTreeView, baseRasterCommentTextBox, workRasters_Panel, workRastersClearAll_Button, workRastersResetAll_Button, workRastersDelete_Button, baseRastersTreeOpenCloseMode_Button, FlagNewWorkLayer, TWD, 200, true);
+                        ActiveLayersControl = new LayersCntrl(MyProject.workLayers, MyProject, PreViewMapPanel, LayersTreePanel_SplitContainer, baseRastersTreeView, baseRasterCommentTextBox, workRasters_Panel, workRastersClearAll_Button, workRastersResetAll_Button, workRastersDelete_Button, baseRastersTreeOpenCloseMode_Button, FlagNewWorkLayer, TWD, 200, true);
                         RastersEditMode = RastersEditModeType.WorkRastersMode;
                         ResetPreViewButtons();
                         break;
@@ -582,7 +582,7 @@ namespace SherpaProject
             MyProject.Save();
             MyProject.Close();
             DM = new DataMigrations(false);
-            DM.MergeDatabase(ExProjectWinPath + @"\BASE", tmpWinProjectFolder + @"\BASE");
+            DM.MergeDatabase(ExProjectWinPath + @"\BASE", tmpWinProjectFolder + @"\BASE", JD.Selected);
             DM = null;
             Close_ExtProject(false);
             bool NeedTConfig;
