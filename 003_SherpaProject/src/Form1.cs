@@ -530,7 +530,7 @@ namespace SherpaProject
                             if (ToWriteObsPoint)
                             {
                                 var PointPosition = new PointD(Lon, Lat);
-                                Write_OOBSP_Rec(OOBSL_R_ExportShape, OOBSL_R_ExportShapeRec, FieldId, MyLegend, PointPosition, FieldId, B_code, B_code, PointBCodeText, PointNameText, AuthorName, "0", "", "", 1, 0, 0, MdbTables.ExternalCodeMap[ObsPoint.Id].Code);
+                                Write_OOBSP_Rec(OOBSL_R_ExportShape, OOBSL_R_ExportShapeRec, FieldId, MyLegend, PointPosition, FieldId, B_code, B_code, PointBCodeText, PointNameText, AuthorName, "0", "", "", 1, 0, 0, MdbTables.ExternalCodeMap[ObsPoint.Type == ObsPoint.ObsPointType.IntervalPoint ? (Guid)LineObject.get_PointIntervalId(j, MyProject.MyDbLib) : ObsPoint.Id].Code);
                                 FieldId = checked(FieldId + 1);
                             }
                         }

@@ -62,15 +62,15 @@ namespace Sherpa.Tests
 
         // J1: новый проект из заготовки StartProject (обработчик берёт её рядом с программой - здесь рядом с testhost);
         // сначала без имени - сообщение и ничего не создано
-        internal static Form1 NewProject(out string folder)
+        internal static Form1 NewProject(out string folder, Form1 form = null)
         {
             string template = Path.Combine(Application.StartupPath, "StartProject");
             if (!Directory.Exists(template) || Directory.GetFiles(template, "*.txt", SearchOption.AllDirectories).Length == 0)
                 Microsoft.VisualBasic.FileIO.FileSystem.CopyDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StartProject"), template);
             foreach (string d in new[] { "BASE/db", "BASE/images", "Rasters" })
                 Directory.CreateDirectory(Path.Combine(template, d));
-            Form1 form = null;
-            Run(() => form = new Form1());
+            if (form == null)
+                Run(() => form = new Form1());
             string dir = NewFolder();
             form.NewProjectPathTextBox.Text = dir;
             form.CentralMeridian_TextBox.Text = "30";

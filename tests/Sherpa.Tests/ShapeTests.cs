@@ -20,7 +20,7 @@ namespace Sherpa.Tests
         }
 
         // shape-файл с полями, как их пишет экспорт (Write_*_Rec): точки и линии - списки вершин
-        static string WriteShape(string dir, string name, ShapeLib.ShapeType type, string[] fields, ShapeLib.DBFFieldType[] types, params (double[] x, double[] y, object[] attrs)[] objs)
+        internal static string WriteShape(string dir, string name, ShapeLib.ShapeType type, string[] fields, ShapeLib.DBFFieldType[] types, params (double[] x, double[] y, object[] attrs)[] objs)
         {
             string f = Path.Combine(dir, name);
             IntPtr hShp = ShapeLib.SHPCreate(f, type), hDbf = ShapeLib.DBFCreate(f);
@@ -42,7 +42,7 @@ namespace Sherpa.Tests
             return f + ".shp";
         }
 
-        static readonly ShapeLib.DBFFieldType Int = ShapeLib.DBFFieldType.FTInteger, Str = ShapeLib.DBFFieldType.FTString;
+        internal static readonly ShapeLib.DBFFieldType Int = ShapeLib.DBFFieldType.FTInteger, Str = ShapeLib.DBFFieldType.FTString;
 
         // J15: точки-задания из точечного shape (поля IND и TXT) ложатся в базу проекта, как в ExecuteReadTaskPointsOperationButton_Click
         [Fact]

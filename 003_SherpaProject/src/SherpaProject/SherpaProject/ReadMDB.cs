@@ -210,7 +210,7 @@ namespace SherpaProject
                 return null;
             string aaa;
             aaa = Job.OobsPath + @"\" + "OOBSL.SHP";
-            if (File.Exists(aaa))
+            if (File.Exists(aaa) || File.Exists(Path.ChangeExtension(aaa, ".shp")))
             {
                 var chtochtoznaetetotprirasklistivat = new LineShapeReader(aaa, "Id_Obj", Job.TargetProj4Name);
                 ShapeFiles.Add(chtochtoznaetetotprirasklistivat);
@@ -268,7 +268,7 @@ namespace SherpaProject
             foreach (var oopr_c in Job.OOPR_Prefix)
             {
                 string PathOOPR = Job.OoprPath + @"\" + oopr_c + "_OOPRP.SHP";
-                if (File.Exists(PathOOPR))
+                if (File.Exists(PathOOPR) || File.Exists(Path.ChangeExtension(PathOOPR, ".shp")))
                 {
                     var PointShapeOOPR = new PointShapeReader(PathOOPR, "Id_Obj", Job.TargetProj4Name);
                     if (!PointShapeOOPR.FlagFatalErrors)

@@ -45,6 +45,8 @@ namespace SherpaProject
             for (int i = 0; i <= Shape.kObjects - 1; i++)
             {
                 string Id = Convert.ToString(Shape.ReadAttr(IdFieldNumber, i, true)).Trim();
+                if (Id == "")
+                    continue; // объект без идентификатора (отрезок маршрута без интервала в базе) ни с чем не сопоставляется
                 var Pnts = Shape.ReadSimpleShp(i);
                 if (Pnts == null)
                     FatalError(Shape.ErrTxt, IdField, Id);
