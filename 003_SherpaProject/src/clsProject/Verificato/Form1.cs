@@ -200,6 +200,7 @@ namespace SherpaProject
             PreViewMapPanel.Size = new System.Drawing.Size(10, 10);
             PreViewMapPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             PreViewPanel.Controls.Add(PreViewMapPanel); 
+            PreViewPanel.Controls.SetChildIndex(PreViewMapPanel, 1); // под окном ожидания, но поверх панелей кнопок и координат
 
             SherpaProject.Tiff2MyClass.ResetGdalEnv(System.Windows.Forms.Application.StartupPath + @"\GDAL");
 
