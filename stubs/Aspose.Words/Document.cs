@@ -41,9 +41,6 @@ namespace Aspose.Words
         public List<Node> ChildNodes { get; } = new List<Node>();
     }
 
-    // Код называет этот тип только в "using static" (Form1___________________.cs)
-    public class BuildingBlock { }
-
     public enum PaperSize { A4, A3 }
     public enum Orientation { Portrait, Landscape }
 

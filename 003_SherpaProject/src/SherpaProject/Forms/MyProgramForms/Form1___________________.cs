@@ -14,7 +14,6 @@ using Sherpa.Data.Models;
 using MapTools;
 using ImportExt;
 using static SherpaProject.MtpSherpaFolder.ElType;
-using static Aspose.Words.BuildingBlock;
 
 
 namespace SherpaProject
