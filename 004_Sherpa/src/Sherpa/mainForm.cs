@@ -166,8 +166,8 @@ namespace Sherpa
 
 		private void Reset()
 		{
-			ToolsSplitContainer.SplitterDistance = 80;
 			if (CommandPanelStatus) {
+				MainSplitContainer.Panel1Collapsed = false; // до SplitterDistance: у скрытой панели ширина не задаётся
 				switch (ActiveAddTool) {
 					case AddTool.LayersButton:
 					case AddTool.VectorStyleButton:
@@ -180,7 +180,7 @@ namespace Sherpa
 						MainSplitContainer.SplitterDistance = 80;
 						break;
 				}
-				MainSplitContainer.Panel1Collapsed = false;
+				ToolsSplitContainer.SplitterDistance = 80; // после показа панелей, иначе под Mono ширина сбивается
 			} else {
 				MainSplitContainer.Panel1Collapsed = true;
 			}
