@@ -654,6 +654,7 @@ namespace SherpaProject
                         i_Authors_FreeObs++;
                     }
                 }
+                Authors.RemoveAll(a => !(MyJob.Authors == null || MyJob.Authors.Contains((a.Author ?? "").Trim()))); // фильтр по авторам, как в журнале образцов
 
             }
 
