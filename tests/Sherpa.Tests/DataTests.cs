@@ -110,6 +110,9 @@ namespace Sherpa.Tests
             var op = Obs(Fill(lib));
             var photo = lib.Context.GetPointPhotos(op).Single().Id;
             File.WriteAllText(Path.Combine(lib.ImagesPath, $"{photo:N}_thm.jpg"), "jpg");
+            // элемент залегания без вида, как после импорта из БПМ с неопределённым видом
+            lib.Context.StrikeDips.Add(new StrikeDip { Id = Guid.NewGuid(), Point = op, Direction = 10 });
+            lib.Context.SaveChanges();
             lib.Close();
             var dst = NewBase(false);
 
@@ -125,7 +128,7 @@ namespace Sherpa.Tests
 
             lib = Open(dst);
             Assert.Equal(62, lib.Context.Points.Find(op.Id).Lat);
-            Assert.Equal(new[] { 1, 4, 3, 1, 1, 1, 1, 1, 2, 2, 1 },
+            Assert.Equal(new[] { 1, 4, 3, 1, 1, 1, 1, 2, 2, 2, 1 },
                 new[] { "Routes", "Points", "RoutePoints", "OffRoutePoints", "ObservationPoints", "Intervals", "Samples", "StrikeDips", "TaskPoints", "UserObjects", "PhotoSets" }.Select(t => Count(lib, t)));
             Assert.Equal("Шлиф", lib.Context.Samples.Single().SampleTypes.Single().Name);
             Assert.True(File.Exists(Path.Combine(lib.ImagesPath, $"{photo:N}_thm.jpg")));

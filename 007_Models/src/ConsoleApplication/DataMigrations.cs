@@ -83,7 +83,8 @@ namespace Sherpa.Data
             foreach (var invariants in strikeDips)
             {
                 invariants.Point = points.Where(p => p.Id == invariants.Point.Id).FirstOrDefault();
-                invariants.Type = strikeDipTypes.Where(p => p.Id == invariants.Type.Id).FirstOrDefault();
+                if (invariants.Type != null)
+                    invariants.Type = strikeDipTypes.Where(p => p.Id == invariants.Type.Id).FirstOrDefault();
             }
             foreach (var invariants in photoSets)
             {
