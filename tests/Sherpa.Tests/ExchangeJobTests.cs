@@ -29,12 +29,6 @@ namespace Sherpa.Tests
 
         public void Dispose() => SetDefaultForm(null);
 
-        // ImportJob и ExportJob читают поля окна по умолчанию My.MyProject.Forms.Form1 - им становится окно теста
-        static void SetDefaultForm(Form1 form)
-        {
-            typeof(SherpaProject.My.MyProject.MyForms).GetField("_Form1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(SherpaProject.My.MyProject.Forms, form);
-        }
-
         static Form1 Open(out SherpaClass prj)
         {
             var form = NewProject(out _);

@@ -47,6 +47,12 @@ namespace Sherpa.Tests
             return typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
         }
 
+        // задания окна (ImportJob, ExportJob, DocumentsJob, AddDataJob) читают поля окна по умолчанию My.MyProject.Forms.Form1 - им становится окно теста
+        internal static void SetDefaultForm(Form1 form)
+        {
+            typeof(SherpaProject.My.MyProject.MyForms).GetField("_Form1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(SherpaProject.My.MyProject.Forms, form);
+        }
+
         internal static List<string> Click(Form1 form, string handler)
         {
             var m = typeof(Form1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance);

@@ -112,7 +112,7 @@ namespace Sherpa.Tests
         public void J18_FieldObsJournalsHonourAuthorFilter()
         {
             var form = NewProject(out string folder);
-            typeof(SherpaProject.My.MyProject.MyForms).GetField("_Form1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(SherpaProject.My.MyProject.Forms, form);
+            SetDefaultForm(form);
             var prj = (SherpaClass)Field(form, "MyProject");
             var ctx = prj.MyDbLib.Context;
             foreach (var author in new[] { "Иванов", "Петров" })

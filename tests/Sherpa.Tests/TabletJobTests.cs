@@ -110,8 +110,7 @@ namespace Sherpa.Tests
 
             Click(form, "Find_Tablet_ProjectButton_Click", "p1");
             Assert.Contains("Не задан проект для пополнения", Click(form, "ExecuteAddOperationButton_Click"));
-            typeof(Form1).Assembly.GetType("SherpaProject.My.MyProject+MyForms").GetField("_Form1", BindingFlags.NonPublic | BindingFlags.Instance)
-                .SetValue(typeof(Form1).Assembly.GetType("SherpaProject.My.MyProject").GetField("Forms", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null), form);
+            Form1Tests.SetDefaultForm(form);
             form.AddProjectPathTextBox.Text = win;
             Set(form, "ExProjectWinPath", win);
             form.AddDataAllAuthorsCheckBox.Checked = false;

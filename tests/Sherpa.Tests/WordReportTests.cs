@@ -26,12 +26,6 @@ namespace Sherpa.Tests
 
         public void Dispose() => SetDefaultForm(null);
 
-        // задание DocumentsJob читает поля окна по умолчанию My.MyProject.Forms.Form1 - им становится окно теста
-        static void SetDefaultForm(Form1 form)
-        {
-            typeof(SherpaProject.My.MyProject.MyForms).GetField("_Form1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(SherpaProject.My.MyProject.Forms, form);
-        }
-
         // маршрут 7 (Иванов): т.н. 12 (описание, образец 7/1, залегание, фото), интервал, т.н. 12-1
         static Form1 OpenFilledProject(out SherpaClass prj)
         {
