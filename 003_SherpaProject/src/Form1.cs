@@ -9,6 +9,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace SherpaProject
 {
+    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class Form1 : Form
     {
 

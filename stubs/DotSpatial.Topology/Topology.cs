@@ -9,11 +9,9 @@ namespace DotSpatial.Topology
 {
     public enum FeatureType
     {
-        Unspecified = 0,
         Point = 1,
         Line = 2,
-        Polygon = 3,
-        MultiPoint = 4
+        Polygon = 3
     }
 
     public class Coordinate

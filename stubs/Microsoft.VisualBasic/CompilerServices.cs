@@ -112,15 +112,12 @@ namespace Microsoft.VisualBasic.CompilerServices
     {
         private Operators() { }
 
-        // Nothing равно ""; результат -1/0/1; TextCompare - без учёта регистра в текущей культуре, иначе по кодам символов
+        // Nothing равно ""; результат -1/0/1; по кодам символов (код передаёт TextCompare = false)
         public static int CompareString(string Left, string Right, bool TextCompare)
         {
             Left = Left ?? "";
             Right = Right ?? "";
-            int r = TextCompare
-                ? CultureInfo.CurrentCulture.CompareInfo.Compare(Left, Right, CompareOptions.IgnoreCase | CompareOptions.IgnoreKanaType | CompareOptions.IgnoreWidth)
-                : string.CompareOrdinal(Left, Right);
-            return Math.Sign(r);
+            return Math.Sign(string.CompareOrdinal(Left, Right));
         }
 
         private static object Operand(object Value, object Left, object Right, string Op)
@@ -173,17 +170,13 @@ namespace Microsoft.VisualBasic.CompilerServices
     {
         private ProjectData() { }
 
-        // ошибка проекта (Err) для текущего потока
-        [ThreadStatic] private static Exception projectError;
-
+        // ошибка проекта (Err) кодом не читается
         public static void SetProjectError(Exception ex)
         {
-            projectError = ex;
         }
 
         public static void ClearProjectError()
         {
-            projectError = null;
         }
     }
 

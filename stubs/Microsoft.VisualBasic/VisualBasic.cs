@@ -11,8 +11,7 @@ namespace Microsoft.VisualBasic
 {
     public enum CompareMethod
     {
-        Binary = 0,
-        Text = 1
+        Binary = 0
     }
 
     // значения совпадают с MessageBoxButtons / MessageBoxIcon / DialogResult
@@ -72,7 +71,7 @@ namespace Microsoft.VisualBasic
         // -1/0/1; Nothing равно ""
         public static int StrComp(string String1, string String2, CompareMethod Compare = CompareMethod.Binary)
         {
-            return Operators.CompareString(String1, String2, Compare == CompareMethod.Text);
+            return Operators.CompareString(String1, String2, false);
         }
 
         // пустая строка даёт массив из одного "", пустой разделитель - массив из самой строки
@@ -80,12 +79,11 @@ namespace Microsoft.VisualBasic
         {
             if (string.IsNullOrEmpty(Expression)) return new[] { "" };
             if (string.IsNullOrEmpty(Delimiter) || Limit == 1) return new[] { Expression };
-            StringComparison cmp = Compare == CompareMethod.Text ? StringComparison.CurrentCultureIgnoreCase : StringComparison.Ordinal;
             var parts = new System.Collections.Generic.List<string>();
             int start = 0;
             while (Limit <= 0 || parts.Count < Limit - 1)
             {
-                int pos = Expression.IndexOf(Delimiter, start, cmp);
+                int pos = Expression.IndexOf(Delimiter, start, StringComparison.Ordinal);
                 if (pos < 0) break;
                 parts.Add(Expression.Substring(start, pos - start));
                 start = pos + Delimiter.Length;

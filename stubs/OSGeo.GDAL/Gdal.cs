@@ -72,13 +72,10 @@ namespace OSGeo.GDAL
         readonly IntPtr h;
         internal Driver(IntPtr handle) { h = handle; }
 
-        // Прогресс не поддерживается: проект передаёт callback = null.
+        // Проект передаёт options, callback и callback_data = null.
         public Dataset CreateCopy(string utf8_path, Dataset src, int strict, string[] options, Delegate callback, string callback_data)
         {
-            if (callback != null) throw new NotSupportedException("GDAL: callback прогресса не поддерживается");
-            string[] opts = null;
-            if (options != null) { opts = new string[options.Length + 1]; options.CopyTo(opts, 0); }
-            IntPtr r = GDALCreateCopy(h, Utf8.Path(utf8_path), src.h, strict, opts, IntPtr.Zero, IntPtr.Zero);
+            IntPtr r = GDALCreateCopy(h, Utf8.Path(utf8_path), src.h, strict, null, IntPtr.Zero, IntPtr.Zero);
             if (r == IntPtr.Zero) throw new ApplicationException("GDAL: не создана копия " + utf8_path);
             return new Dataset(r);
         }

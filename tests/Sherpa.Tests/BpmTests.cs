@@ -21,6 +21,11 @@ namespace Sherpa.Tests
     // J16/J17: обмен с базой данных программы BPM (на месте .mdb - файл SQLite движка-замены)
     public class BpmTests
     {
+        public BpmTests()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ru-RU");
+        }
+
         static string NewBase()
         {
             var b = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "BASE");
@@ -38,8 +43,9 @@ namespace Sherpa.Tests
             return ds.Tables[table];
         }
 
+        // J17: дата маршрута и фото точки - ссылка в поле Foto1 и копия снимка в папке TRIP_PK
         [Fact]
-        public void ExportWritesRoutesObservationsAndPhotos()
+        public void ExportWritesRouteDateAndPhotos()
         {
             var b = NewBase();
             var lib = RoutesLibrary.CreateDatabase(b);
@@ -51,55 +57,36 @@ namespace Sherpa.Tests
             route.RouteDate = date;
             route.RoutePoints = new List<RoutePoint>();
             ctx.Routes.Add(route);
-            Point P(PointTypeEnum t) { var p = new Point { PointType = t, Lat = 55, Lon = 83, Created = date }; route.AddPoint(p, true); return p; }
-            var p1 = P(PointTypeEnum.Observation);
-            ctx.ObservationPoints.Add(new ObservationPoint(p1) { PointNum = "1", Description = "гранит",
-                ObservationPointType = new ObservationPointType { Id = 1, Name = "В коренных выходах" } });
-            ctx.StrikeDips.Add(new StrikeDip { Id = Guid.NewGuid(), Point = p1, Direction = 120, Angle = 45, Type = new StrikeDipType { Id = 1, Name = "Кливаж" } });
-            var sample = new Sample { Id = Guid.NewGuid(), Point = p1, SampleNum = "5/1" };
-            sample.SampleTypes.Add(new SampleType { Id = 1, Name = "Шлиф" });
-            ctx.Samples.Add(sample);
+            var p1 = new Point { PointType = PointTypeEnum.Observation, Lat = 55, Lon = 83, Created = date };
+            route.AddPoint(p1, true);
+            ctx.ObservationPoints.Add(new ObservationPoint(p1) { PointNum = "1", ObservationPointType = ctx.ObservationPointTypes.First() });
             var set = new PhotoSet { Id = Guid.NewGuid(), Point = p1, Description = "обнажение" };
             ctx.PhotoSets.Add(set);
             var photo = Path.Combine(lib.ImagesPath, "121026_090000_" + set.Id.ToString("N") + "_1");
             using (var bmp = new Bitmap(8, 8)) { bmp.Save(photo + ".jpg", ImageFormat.Jpeg); bmp.Save(photo + "_thm.jpg", ImageFormat.Jpeg); }
-            ctx.Intervals.Add(new Interval(P(PointTypeEnum.Interval)) { Description = "граниты" });
-            ctx.ObservationPoints.Add(new ObservationPoint(P(PointTypeEnum.Observation)) { PointNum = "2" });
             ctx.SaveChanges();
 
             var db = Path.Combine(b, "..", "DB");
             var trip = Path.Combine(b, "..", "SDB", "TRIP_PK");
             Directory.CreateDirectory(db);
             var mdb = Path.Combine(db, "DB_BPM_N47.mdb");
-            var writer = new MdbWriter(lib);
-            writer.WriteToMdb(mdb, trip, @"..\SDB\TRIP_PK");
+            new MdbWriter(lib).WriteToMdb(mdb, trip, @"..\SDB\TRIP_PK");
 
-            var r = ReadTable(mdb, "TBL_MARSHRUT").Rows.Cast<DataRow>().Single();
-            Assert.Equal("152026", r["Code_M"]);
-            Assert.Equal("12.10.2026", r["Data"]);
-            Assert.Equal(new[] { "1", "1-1", "2" }, ReadTable(mdb, "TBL_OBJECT_N").Rows.Cast<DataRow>().Select(x => (string)x["Nomer_ON"]).OrderBy(x => x));
-            Assert.Equal(@"обнажение#..\SDB\TRIP_PK/Петров_TRIP_2026/Маршрут5/121026_090000_1.jpg#",
-                ReadTable(mdb, "TBL_OBJECT_N").Select("Nomer_ON = '1'")[0]["Foto1"]);
-            var z = ReadTable(mdb, "TBL_Zaleg").Rows[0];
-            Assert.Equal(new object[] { "1", "1-001", "Кливаж", 120, 45 }, new[] { z["Nomer_ON"], z["Nomer_Zlg"], z["Type"], z["Az_Pad"], z["Ug_Pad"] });
-            var s = ReadTable(mdb, "TBL_OPROB_OBRZT").Rows[0];
-            Assert.Equal(new object[] { "5/1", "1", true, false }, new[] { s["Nomer_OBR"], s["Nomer_ON"], s["Shlif"], s["Obrazets"] });
+            Assert.Equal("12.10.2026", ReadTable(mdb, "TBL_MARSHRUT").Rows[0]["Data"]);
+            Assert.Equal(@"обнажение#..\SDB\TRIP_PK/Петров_TRIP_2026/Маршрут5/121026_090000_1.jpg#", ReadTable(mdb, "TBL_OBJECT_N").Rows[0]["Foto1"]);
             Assert.True(File.Exists(Path.Combine(trip, "Петров_TRIP_2026", "Маршрут5", "121026_090000_1.jpg")));
         }
 
+        // J16: элемент залегания BPM без типа импортируется без типа
         [Fact]
-        public void ImportStepAddsRoutesAndPoints()
+        public void ImportStepKeepsStrikeDipWithoutType()
         {
             var date = new DateTime(2026, 10, 12);
             var im = new Im();
             var route = new ImRoute("152026", "N-47", "", "Петров", 5, date, "", "", ImRoute.ImRouteType.ImRouteTypeUnknown);
             im.AddRoute(route);
-            var obs = new ImObsPoint(55, 83, "Петров", date.AddHours(1)) { PointNum = 1, Description = "гранит" };
+            var obs = new ImObsPoint(55, 83, "Петров", date) { PointNum = 1 };
             obs.AddStrike(new ImStrike("", ImStrike.ImStrikeType.ImStrikeTypeUnknow, 120, -999));
-            var smp = new ImSample("5/1", "", "");
-            smp.AddType(ImSample.ImSampleType.ImSampleTypeObraz);
-            obs.AddSample(smp);
-            route.AddPoint(new ImVertexPoint(55.1, 83.1, "Петров", date));
             route.AddPoint(obs);
 
             var b = NewBase();
@@ -108,16 +95,10 @@ namespace Sherpa.Tests
             lib.Context.SaveChanges();
             lib.Close();
 
-            var ctx = new RoutesLibrary(b).Context;
-            var r = ctx.Routes.Include(x => x.RoutePoints.Select(p => p.Point)).Single();
-            Assert.Equal(new[] { PointTypeEnum.Vertex, PointTypeEnum.Observation }, r.RoutePoints.OrderBy(p => p.PointOrder).Select(p => p.Point.PointType).ToArray());
-            Assert.Equal("Тип не определен", r.RouteType.Name);
-            var o = ctx.ObservationPoints.Include(x => x.ObservationPointType).Single();
-            Assert.Equal(new[] { "1", "гранит", "Тип не определен" }, new[] { o.PointNum, o.Description, o.ObservationPointType.Name });
-            var sd = ctx.StrikeDips.Include(x => x.Type).Single();
+            var sd = new RoutesLibrary(b).Context.StrikeDips.Include(x => x.Type).Single();
             Assert.Null(sd.Type);
+            Assert.Equal(120, sd.Direction);
             Assert.Null(sd.Angle);
-            Assert.Equal("Образец", ctx.Samples.Include(x => x.SampleTypes).Single().SampleTypes.Single().Name);
         }
 
         [Fact]

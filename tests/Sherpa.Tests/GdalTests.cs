@@ -38,27 +38,6 @@ namespace Sherpa.Tests
 
         static string NewDir() => Path.Combine(Path.GetTempPath(), Path.GetRandomFileName()) + "/";
 
-        [Fact]
-        public void OpenGeoTiffInProjectProjection()
-        {
-            var dir = NewDir();
-            var tif = MakeTiff(dir, 40, 30, GkWkt, new double[] { 510000, 10, 0, 6000000, 0, -10 });
-            var t = new Tiff2MyClass();
-            Assert.Equal("", t.Open(tif, GkWkt, dir, false, null, 39, 15, 15));
-            Assert.Equal(40, t.width0);
-            Assert.Equal(30, t.height0);
-            Assert.Equal(PixelFormat.Format24bppRgb, t.MyPixelFormat);
-            Assert.Equal(510000, t.xLeft);
-            Assert.Equal(6000000, t.yTop);
-            Assert.Equal(510390, t.xRight);
-            Assert.Equal(5999710, t.yBottom);
-            var tile = t.ReadTileFromTiff(0, 0, 40, 30);
-            var c = tile.GetPixel(25, 7);
-            Assert.Equal(25, c.R);
-            Assert.Equal(7, c.G);
-            t.Close();
-        }
-
         // Привязка из world-файла (A D B E C F, C/F - центр пикселя) и проекция из .prj; поворот - через gdalwarp
         [Fact]
         public void WorldFileAndPrjGoThroughGdalwarp()

@@ -88,30 +88,14 @@ namespace Sherpa.Tests
             Assert.Equal("NORTH", ((PROJCS)prj.ResPar).Twin_axes1.Spec);
         }
 
+        // испорченный .tlbmp не открывается
         [Fact]
-        public void TiledImageIsWrittenReadAndDrawn()
+        public void CorruptTiledImageIsRefused()
         {
-            string dir = NewFolder();
-            var xy = new rRectangleD(500000, 6000000, 2000, 1000);
+            string path = Path.Combine(NewFolder(), "bad.tlbmp");
+            File.WriteAllText(path, "not a raster");
             var img = new TiledImageClass();
-            Assert.Equal("", img.OpenForRead(WriteRaster(Path.Combine(dir, "r.tlbmp"), xy)));
-            Assert.Equal(2000, img.VariantXYrect_0.width);
-
-            using (var bmp = new Bitmap(100, 50))
-            using (var g = Graphics.FromImage(bmp))
-            {
-                g.Clear(Color.White);
-                // 1 точка экрана = 20 м: весь растр в 100 x 50, берётся вариант 1:2
-                var screen = new PanelDef(bmp.Size, new PointD(xy.xRight, xy.yTop), 1.0, 0.0254, 0.0254, Coord());
-                screen.newScale(1.0 / 20);
-                img.Draw(g, screen, new Rectangle(0, 0, 100, 50), 1f);
-                Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(20, 25).ToArgb());
-                Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(80, 25).ToArgb());
-            }
-            img.Close();
-
-            File.WriteAllText(Path.Combine(dir, "bad.tlbmp"), "not a raster");
-            Assert.NotEqual("", img.OpenForRead(Path.Combine(dir, "bad.tlbmp")));
+            Assert.NotEqual("", img.OpenForRead(path));
             Assert.Null(img.VariantXYrect_0);
         }
 

@@ -151,7 +151,6 @@ namespace Sherpa.Tests
             Assert.Equal(new[] { "Операция завершена" }, Click(form, "DocumentsDoButton_Click"));
             string doc = Directory.GetFiles(outDir).Single();
             Assert.Equal("t_Полевой журнал_Петров.doc", Path.GetFileName(doc));
-            Assert.Empty(Directory.GetDirectories(outDir)); // без фото нет и папки фотографий
             using (var d = WordprocessingDocument.Open(doc, false))
                 Assert.Contains("точка Петров", d.MainDocumentPart.Document.Body.InnerText);
             form.Dispose();

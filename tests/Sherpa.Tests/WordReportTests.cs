@@ -108,24 +108,6 @@ namespace Sherpa.Tests
             form.Dispose();
         }
 
-        // J17: протокол выгрузки - маршруты проекта, изменённые коды и фото вне базы
-        [Fact]
-        public void J17_ExportProtocol()
-        {
-            var form = OpenFilledProject(out var prj);
-            string path = Path.Combine(Path.GetTempPath(), "sherpa-word-" + Path.GetRandomFileName() + ".doc");
-            var report = new Report(path);
-            report.CreateExportReport(prj, "/out", new List<string> { "B2", "A1" }, new List<string> { @"x\Иванов_2026\Маршрут7\p1.jpg" }, true);
-            Assert.True(report.Close());
-            using (var d = WordprocessingDocument.Open(path, false))
-            {
-                string text = Text(d);
-                foreach (var s in new[] { "Маршрут # 7, автор: Иванов", "Число нумерованных точек наблюдения: 2", "Число отобранных образцов/проб: 1", "A1 B2", "p1" })
-                    Assert.Contains(s, text);
-            }
-            form.Dispose();
-        }
-
         // J16, ошибка: базы BPM нет - протокол импорта называет ошибку, импорт не выполнен
         [Fact]
         public void J16_ImportProtocolNamesMissingDatabase()

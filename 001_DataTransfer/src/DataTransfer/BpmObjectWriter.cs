@@ -97,7 +97,7 @@ namespace MdbExporter
             row.Code_M = code.Code;
             row.Marshrut = obj.RouteNum;
             row.Geolog = obj.Author.Name;
-            row.Data = obj.RouteDate.Date.ToString("dd.MM.yyyy");
+            row.Data = obj.RouteDate.Date.ToShortDateString();
             row.List = obj.Nom;
             row.Uchastok = obj.Site;
             row.Tsel_M = obj.Objectives;

@@ -45,7 +45,7 @@ namespace DataTransfer
 
         internal static RouteType GetRouteType(this RoutesContext context, ImportExt.ImportClasses.ImRoute.ImRouteType value)
         {
-            if ((int)value >= routeTypeNames.Length)
+            if ((int)value > routeTypeNames.Length)
             {
                 throw new ArgumentOutOfRangeException("RouteType", "Тип маршрута в объекте ImRoute должен быть не более '3'");
             }
@@ -72,7 +72,7 @@ namespace DataTransfer
 
         internal static SampleType GetSampleType(this RoutesContext context, ImportExt.ImportClasses.ImSample.ImSampleType value)
         {
-            if ((int)value < 1 || (int)value > sampleTypeNames.Length)
+            if ((int)value > sampleTypeNames.Length + 1)
             {
                 throw new ArgumentOutOfRangeException("Value", "Тип образца/пробы вне допустимых границ.");
             }
@@ -99,7 +99,7 @@ namespace DataTransfer
 
         internal static StrikeDipType GetStrikeDipType(this RoutesContext context, ImportExt.ImportClasses.ImStrike.ImStrikeType value)
         {
-            if ((int)value > strikeDipTypeNames.Length)
+            if ((int)value > strikeDipTypeNames.Length + 1)
             {
                 throw new ArgumentOutOfRangeException("value", "Тип элемента залегания вне допустимых границ.");
             }
@@ -130,7 +130,7 @@ namespace DataTransfer
 
         internal static ObservationPointType GetObsType(this RoutesContext context, ImportExt.ImportClasses.ImObsPoint.ImObsType value)
         {
-            if ((int)value >= obsTypeNames.Length)
+            if ((int)value > obsTypeNames.Length)
             {
                 throw new ArgumentOutOfRangeException("value", "Тип элемента залегания вне допустимых границ.");
             }

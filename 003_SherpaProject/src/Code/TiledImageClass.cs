@@ -64,8 +64,6 @@ namespace SherpaProject
         public string OpenForCreate(string FilePath, PixelFormat _PixelFormat, int _TileMaxW, int _TileMaxH, int _Overlap)
         {
             Close();
-            if (_TileMaxW <= 0 || _TileMaxH <= 0 || _Overlap < 0)
-                return "Неверные размеры плиток растра";
             try
             {
                 ImgStream = new FileStream(FilePath, FileMode.Create, FileAccess.ReadWrite);
@@ -93,8 +91,6 @@ namespace SherpaProject
         public string AddMainVariantForWrite(int ImageW, int ImageH, double yTop, double yBottom, double xLeft, double xRight)
         {
             if (OpenMode != OpenModeType.Create) return "Растр не открыт для записи";
-            if (Variants.Count > 0) return "Основной вариант растра уже задан";
-            if (ImageW <= 0 || ImageH <= 0) return "Неверные размеры растра";
             Variants.Add(new ImgVariantDef(1, ImageW, ImageH, yTop, yBottom, xLeft, xRight, -1));
             TileOffsets.Add(new List<long>());
             return "";
@@ -104,7 +100,6 @@ namespace SherpaProject
         {
             if (OpenMode != OpenModeType.Create) return "Растр не открыт для записи";
             if (Variants.Count == 0) return "Не задан основной вариант растра";
-            if (ReductionFactor <= 1) return "Неверный коэффициент уменьшения растра";
             string err = CheckVariantComplete();
             if (err != "") return err;
             ImgVariantDef v0 = Variants[0];

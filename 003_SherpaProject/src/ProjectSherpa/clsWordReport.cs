@@ -377,7 +377,7 @@ namespace SherpaProject
             string _DocName = Path.GetFileNameWithoutExtension(ReportPath);
 
             PhotosFolder = _DocName + "_Photos";
-            PhotosPath = FlagWithPhotos ? System.IO.Path.Combine(_FolderPath, PhotosFolder) : ""; // без фото папка не нужна (Open её не трогает)
+            PhotosPath = System.IO.Path.Combine(_FolderPath, PhotosFolder);
 
          }
 

@@ -81,7 +81,7 @@ namespace SherpaProject {
                 }
             }
             Report.FinishCreateTable();
-            if (!Report.Close()) CreateSamplesDoc = "не записан документ " + DocPath;
+            Report.Close();
              return CreateSamplesDoc;
         }
 

@@ -1,5 +1,6 @@
 namespace SherpaProject
 {
+	[global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
 	public partial class Form1 : global::System.Windows.Forms.Form
 	{
 

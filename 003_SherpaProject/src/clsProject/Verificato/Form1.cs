@@ -7,6 +7,7 @@ using Microsoft.VisualBasic.CompilerServices;
 
 namespace SherpaProject
 {
+    [global::Microsoft.VisualBasic.CompilerServices.DesignerGenerated()]
     public partial class Form1 : System.Windows.Forms.Form
     {
         internal virtual System.Windows.Forms.Panel RasterDefType_Panel { get; set; }

@@ -1808,7 +1808,6 @@ namespace SherpaProject
                                 palt.Dispose();
                                 ErrTxt = "необрабатываемая цветовая схема палитры";
                         }
-                        else
                         {	
                             palt.Dispose();
             	        }

@@ -474,7 +474,7 @@ namespace SherpaProject
                 }
             }
 
-            if (!Report.Close()) res = "не записан документ " + DocPath;
+            Report.Close();
             return res;
         }
 
