@@ -208,6 +208,23 @@ namespace Sherpa.Tests
             Assert.Equal(2, reopened.layers.Count);
             Assert.Single(reopened.workLayers.WorkLayers);
             reopened.Close();
+
+            // Open сохраняет проект: масштабы (1:1 000 000 - 1:10 000, 1:62 601,73), выровненные по шагам шкалы первым открытием, дальше не уходят на шаг
+            Assert.Equal("", reopened.Open(dir, false));
+            reopened.MinScale = 1.0 / 1000000;
+            reopened.MaxScale = 1.0 / 10000;
+            reopened.Scale = 1.0 / 62601.73;
+            reopened.Save();
+            reopened.Close();
+            var opened = new List<string>();
+            for (int i = 0; i < 4; i++)
+            {
+                Assert.Equal("", reopened.Open(dir, false));
+                reopened.Close();
+                var root = System.Xml.Linq.XDocument.Load(Path.Combine(dir, "config.xml")).Root;
+                opened.Add(string.Join(" ", Array.ConvertAll(new[] { "cnfMinScale", "cnfMaxScale", "cnfScale" }, n => root.Element(root.Name.Namespace + n).Value)));
+            }
+            Assert.All(opened, s => Assert.Equal(opened[0], s));
         }
     }
 }

@@ -2599,7 +2599,8 @@ new XElement(workSpaceElem, ""),
                 // заполняем массив точек масштабного скелета
                 this.Tics = new List<ScaleTrackTic>();
                 this.Tics.Add(new ScaleTrackTic(MinScale));
-                while (this.Tics[this.Tics.Count - 1].Scale < MaxScale || this.Tics.Count < 2) // больший масштаб - меньшее знанчение дроби
+                // сравнение с допуском: масштабы читаются из config.xml (15 знаков) с погрешностью и не должны уходить на шаг
+                while (this.Tics[this.Tics.Count - 1].Scale * 1.000000001 < MaxScale || this.Tics.Count < 2) // больший масштаб - меньшее знанчение дроби
                     this.Tics.Add(new ScaleTrackTic(this.Tics[this.Tics.Count - 1].Scale * PreciseZoomFactor));
                 MaxScale = this.Tics[this.Tics.Count - 1].Scale;
 
@@ -2611,7 +2612,7 @@ new XElement(workSpaceElem, ""),
                 bool fFound = false;
                 for (int i = 0, loopTo = Tics.Count - 1; i <= loopTo; i++)
                 {
-                    if (fScale <= this.Tics[i].Scale)
+                    if (fScale <= this.Tics[i].Scale * 1.000000001)
                     {
                         oldValue = i + 1;
                         fFound = true;
