@@ -62,6 +62,16 @@ namespace Sherpa.Tests
             ctx.Intervals.Add(new Interval(P(PointTypeEnum.Interval)) { Description = "граниты" });
             Obs("2", "диорит");
             Obs("3", "");
+            // т.н. 4 и 5 - вне маршрута; у т.н. 1-5 все пять типов (J17 пишет код каждого)
+            foreach (string num in new[] { "4", "5" })
+            {
+                var p = new Point { PointType = PointTypeEnum.Observation, Lon = 30.2 + 0.01 * n++, Lat = 60.3, Created = date };
+                ctx.OffRoutePoints.Add(new OffRoutePoint(p, author));
+                ctx.ObservationPoints.Add(new ObservationPoint(p) { PointNum = num });
+            }
+            string[] types = { "В коренных выходах", "Тип не определен", "В перемещенных отложениях", "В элювиальных образованиях", "В рыхлых отложениях" };
+            foreach (var o in ctx.ObservationPoints.Local)
+                o.ObservationPointType = ctx.ObservationPointTypes.ToList().Single(t => t.Name == types[int.Parse(o.PointNum) - 1]);
             UserObject U(FeatureType t, params double[] xy) => ctx.UserObjects.Add(new UserObject { Id = Guid.NewGuid(), Author = author, Created = date, Modified = date, GeomType = t, Description = t.ToString(),
                 Points = Enumerable.Range(0, xy.Length / 2).Select(i => new Coord(xy[2 * i], xy[2 * i + 1])).ToList() });
             U(FeatureType.Point, 30.5, 60.5);
@@ -112,7 +122,9 @@ namespace Sherpa.Tests
             // shape-файлы: геометрия и поля; Id_Obj - ключи записей базы
             string db = Path.Combine(outDir, "N47_DB"), kfm = Path.Combine(db, "FACT", "KFM", "KFM_GEOL");
             var obsp = ReadShape(Path.Combine(kfm, "OOBS", "OOBSP.shp"), "L_code", "Name", "Author", "Id_Obj");
-            Assert.Equal(new[] { "1", "1-1", "2", "3" }, obsp.Select(r => r[2]));
+            Assert.Equal(new[] { "1", "1-1", "2", "3" }, obsp.Take(4).Select(r => r[2]));
+            // код по типу точки: в коренных выходах, без описания (тип не определен), в перемещенных, элювиальных, рыхлых отложениях
+            Assert.Equal(new[] { "1 499031", "2 499035", "3 499033", "4 499032", "5 499034" }, obsp.Where(r => r[2] != "1-1").Select(r => r[2] + " " + r[1]).OrderBy(s => s));
             Assert.Equal(obsp.Select(r => r[2]), obsp.Select(r => r[4]));
             Assert.Equal(new[] { "30,12 60,21", "499202", "1-1", "Петров", "1-1" }, obsp[1]);
             var oobsl = ReadShape(Path.Combine(kfm, "OOBS", "OOBSL.shp"), "L_code", "N_Interval", "Obs_0", "Id_Obj");
