@@ -50,8 +50,8 @@ namespace Sherpa.Tests
             Assert.Equal(PixelFormat.Format24bppRgb, t.MyPixelFormat);
             Assert.Equal(510000, t.xLeft);
             Assert.Equal(6000000, t.yTop);
-            Assert.Equal(510390, t.xRight);
-            Assert.Equal(5999710, t.yBottom);
+            Assert.Equal(510400, t.xRight);
+            Assert.Equal(5999700, t.yBottom);
             var tile = t.ReadTileFromTiff(0, 0, 40, 30);
             var c = tile.GetPixel(25, 7);
             Assert.Equal(25, c.R);
@@ -72,7 +72,7 @@ namespace Sherpa.Tests
             Assert.Equal(PixelFormat.Format32bppArgb, t.MyPixelFormat);   // -dstalpha
             Assert.Equal(510000, t.xLeft, 3);
             Assert.Equal(6000000, t.yTop, 3);
-            Assert.InRange(t.xRight, 510200, 510240);   // 20 столбцов по 10 м и сдвиг 4 м на каждую из 10 строк
+            Assert.InRange(t.xRight, 510240, 510252);   // 20 столбцов по 10 м и сдвиг 4 м на каждую из 10 строк, gdalwarp добавляет до точки (11,6 м)
             t.Close();
         }
 

@@ -296,9 +296,9 @@ namespace SherpaProject
             width0 = width;
             height0 = height;
             xLeft = GetXPosition(0, 0);
-            xRight = GetXPosition(width0 - 1, 0);
+            xRight = GetXPosition(width0, 0);
             yTop = GetYPosition(0, 0);
-            yBottom = GetYPosition(0, height0 - 1);
+            yBottom = GetYPosition(0, height0);
             ReductionFactor = 1;
             widthSc = width0;
             heightSc = height0;
