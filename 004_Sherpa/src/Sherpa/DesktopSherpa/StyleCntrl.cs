@@ -43,6 +43,7 @@ internal class StyleCntrl
         MyPanel = _MyPanel;
         MyProject = _MyProject;
         Ctrls = new List<Control>();
+        Sherpa.My.MyProject.Forms.Form1.LayersTreePanel.Visible = false;
         Graphics graphics = tPanel.CreateGraphics();
         Font font = new Font("Arial", 14f);
         SizeF sizeF = graphics.MeasureString("Точки наблюдения (марш.)", font);
@@ -89,8 +90,8 @@ internal class StyleCntrl
         string Err = MyProject.MyDrawParameters.GetStyleDef(StylesFolder + "\\" + NewStyleName + ".txt", StylesFolder + "\\Icons", NewZoomFactor);
         if (Operators.CompareString(Err, "", false) != 0)
         {
-            Interaction.MsgBox("Стиль " + NewStyleName + " не загружен: " + Err, MsgBoxStyle.Exclamation);
             MyProject.MyDrawParameters.GetStyleDef(StylesFolder + "\\" + MyProject.StyleName + ".txt", StylesFolder + "\\Icons", MyProject.StyleZoomFactor);
+            Interaction.MsgBox("Стиль " + NewStyleName + " не загружен: " + Err, MsgBoxStyle.Exclamation);
         }
         else
         {
