@@ -43,7 +43,7 @@ namespace RouteLib.UI.ViewModels
             {
                 // Добавляем в точку маршрута новую точку
                 this.routeNum = routeModel.RouteNum;
-                var lastPoint = routeModel.RoutePoints.Where(p => p.Point.PointType == PointTypeEnum.Observation).LastOrDefault();
+                var lastPoint = routeModel.RoutePoints.Where(p => p.Point.PointType == PointTypeEnum.Observation).OrderBy(p => p.PointOrder).LastOrDefault();
                 // Если на маршруте уже есть точки
                 if (lastPoint != null)
                 {
