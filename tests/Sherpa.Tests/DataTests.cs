@@ -117,18 +117,20 @@ namespace Sherpa.Tests
             var dst = NewBase(false);
 
             new DataMigrations(false).MergeDatabase(src, dst);
-            // точку правят в источнике: вторая передача обновляет её, не удваивая данных
+            // в источнике правят описание и залегания точки, как EditPointViewModel.updateObject: вторая передача обновляет её, не удваивая данных
             lib = Open(src);
             var p = lib.Context.Points.Find(op.Id);
-            p.Lat = 62;
-            p.Modified = DateTimeOffset.Now.AddMinutes(1);
+            lib.Context.GetObservationPoint(p).Description = "гранит";
+            lib.Context.StrikeDips.RemoveRange(lib.Context.GetPointStrikes(p));
+            lib.Context.StrikeDips.Add(new StrikeDip { Id = Guid.NewGuid(), Point = p, Direction = 200 });
             lib.Context.SaveChanges();
             lib.Close();
             new DataMigrations(false).MergeDatabase(src, dst);
 
             lib = Open(dst);
-            Assert.Equal(62, lib.Context.Points.Find(op.Id).Lat);
-            Assert.Equal(new[] { 1, 4, 3, 1, 1, 1, 1, 2, 2, 2, 1 },
+            Assert.Equal("гранит", lib.Context.GetObservationPoint(lib.Context.Points.Find(op.Id)).Description);
+            Assert.Equal(200, lib.Context.StrikeDips.Single().Direction);
+            Assert.Equal(new[] { 1, 4, 3, 1, 1, 1, 1, 1, 2, 2, 1 },
                 new[] { "Routes", "Points", "RoutePoints", "OffRoutePoints", "ObservationPoints", "Intervals", "Samples", "StrikeDips", "TaskPoints", "UserObjects", "PhotoSets" }.Select(t => Count(lib, t)));
             Assert.Equal("Шлиф", lib.Context.Samples.Single().SampleTypes.Single().Name);
             Assert.True(File.Exists(Path.Combine(lib.ImagesPath, $"{photo:N}_thm.jpg")));

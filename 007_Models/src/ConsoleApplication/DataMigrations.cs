@@ -178,7 +178,7 @@ namespace Sherpa.Data
             destContext.Configuration.AutoDetectChangesEnabled = true;
             try
             {
-             dest.Context.SaveChanges();
+             dest.Context.SaveChanges(false); // время изменения точек - источника
             }
             catch (Exception e) { throw e; }
             finally

@@ -103,7 +103,7 @@ namespace Sherpa.Data.Migrations
                     del.Add(interval.Id);                        
                 }
                 //сохраняем проставление PointNum в ObservationPoints
-                ctx.SaveChanges();
+                ctx.SaveChanges(false);
                 
 
                 using (var cmd = conn.CreateCommand())

@@ -172,7 +172,7 @@ namespace Sherpa.Data
             var intervalIds = new List<Guid>();
             foreach (var interval in dbContext.Intervals)
                 intervalIds.Add(interval.Id);
-            dbContext.SaveChanges();
+            dbContext.SaveChanges(false);
             dbConnection.Open();
             using (var dbCommand = dbConnection.CreateCommand())
             {

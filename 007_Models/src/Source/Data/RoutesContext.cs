@@ -88,6 +88,17 @@ namespace Sherpa.Data
 
         public int SaveChanges(bool updateTimestamp)
         {
+            // правка точки или её наблюдения, интервала, проб, залеганий, фото, задания - точка изменена сейчас (по Modified её берёт слияние баз)
+            if (updateTimestamp)
+            {
+                ChangeTracker.DetectChanges();
+                foreach (DbEntityEntry entry in ChangeTracker.Entries().Where(e => e.State == EntityState.Modified || (e.State != EntityState.Unchanged && !(e.Entity is ITimestampedEntity))).ToList())
+                {
+                    var point = entry.Entity as ITimestampedEntity ?? entry.Entity.GetType().GetProperty("Point")?.GetValue(entry.Entity) as ITimestampedEntity;
+                    if (point != null && (Entry(point).State == EntityState.Unchanged || Entry(point).State == EntityState.Modified))
+                        point.Modified = DateTimeOffset.Now;
+                }
+            }
             return base.SaveChanges();
         }
 
