@@ -51,7 +51,7 @@ namespace Sherpa.Tests
             Assert.Equal(PixelFormat.Format32bppArgb, t.MyPixelFormat);   // -dstalpha
             Assert.Equal(510000, t.xLeft, 3);
             Assert.Equal(6000000, t.yTop, 3);
-            Assert.InRange(t.xRight, 510200, 510240);   // 20 столбцов по 10 м и сдвиг 4 м на каждую из 10 строк
+            Assert.InRange(t.xRight, 510240, 510252);   // 20 столбцов по 10 м и сдвиг 4 м на каждую из 10 строк, gdalwarp добавляет до точки (11,6 м)
             t.Close();
         }
 
