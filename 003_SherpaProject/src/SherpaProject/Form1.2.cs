@@ -161,7 +161,8 @@ namespace SherpaProject {
                 CommonTempFolderPathTextBox.Text = TmpFolder;
                 CommonTempFolderLabel.Visible = false;
                 CommonTempFolderGroupBox.Visible = true;
-                TabControl1.SelectedTab = TmpFolderTabPage;
+                // после обработчика Selected: Mono вызывает его до смены страниц
+                BeginInvoke(new Action(() => TabControl1.SelectedTab = TmpFolderTabPage));
                 return false;
             }
             return true;
