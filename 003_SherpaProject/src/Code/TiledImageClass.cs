@@ -265,6 +265,10 @@ namespace SherpaProject
                     Point p1 = Screen.get_ij_PanelPxlsWithoutTranc(new PointD(TileRect.xRight, TileRect.yBottom));
                     if (p1.X <= p0.X || p1.Y <= p0.Y) continue;
                     Bitmap Tile = ReadTile(TileOffsets[iv], ty * nx + tx);
+                    // libgdiplus с TileFlipXY рисует и за пределами плитки (двойные плитки, темные полосы), а ее левый и верхний
+                    // край - полупрозрачным: рисовать только в ее место и на точку правее и ниже, под край соседней
+                    Graphics.Clip = oldClip;
+                    Graphics.SetClip(Rectangle.Intersect(PanelArea, new Rectangle(p0.X, p0.Y, p1.X - p0.X + 1, p1.Y - p0.Y + 1)), System.Drawing.Drawing2D.CombineMode.Intersect);
                     Graphics.DrawImage(Tile, new Rectangle(p0.X, p0.Y, p1.X - p0.X, p1.Y - p0.Y), 0, 0, w, h, GraphicsUnit.Pixel, Attr);
                 }
             }
