@@ -372,7 +372,7 @@ namespace SherpaProject
         {
             OpenFileDialog1.Title = "Найти файл изображения";
             OpenFileDialog1.FileName = "";
-            OpenFileDialog1.Filter = "Файлы (TIFF,JPEG,BMP,GIF,PNG)|*.TIF;*.tiff;*.JPG;*.jfif;*.jpe;*.jpeg;*.BMP;*.dib;*rle;*.GIF;*.PNG";
+            OpenFileDialog1.Filter = "Файлы (TIFF,JPEG,BMP,GIF,PNG)|*.TIF;*.tif;*.tiff;*.TIFF;*.JPG;*.jpg;*.jfif;*.JFIF;*.jpe;*.JPE;*.jpeg;*.JPEG;*.BMP;*.bmp;*.dib;*.DIB;*rle;*RLE;*.GIF;*.gif;*.PNG;*.png";
             OpenFileDialog1.RestoreDirectory = true;
             if (OpenFileDialog1.ShowDialog() == DialogResult.OK)
             {
