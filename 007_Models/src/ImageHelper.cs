@@ -24,7 +24,7 @@ public static class ImageHelper
 
                 //сохраняем только при необходимости.
                 if (rotateFlipType != RotateFlipType.RotateNoneFlipNone)                
-                    bmp.Save(targetFilePath, targetFormat);
+                    bmp.Save(targetFilePath.Replace('\\', Path.DirectorySeparatorChar), targetFormat); // путь уходит в libgdiplus мимо MONO_IOMAP
             }
         }
         else
@@ -46,7 +46,8 @@ public static class ImageHelper
         if (img.PropertyIdList.Contains(exifOrientationId))
         {
             var prop = img.GetPropertyItem(exifOrientationId);
-            rotateFlipType = GetRotateFlipTypeByExifOrientationData(prop.Value[0]);
+            // значение 1-8 в одном из двух байтов: libgdiplus отдает их в порядке файла (EXIF "MM" - старший первым)
+            rotateFlipType = GetRotateFlipTypeByExifOrientationData(prop.Value[0] | prop.Value[1]);
 
 
             if (rotateFlipType != RotateFlipType.RotateNoneFlipNone)

@@ -97,6 +97,18 @@ namespace Sherpa.Tests
             var form = Open(out var prj);
             FillProject(prj);
             string source = RoutePoints(prj.MyDbLib.Context);
+            // снимок т.н. 1 40x20 с EXIF Orientation=6 (планшет держали боком; порядок байтов "MM") и его миниатюра, как их пишет Sherpa
+            var set = prj.MyDbLib.Context.PhotoSets.Add(new PhotoSet { Id = Guid.NewGuid(), Description = "обнажение", Point = prj.MyDbLib.Context.ObservationPoints.First(o => o.PointNum == "1").Point });
+            prj.MyDbLib.Context.SaveChanges();
+            string photo = Path.Combine(prj.MyDbLib.ImagesPath, "IMG1_" + set.Id.ToString("N"));
+            using (var bmp = new System.Drawing.Bitmap(40, 20))
+            using (var ms = new MemoryStream())
+            {
+                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                byte[] jpg = ms.ToArray(), app1 = { 0xFF, 0xE1, 0, 34, (byte)'E', (byte)'x', (byte)'i', (byte)'f', 0, 0, (byte)'M', (byte)'M', 0, 42, 0, 0, 0, 8, 0, 1, 1, 0x12, 0, 3, 0, 0, 0, 1, 0, 6, 0, 0, 0, 0, 0, 0 };
+                File.WriteAllBytes(photo + ".jpg", jpg.Take(2).Concat(app1).Concat(jpg.Skip(2)).ToArray());
+            }
+            File.Copy(photo + ".jpg", photo + "_thm.jpg");
             string outDir = Path.Combine(Path.GetTempPath(), "sherpa-xch-" + Path.GetRandomFileName());
             Directory.CreateDirectory(outDir);
             form.ExportFolderTextBox.Text = outDir;
@@ -134,6 +146,9 @@ namespace Sherpa.Tests
             ShapeLib.DBFClose(leg);
             using (var doc = WordprocessingDocument.Open(Path.Combine(db, "Протокол выгрузки.doc"), false))
                 Assert.Contains("Маршрут # 5, автор: Петров", doc.MainDocumentPart.Document.Body.InnerText);
+            // снимок повернут по EXIF
+            using (var img = System.Drawing.Image.FromFile(Path.Combine(db, "FACT", "BPD", "SDB", "TRIP_PK", "Петров_TRIP_2026", "Маршрут5", "IMG1.jpg")))
+                Assert.Equal("20x40", img.Width + "x" + img.Height);
 
             // импорт во второй проект: сначала неверный лист - нет папки выгрузки
             var form2 = Open(out var prj2);
@@ -154,6 +169,10 @@ namespace Sherpa.Tests
             Assert.Equal("5/1 Шлиф", ctx.Samples.Include(x => x.SampleTypes).ToList().Select(s => s.SampleNum + " " + s.SampleTypes.Single().Name).Single());
             Assert.Equal(new double?[] { 120, 45 }, ctx.StrikeDips.ToList().Select(s => new[] { s.Direction, s.Angle }).Single());
             Assert.Equal(4, prj2.ObsPoints.Count);
+            // снимок и его миниатюра - в BASE/images второго проекта
+            var set2 = ctx.PhotoSets.Single(s => s.Description == "обнажение");
+            Assert.Equal(new[] { "IMG1_" + set2.Id.ToString("N") + ".jpg", "IMG1_" + set2.Id.ToString("N") + "_thm.jpg" },
+                Directory.GetFiles(prj2.MyDbLib.ImagesPath).Select(Path.GetFileName).OrderBy(f => f.Length));
             form2.Dispose();
         }
 

@@ -231,7 +231,7 @@ namespace DataTransfer
                             File.Copy(photoRef, name + ".jpg");
                             using (var image = System.Drawing.Image.FromFile(photoRef))
                             using (var thumbnail = image.GetThumbnailImage(96, 96, null, IntPtr.Zero))
-                                thumbnail.Save(name + "_thm.jpg", ImageFormat.Jpeg);
+                                thumbnail.Save((name + "_thm.jpg").Replace('\\', Path.DirectorySeparatorChar), ImageFormat.Jpeg); // путь уходит в libgdiplus мимо MONO_IOMAP
                         }
                     }
                 }
