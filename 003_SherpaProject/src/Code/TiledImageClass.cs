@@ -245,7 +245,6 @@ namespace SherpaProject
             Attr.SetColorMatrix(cm);
             Attr.SetWrapMode(System.Drawing.Drawing2D.WrapMode.TileFlipXY); // без светлых швов на краях плиток
             Region oldClip = Graphics.Clip;
-            Graphics.SetClip(PanelArea, System.Drawing.Drawing2D.CombineMode.Intersect);
             for (int ty = 0; ty < ny; ty++)
             {
                 for (int tx = 0; tx < nx; tx++)
