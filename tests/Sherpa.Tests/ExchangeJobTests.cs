@@ -94,6 +94,18 @@ namespace Sherpa.Tests
             return res;
         }
 
+        // JPEG width x height с EXIF Orientation=6 (снимали боком) в порядке байтов "MM", как пишут exiftool и многие камеры
+        internal static void WriteTurnedJpeg(string path, int width, int height)
+        {
+            using (var bmp = new System.Drawing.Bitmap(width, height))
+            using (var ms = new MemoryStream())
+            {
+                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
+                byte[] jpg = ms.ToArray(), app1 = { 0xFF, 0xE1, 0, 34, (byte)'E', (byte)'x', (byte)'i', (byte)'f', 0, 0, (byte)'M', (byte)'M', 0, 42, 0, 0, 0, 8, 0, 1, 1, 0x12, 0, 3, 0, 0, 0, 1, 0, 6, 0, 0, 0, 0, 0, 0 };
+                File.WriteAllBytes(path, jpg.Take(2).Concat(app1).Concat(jpg.Skip(2)).ToArray());
+            }
+        }
+
         // точки маршрута проекта: "тип:долгота/широта"
         static string RoutePoints(RoutesContext ctx)
         {
@@ -111,13 +123,7 @@ namespace Sherpa.Tests
             var set = prj.MyDbLib.Context.PhotoSets.Add(new PhotoSet { Id = Guid.NewGuid(), Description = "обнажение", Point = prj.MyDbLib.Context.ObservationPoints.First(o => o.PointNum == "1").Point });
             prj.MyDbLib.Context.SaveChanges();
             string photo = Path.Combine(prj.MyDbLib.ImagesPath, "IMG1_" + set.Id.ToString("N"));
-            using (var bmp = new System.Drawing.Bitmap(40, 20))
-            using (var ms = new MemoryStream())
-            {
-                bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Jpeg);
-                byte[] jpg = ms.ToArray(), app1 = { 0xFF, 0xE1, 0, 34, (byte)'E', (byte)'x', (byte)'i', (byte)'f', 0, 0, (byte)'M', (byte)'M', 0, 42, 0, 0, 0, 8, 0, 1, 1, 0x12, 0, 3, 0, 0, 0, 1, 0, 6, 0, 0, 0, 0, 0, 0 };
-                File.WriteAllBytes(photo + ".jpg", jpg.Take(2).Concat(app1).Concat(jpg.Skip(2)).ToArray());
-            }
+            WriteTurnedJpeg(photo + ".jpg", 40, 20);
             File.Copy(photo + ".jpg", photo + "_thm.jpg");
             string outDir = Path.Combine(Path.GetTempPath(), "sherpa-xch-" + Path.GetRandomFileName());
             Directory.CreateDirectory(outDir);

@@ -54,8 +54,7 @@ namespace Sherpa.Tests
             ctx.Intervals.Add(new Interval(P(PointTypeEnum.Interval)) { Description = "граниты с жилами" });
             ctx.ObservationPoints.Add(new ObservationPoint(P(PointTypeEnum.Observation)) { PointNum = "12-1", Description = "гранит", ObservationPointType = ctx.ObservationPointTypes.First() });
             ctx.SaveChanges();
-            using (var bmp = new Bitmap(400, 300))
-                bmp.Save(Path.Combine(folder, "BASE", "images", "Иванов_20260712_" + photos.Id.ToString("N") + "_1.jpg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+            ExchangeJobTests.WriteTurnedJpeg(Path.Combine(folder, "BASE", "images", "Иванов_20260712_" + photos.Id.ToString("N") + "_1.jpg"), 400, 300);
             prj.Close();
             Assert.Equal("", prj.Open(folder, true));
             return form;
@@ -89,10 +88,13 @@ namespace Sherpa.Tests
                 string text = Text(d);
                 foreach (var s in new[] { "Маршрут № 7", "Точка наблюдения 12", "песчаник серый", "7/1", "граниты с жилами", "Точка наблюдения 12-1", "гранит" })
                     Assert.Contains(s, text);
-                Assert.Single(d.MainDocumentPart.ImageParts);
+                // снимок с EXIF Orientation=6 ("MM") повёрнут и в документе, и в копии
+                using (var img = Image.FromStream(d.MainDocumentPart.ImageParts.Single().GetStream()))
+                    Assert.True(img.Height > img.Width);
                 Assert.Equal("t_Полевой журнал_Photos/Иванов_1.jpg", d.MainDocumentPart.HyperlinkRelationships.Single().Uri.OriginalString);
             }
-            Assert.True(File.Exists(Path.Combine(outDir, "t_Полевой журнал_Photos", "Иванов_1.jpg")));
+            using (var img = Image.FromFile(Path.Combine(outDir, "t_Полевой журнал_Photos", "Иванов_1.jpg")))
+                Assert.Equal(new Size(300, 400), img.Size);
 
             string samplesDoc = Directory.GetFiles(outDir, "*.doc").Single(f => !f.Contains("Полевой"));
             using (var d = WordprocessingDocument.Open(samplesDoc, false))
