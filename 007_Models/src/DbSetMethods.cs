@@ -90,6 +90,7 @@ namespace Sherpa.Data
                 if (!added.Any(a => a.Id.Equals(entity.Id)))
                 {
                     set.Attach(entity);
+                    context.Entry(entity).Reference(a => a.Point).Load(); // связь с точкой обязательна - без неё пробу не удалить
                     context.Entry(entity).State = EntityState.Deleted;
                 }
             }

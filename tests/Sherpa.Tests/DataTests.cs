@@ -135,6 +135,16 @@ namespace Sherpa.Tests
             Assert.Equal("Шлиф", lib.Context.Samples.Single().SampleTypes.Single().Name);
             Assert.True(File.Exists(Path.Combine(lib.ImagesPath, $"{photo:N}_thm.jpg")));
             lib.Close();
+            // правка, что лишь удаляет залегание точки или пробу интервала, тоже доходит до цели
+            lib = Open(src);
+            lib.Context.StrikeDips.RemoveRange(lib.Context.GetPointStrikes(lib.Context.Points.Find(op.Id)));
+            lib.Context.Samples.RemoveRange(lib.Context.Samples.Include(x => x.Point));
+            lib.Context.SaveChanges();
+            lib.Close();
+            new DataMigrations(false).MergeDatabase(src, dst);
+            lib = Open(dst);
+            Assert.Equal(new[] { 0, 0 }, new[] { "StrikeDips", "Samples" }.Select(t => Count(lib, t)));
+            lib.Close();
         }
 
         [Fact]

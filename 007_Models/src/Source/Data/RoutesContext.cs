@@ -98,6 +98,13 @@ namespace Sherpa.Data
                     if (point != null && (Entry(point).State == EntityState.Unchanged || Entry(point).State == EntityState.Modified))
                         point.Modified = DateTimeOffset.Now;
                 }
+                // у удалённой части (независимая связь) Point уже пуст - точку называет удалённая связь
+                var stateManager = ((IObjectContextAdapter)this).ObjectContext.ObjectStateManager;
+                foreach (var relation in stateManager.GetObjectStateEntries(EntityState.Deleted).Where(e => e.IsRelationship))
+                    for (int i = 0; i < 2; i++)
+                        if (stateManager.TryGetObjectStateEntry((EntityKey)relation.OriginalValues[i], out var end) && end.Entity is ITimestampedEntity point
+                            && (end.State == EntityState.Unchanged || end.State == EntityState.Modified))
+                            point.Modified = DateTimeOffset.Now;
             }
             return base.SaveChanges();
         }
