@@ -15,7 +15,8 @@ namespace SherpaProject
             if (Array.IndexOf(Img.PropertyIdList, 274) > -1)
             {
                 // значение 1-8 в одном из двух байтов: libgdiplus отдает их в порядке файла (EXIF "MM" - старший первым)
-                int rot = Img.GetPropertyItem(274).Value[0] | Img.GetPropertyItem(274).Value[1];
+                byte[] value = Img.GetPropertyItem(274).Value;
+                int rot = value[0] | value[1];
                 switch (rot)
                 {
                     case 1:

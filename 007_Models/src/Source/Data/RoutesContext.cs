@@ -91,20 +91,20 @@ namespace Sherpa.Data
             // правка точки или её наблюдения, интервала, проб, залеганий, фото, задания - точка изменена сейчас (по Modified её берёт слияние баз)
             if (updateTimestamp)
             {
-                ChangeTracker.DetectChanges();
-                foreach (DbEntityEntry entry in ChangeTracker.Entries().Where(e => e.State == EntityState.Modified || (e.State != EntityState.Unchanged && !(e.Entity is ITimestampedEntity))).ToList())
+                void Stamp(ITimestampedEntity point)
                 {
-                    var point = entry.Entity as ITimestampedEntity ?? entry.Entity.GetType().GetProperty("Point")?.GetValue(entry.Entity) as ITimestampedEntity;
                     if (point != null && (Entry(point).State == EntityState.Unchanged || Entry(point).State == EntityState.Modified))
                         point.Modified = DateTimeOffset.Now;
                 }
+                ChangeTracker.DetectChanges();
+                foreach (DbEntityEntry entry in ChangeTracker.Entries().Where(e => e.State == EntityState.Modified || (e.State != EntityState.Unchanged && !(e.Entity is ITimestampedEntity))).ToList())
+                    Stamp(entry.Entity as ITimestampedEntity ?? entry.Entity.GetType().GetProperty("Point")?.GetValue(entry.Entity) as ITimestampedEntity);
                 // у удалённой части (независимая связь) Point уже пуст - точку называет удалённая связь
                 var stateManager = ((IObjectContextAdapter)this).ObjectContext.ObjectStateManager;
                 foreach (var relation in stateManager.GetObjectStateEntries(EntityState.Deleted).Where(e => e.IsRelationship))
                     for (int i = 0; i < 2; i++)
-                        if (stateManager.TryGetObjectStateEntry((EntityKey)relation.OriginalValues[i], out var end) && end.Entity is ITimestampedEntity point
-                            && (end.State == EntityState.Unchanged || end.State == EntityState.Modified))
-                            point.Modified = DateTimeOffset.Now;
+                        if (stateManager.TryGetObjectStateEntry((EntityKey)relation.OriginalValues[i], out var end))
+                            Stamp(end.Entity as ITimestampedEntity);
             }
             return base.SaveChanges();
         }
