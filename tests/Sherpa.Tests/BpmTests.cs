@@ -64,17 +64,27 @@ namespace Sherpa.Tests
             ctx.PhotoSets.Add(set);
             var photo = Path.Combine(lib.ImagesPath, "121026_090000_" + set.Id.ToString("N") + "_1");
             using (var bmp = new Bitmap(8, 8)) { bmp.Save(photo + ".jpg", ImageFormat.Jpeg); bmp.Save(photo + "_thm.jpg", ImageFormat.Jpeg); }
+            // за т.н. 1 две точки отбора проб с залеганием: оба получают номер 1-1, второй - с суффиксом
+            var strikes = Enumerable.Range(1, 2).Select(i =>
+            {
+                var sp = new Point { PointType = PointTypeEnum.Sample, Lat = 55, Lon = 83 + 0.01 * i, Created = date };
+                route.AddPoint(sp, true);
+                return ctx.StrikeDips.Add(new StrikeDip { Id = Guid.NewGuid(), Point = sp, Direction = 10 * i, Angle = 20 });
+            }).ToList();
             ctx.SaveChanges();
 
             var db = Path.Combine(b, "..", "DB");
             var trip = Path.Combine(b, "..", "SDB", "TRIP_PK");
             Directory.CreateDirectory(db);
             var mdb = Path.Combine(db, "DB_BPM_N47.mdb");
-            new MdbWriter(lib).WriteToMdb(mdb, trip, @"..\SDB\TRIP_PK");
+            var writer = new MdbWriter(lib);
+            writer.WriteToMdb(mdb, trip, @"..\SDB\TRIP_PK");
 
             Assert.Equal("12.10.2026", ReadTable(mdb, "TBL_MARSHRUT").Rows[0]["Data"]);
             Assert.Equal(@"обнажение#..\SDB\TRIP_PK/Петров_TRIP_2026/Маршрут5/121026_090000_1.jpg#", ReadTable(mdb, "TBL_OBJECT_N").Rows[0]["Foto1"]);
             Assert.True(File.Exists(Path.Combine(trip, "Петров_TRIP_2026", "Маршрут5", "121026_090000_1.jpg")));
+            // код залегания в карте кодов (Id_Obj shape-файла) - номер его записи в базе
+            Assert.Equal(ReadTable(mdb, "TBL_Zaleg").Rows.Cast<DataRow>().OrderBy(r => r["Az_Pad"]).Select(r => r["Nomer_Zlg"]), strikes.Select(x => writer.ExternalCodeMap[x.Id].Code));
         }
 
         // J16: элемент залегания BPM без типа импортируется без типа

@@ -291,7 +291,7 @@ namespace MdbExporter
             row.Type = obj.Type?.Name ?? "";
 
             dataSet.TBL_Zaleg.AddTBL_ZalegRow(row);
-            mdbCodesMap.Add(obj.Id, new ExternalCode(zlgNum));
+            mdbCodesMap.Add(obj.Id, new ExternalCode(num));
         }
 
         public void Write(Sample obj, string ObjNum)
