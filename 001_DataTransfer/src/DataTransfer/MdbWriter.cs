@@ -214,7 +214,7 @@ namespace MdbExporter
                     string destinationPath = Path.Combine(dir, foto.Name.Replace("_thm", "").Replace("_" + set.Id.ToString("N"), ""));
                     if (ImageHelper.RotateImageByExifOrientationData(sourcePath, destinationPath, ImageFormat.Jpeg, updateExifData: true) == System.Drawing.RotateFlipType.RotateNoneFlipNone)
                     {                        
-                        File.Copy(sourcePath, destinationPath);
+                        File.Copy(sourcePath, destinationPath, true);
                     }
                     if (!writer.DbFotoList.Contains(foto.Name))
                     {
