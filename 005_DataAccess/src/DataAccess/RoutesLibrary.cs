@@ -241,11 +241,11 @@ namespace RouteLib
             if (enableLog) context.Database.Log = Console.Write;
             if (preloadLookups)
             {
-                context.Authors.LoadAsync();
-                context.ObservationPointTypes.LoadAsync();
-                context.StrikeDipTypes.LoadAsync();
-                context.SampleTypes.LoadAsync();
-                context.RouteTypes.LoadAsync();
+                context.Authors.Load();
+                context.ObservationPointTypes.Load();
+                context.StrikeDipTypes.Load();
+                context.SampleTypes.Load();
+                context.RouteTypes.Load();
             }
             return context;
             
