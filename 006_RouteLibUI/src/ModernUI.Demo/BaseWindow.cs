@@ -19,6 +19,8 @@ namespace RouteLib.UI
         public BaseWindow()
         {
             MaxHeight = SystemParameters.MaximizedPrimaryScreenHeight;
+            Loaded += BaseWindow_Loaded;
+            Closed += BaseWindow_Closed;
         }
 
         private void BaseWindow_Loaded(object sender, RoutedEventArgs e)
