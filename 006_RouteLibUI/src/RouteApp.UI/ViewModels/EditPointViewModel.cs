@@ -161,6 +161,8 @@ namespace RouteLib.UI.ViewModels
 			}
 			else if (point.PointType == PointTypeEnum.Photo)
 			{
+				strikeDips = new ObservableCollection<StrikeDipViewModel>();
+				samples = new ObservableCollection<SampleViewModel>();
 				fillPhotoSets(point, editable);
 			}
 			else
@@ -456,6 +458,7 @@ namespace RouteLib.UI.ViewModels
                     ((IObjectContextAdapter)Context).ObjectContext.Refresh(RefreshMode.StoreWins, Route.RoutePoints);
                 }
                 ShowMessage(ex.Message, "Ошибка", MessageBoxButton.OK, null);
+                return;
 			}
 			var arg = new SelectObservationEventArgs(CurrentObject);
 			OnSelectObject(this, arg);
