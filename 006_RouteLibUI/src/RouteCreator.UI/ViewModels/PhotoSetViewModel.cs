@@ -122,6 +122,7 @@ namespace RouteLib.UI.ViewModels
                     catch (Exception ex)
                     {
                         ModernDialog.ShowMessage(ex.Message, "Ошибка", MessageBoxButton.OK);
+                        continue;
                     }
                     // Создаем миниатюру
                     img = new BitmapImage(new Uri(destFile));
