@@ -43,7 +43,7 @@ namespace RouteLib.UI.ViewModels
 
         private bool CanSave()
         {
-            return Route.Author != null;
+            return Route.Author != null && Route.RouteDate != null;
         }
 
         // Сохранение в базу данных
