@@ -24,6 +24,10 @@ namespace RouteLib.UI
             get { return _isSelected; }
             set
             {
+                if (this._isSelected == value)
+                {
+                    return;
+                }
                 this._isSelected = value;
                 if (this.PropertyChanged != null)
                 {
