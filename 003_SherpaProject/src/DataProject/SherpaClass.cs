@@ -595,6 +595,8 @@ namespace SherpaProject
             List<Sherpa.Data.Models.UserObject> userObjects = MyDbLib.Context.UserObjects.ToList();
             foreach (Sherpa.Data.Models.UserObject userObject in userObjects)
             {
+                if (userObject.Points == null) // без геометрии
+                    continue;
                 List<PointD> points = new List<PointD>();
                 foreach (Sherpa.Data.Coord coord in userObject.Points)
                     points.Add(CoordDef.myLonLat_myXY(new PointD(coord.Lon, coord.Lat)));

@@ -98,6 +98,11 @@ namespace Sherpa.Data.Models
                     return null;
             }
             set {
+                if (value == null)
+                {
+                    Points = null;
+                    return;
+                }
                 var wkbr = new WkbReader();
                 var geom = wkbr.Read(value);                                
                 if (geom != null)
