@@ -270,11 +270,11 @@ namespace Sherpa.Data
                 rc.Database.Log = Console.Write;
             if (preloadLookups)
             {
-                rc.Authors.LoadAsync();
-                rc.ObservationPointTypes.LoadAsync();
-                rc.StrikeDipTypes.LoadAsync();
-                rc.SampleTypes.LoadAsync();
-                rc.RouteTypes.LoadAsync();
+                rc.Authors.Load();
+                rc.ObservationPointTypes.Load();
+                rc.StrikeDipTypes.Load();
+                rc.SampleTypes.Load();
+                rc.RouteTypes.Load();
             }
             return rc;
         }
