@@ -257,6 +257,32 @@ insert into SampleSampleTypes values ('10000000-0000-0000-0000-000000000001', 3)
             lib.Close();
         }
 
+        // точки маршрута в базе лежат не по порядку (id третьей т.н. меньше id второй): ход т.н. кончается на следующей по порядку т.н.
+        [Fact]
+        public void MarchEndsAtNextObservationPoint()
+        {
+            var lib = Open(NewBase());
+            var c = lib.Context;
+            var route = new Route { Id = Guid.NewGuid(), Author = c.GetAuthor("Иванов"), RouteNum = 5, RoutePoints = new List<RoutePoint>() };
+            c.Routes.Add(route);
+            var ops = new List<ObservationPoint>();
+            foreach (var id in new[] { "50000000-0000-0000-0000-000000000000", "f0000000-0000-0000-0000-000000000000", "00000000-0000-0000-0000-000000000001" })
+            {
+                var p = new Point { Id = Guid.Parse(id), PointType = PointTypeEnum.Observation };
+                route.AddPoint(p, true);
+                ops.Add(c.ObservationPoints.Add(new ObservationPoint(p) { PointNum = (ops.Count + 1).ToString() }));
+                c.Samples.Add(new Sample { Id = Guid.NewGuid(), Point = p, SampleNum = $"{ops.Count}/{ops.Count}" });
+                if (ops.Count < 3)
+                    route.AddPoint(new Point { PointType = PointTypeEnum.Interval }, true);
+            }
+            c.SaveChanges();
+
+            Assert.Equal(PointTypeEnum.Interval, c.GetMarch(ops[0]).Single().PointType);
+            Assert.Equal(new[] { PointTypeEnum.Interval, PointTypeEnum.Observation }, c.GetMarch(ops[0], true).Select(p => p.PointType).ToArray());
+            Assert.Equal(new[] { 1, 1 }, new[] { c.LastIntervalNum(ops[0]), c.LastSampleNum(ops[0]) });
+            lib.Close();
+        }
+
         [Fact]
         public void ErrorPaths()
         {

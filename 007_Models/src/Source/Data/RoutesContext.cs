@@ -263,7 +263,7 @@ namespace Sherpa.Data
                 RoutePoints.Where(
                     rp =>
                         rp.RouteId == pn1.RouteId && rp.Point.PointType == PointTypeEnum.Observation &&
-                        rp.PointOrder > pn1.PointOrder).Select(rp => rp.PointOrder)
+                        rp.PointOrder > pn1.PointOrder).OrderBy(rp => rp.PointOrder).Select(rp => rp.PointOrder)
                     .FirstOrDefault();
             if (pn2 == 0)
             {
@@ -304,6 +304,7 @@ namespace Sherpa.Data
                     rp =>
                         rp.Point.PointType == PointTypeEnum.Observation && rp.RouteId == pn1.RouteId &&
                         rp.PointOrder > pn1.PointOrder)
+                    .OrderBy(rp => rp.PointOrder)
                     .Select(rp => rp.PointOrder)
                     .FirstOrDefault();
 
@@ -355,6 +356,7 @@ namespace Sherpa.Data
                     rp =>
                         rp.Point.PointType == PointTypeEnum.Observation && rp.RouteId == pn1.RouteId &&
                         rp.PointOrder > pn1.PointOrder)
+                    .OrderBy(rp => rp.PointOrder)
                     .Select(rp => rp.PointOrder)
                     .FirstOrDefault();
 
