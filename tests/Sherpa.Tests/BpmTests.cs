@@ -18,7 +18,7 @@ using Route = Sherpa.Data.Models.Route;
 
 namespace Sherpa.Tests
 {
-    // J16/J17: обмен с базой данных программы BPM (на месте .mdb - файл SQLite движка-замены)
+    // Обмен с базой данных программы BPM (на месте .mdb - файл SQLite движка-замены)
     public class BpmTests
     {
         public BpmTests()
@@ -43,7 +43,7 @@ namespace Sherpa.Tests
             return ds.Tables[table];
         }
 
-        // J17: дата маршрута и фото точки - ссылка в поле Foto1 и копия снимка в папке TRIP_PK
+        // выгрузка: дата маршрута и фото точки - ссылка в поле Foto1 и копия снимка в папке TRIP_PK
         [Fact]
         public void ExportWritesRouteDateAndPhotos()
         {
@@ -87,7 +87,7 @@ namespace Sherpa.Tests
             Assert.Equal(ReadTable(mdb, "TBL_Zaleg").Rows.Cast<DataRow>().OrderBy(r => r["Az_Pad"]).Select(r => r["Nomer_Zlg"]), strikes.Select(x => writer.ExternalCodeMap[x.Id].Code));
         }
 
-        // J16: элемент залегания BPM без типа импортируется без типа
+        // ввод: элемент залегания BPM без типа импортируется без типа
         [Fact]
         public void ImportStepKeepsStrikeDipWithoutType()
         {

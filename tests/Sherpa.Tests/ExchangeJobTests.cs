@@ -18,7 +18,7 @@ using Route = Sherpa.Data.Models.Route;
 
 namespace Sherpa.Tests
 {
-    // J15-J17 из окна SherpaProject: точки-задания из shape, выгрузка в БД BPM (+ shape-файлы, легенда, протокол Word)
+    // Из окна SherpaProject: точки-задания из shape, выгрузка в БД BPM (+ shape-файлы, легенда, протокол Word)
     // и импорт этой выгрузки в другой проект; обработчики кнопок вызываются, как в Form1Tests
     public class ExchangeJobTests : IDisposable
     {
@@ -62,7 +62,7 @@ namespace Sherpa.Tests
             ctx.Intervals.Add(new Interval(P(PointTypeEnum.Interval)) { Description = "граниты" });
             Obs("2", "диорит");
             Obs("3", "");
-            // т.н. 4 и 5 - вне маршрута; у т.н. 1-5 все пять типов (J17 пишет код каждого)
+            // т.н. 4 и 5 - вне маршрута; у т.н. 1-5 все пять типов (выгрузка пишет код каждого)
             foreach (string num in new[] { "4", "5" })
             {
                 var p = new Point { PointType = PointTypeEnum.Observation, Lon = 30.2 + 0.01 * n++, Lat = 60.3, Created = date };
@@ -112,9 +112,9 @@ namespace Sherpa.Tests
             return string.Join(",", ctx.Routes.Include(x => x.RoutePoints.Select(p => p.Point)).Single().RoutePoints.OrderBy(p => p.PointOrder).Select(p => p.Point.PointType + ":" + p.Point.Lon + "/" + p.Point.Lat));
         }
 
-        // J17 -> J16: выгрузка проекта и импорт этой выгрузки во второй, пустой проект
+        // выгрузка проекта и импорт этой выгрузки во второй, пустой проект
         [Fact]
-        public void J17_J16_ExportThenImportIntoAnotherProject()
+        public void ExportThenImportIntoAnotherProject()
         {
             var form = Open(out var prj);
             FillProject(prj);
@@ -194,9 +194,9 @@ namespace Sherpa.Tests
             form2.Dispose();
         }
 
-        // J15: точки-задания из точечного shape; текстовый IND длиннее 10 знаков обрезается; пустой путь и линейный shape - сообщения
+        // точки-задания из точечного shape; текстовый IND длиннее 10 знаков обрезается; пустой путь и линейный shape - сообщения
         [Fact]
-        public void J15_TaskPointsFromShapeFile()
+        public void TaskPointsFromShapeFile()
         {
             var form = Open(out var prj);
             string dir = Path.GetDirectoryName(prj.ProjectFolder);

@@ -66,7 +66,7 @@ namespace Sherpa.Tests
             return dir;
         }
 
-        // J1: новый проект из заготовки StartProject (обработчик берёт её рядом с программой - здесь рядом с testhost);
+        // новый проект из заготовки StartProject (обработчик берёт её рядом с программой - здесь рядом с testhost);
         // сначала без имени - сообщение и ничего не создано
         internal static Form1 NewProject(out string folder, Form1 form = null)
         {
@@ -92,7 +92,7 @@ namespace Sherpa.Tests
         }
 
         [Fact]
-        public void J1_CreateNewProject()
+        public void CreateNewProject()
         {
             var form = NewProject(out string folder);
             Assert.True(File.Exists(Path.Combine(folder, "BASE", "db", "routes2.sqlite")));
@@ -103,9 +103,9 @@ namespace Sherpa.Tests
             form.Dispose();
         }
 
-        // J4, J5: масштабы и склонение сохраняются в проекте и остаются после его повторного открытия
+        // масштабы и склонение сохраняются в проекте и остаются после его повторного открытия
         [Fact]
-        public void J4_J5_ScalesAndDeclinationSaved()
+        public void ScalesAndDeclinationSaved()
         {
             var form = NewProject(out string folder);
             form.ProjectMinScaleTextBox.Text = "1000";

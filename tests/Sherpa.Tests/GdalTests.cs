@@ -7,10 +7,10 @@ using Xunit;
 
 namespace Sherpa.Tests
 {
-    // Растры GeoTIFF (J9 импорт, J10 просмотр, J1 proj4 из WKT): Tiff2MyClass через заменитель GDAL
+    // Растры GeoTIFF (импорт, просмотр, proj4 из WKT нового проекта): Tiff2MyClass через заменитель GDAL
     public class GdalTests
     {
-        // WKT Гаусса-Крюгера, как его строит J1 (Form1.CrateGaussKrugerPrj): Пулково 1942, меридиан 39
+        // WKT Гаусса-Крюгера, как его строит новый проект (Form1.CrateGaussKrugerPrj): Пулково 1942, меридиан 39
         const string GkWkt = "PROJCS[\"Pulkovo_1942_39\",GEOGCS[\"GCS_Pulkovo_1942\",DATUM[\"D_Pulkovo_1942\",SPHEROID[\"Krasovsky_1940\",6378245.0,298.3]],PRIMEM[\"Greenwich\",0.0],UNIT[\"Degree\",0.0174532925199433]],PROJECTION[\"Gauss_Kruger\"],PARAMETER[\"False_Easting\",500000],PARAMETER[\"False_Northing\",0],PARAMETER[\"Central_Meridian\",39],PARAMETER[\"Scale_Factor\",1.0],PARAMETER[\"Latitude_Of_Origin\",0.0],UNIT[\"Meter\",1.0]]";
 
         // GeoTIFF w x h RGB (красный = номер столбца, зелёный = номер строки) с проекцией и привязкой (null - без них)

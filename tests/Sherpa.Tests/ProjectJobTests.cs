@@ -14,7 +14,7 @@ using Route = Sherpa.Data.Models.Route;
 
 namespace Sherpa.Tests
 {
-    // Вкладки "Открыть существующий проект" (J2, J6), "Документы" (J18), "Рабочая папка" (J19): обработчик кнопки вызывается,
+    // Вкладки "Открыть существующий проект", "Документы", "Рабочая папка": обработчик кнопки вызывается,
     // а открытые им окна (выбор папки Mono, окно экстента) заполняются и закрываются кнопкой OK, как это делает пользователь
     public class ProjectJobTests
     {
@@ -61,9 +61,9 @@ namespace Sherpa.Tests
             return dir;
         }
 
-        // J2: папка не проекта - сообщение; папка проекта - проект открыт, его масштабы в окне
+        // папка не проекта - сообщение; папка проекта - проект открыт, его масштабы в окне
         [Fact]
-        public void J2_OpenProject()
+        public void OpenProject()
         {
             var form = NewProject(out string folder);
             Assert.Contains("Выбранная папка не является папкой Sherpa-проекта", Click(form, "FindProjectButton_Click", PickFolder(TempDir())));
@@ -83,9 +83,9 @@ namespace Sherpa.Tests
             return true;
         }
 
-        // J6: граница дальше 15° от центрального меридиана - сообщение окна экстента; верный экстент сохранён и прочитан из проекта заново
+        // граница дальше 15° от центрального меридиана - сообщение окна экстента; верный экстент сохранён и прочитан из проекта заново
         [Fact]
-        public void J6_UserExtentSaved()
+        public void UserExtentSaved()
         {
             var dlg = new UserExtentDialog(15, 15, 30, null, null);
             SetExtent(dlg, "10", "32", "56", "54,5");
@@ -107,9 +107,9 @@ namespace Sherpa.Tests
             form.Dispose();
         }
 
-        // J18: полевые журналы по авторам без фото с отбором авторов - пустой список отвергнут, журнал только отмеченного автора
+        // полевые журналы по авторам без фото с отбором авторов - пустой список отвергнут, журнал только отмеченного автора
         [Fact]
-        public void J18_FieldObsJournalsHonourAuthorFilter()
+        public void FieldObsJournalsHonourAuthorFilter()
         {
             var form = NewProject(out string folder);
             SetDefaultForm(form);
@@ -156,9 +156,9 @@ namespace Sherpa.Tests
             form.Dispose();
         }
 
-        // J19: папка с русскими буквами отвергнута (TmpFolder.txt пуст); выбранная папка записана и прочитана новым окном
+        // папка с русскими буквами отвергнута (TmpFolder.txt пуст); выбранная папка записана и прочитана новым окном
         [Fact]
-        public void J19_TempFolderChosen()
+        public void TempFolderChosen()
         {
             string file = Path.Combine(Application.StartupPath, "TmpFolder.txt");
             var enc = Encoding.GetEncoding(1251);

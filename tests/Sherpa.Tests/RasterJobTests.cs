@@ -12,7 +12,7 @@ using static Sherpa.Tests.Form1Tests;
 
 namespace Sherpa.Tests
 {
-    // Вкладка "Управление растрами" (J7-J10): узлы дерева выделяются и помечаются, операция выбирается в списке,
+    // Вкладка "Управление растрами": узлы дерева выделяются и помечаются, операция выбирается в списке,
     // обработчики вызываются, как их вызывает окно. Окно - экземпляр по умолчанию (My.Forms.Form1): его читает окно просмотра.
     public class RasterJobTests
     {
@@ -89,7 +89,7 @@ namespace Sherpa.Tests
             form.RastersTreeView.Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>().SelectMany(c => new[] { c }.Concat(c.Nodes.Cast<TreeNode>()))))
                 .First(n => name == null ? n.Parent == null : n.Text == name);
 
-        // J8: щелчок по узлу и по его флажку
+        // щелчок по узлу и по его флажку
         static void Select(Form1 form, string name) => Call(form, "RastersTreeView_AfterSelect", form.RastersTreeView, new TreeViewEventArgs(Node(form, name), TreeViewAction.ByMouse));
         static void Check(Form1 form, string name)
         {
@@ -117,7 +117,7 @@ namespace Sherpa.Tests
             return form;
         }
 
-        // J9 импорт: корень помечен, операция "Импортировать новый растр"
+        // импорт: корень помечен, операция "Импортировать новый растр"
         static void Import(Form1 form, string tif, string name)
         {
             Check(form, null);
@@ -146,9 +146,9 @@ namespace Sherpa.Tests
             }
         }
 
-        // J9 импорт GeoTIFF ([gdal]: WriteVariants/WriteVariant пишут .tlbmp, TiledImageClass читает и рисует его на месте); J10 масштаб
+        // импорт GeoTIFF (WriteVariants/WriteVariant пишут .tlbmp, TiledImageClass читает и рисует его на месте); масштаб просмотра
         [Fact]
-        public void J9_ImportGeoTiff_DrawnInPlace()
+        public void ImportGeoTiff_DrawnInPlace()
         {
             var form = RasterTab(out string folder);
             var tif = MakeTiff(Path.Combine(folder, ".."), "a", 500000, 6200000);
@@ -169,9 +169,9 @@ namespace Sherpa.Tests
             form.Dispose();
         }
 
-        // J10: окно просмотра не закрыто панелями кнопок и координат; рука двигает вид, точка даёт координаты, выбор - слой под мышью
+        // окно просмотра не закрыто панелями кнопок и координат; рука двигает вид, точка даёт координаты, выбор - слой под мышью
         [Fact]
-        public void J10_PreviewPanPointSelect()
+        public void PreviewPanPointSelect()
         {
             var form = RasterTab(out string folder);
             string dir = Path.Combine(folder, "..");
@@ -222,9 +222,9 @@ namespace Sherpa.Tests
             return (PanelDef)Get(pars, "Screen");
         }
 
-        // J8, J9: правка, группа, перенос в группу, разгруппировка, удаление; всё остаётся после повторного открытия проекта
+        // правка, группа, перенос в группу, разгруппировка, удаление; всё остаётся после повторного открытия проекта
         [Fact]
-        public void J9_EditGroupMoveUngroupDelete()
+        public void EditGroupMoveUngroupDelete()
         {
             var form = RasterTab(out string folder);
             string dir = Path.Combine(folder, "..");
@@ -273,9 +273,9 @@ namespace Sherpa.Tests
             q.Close();
         }
 
-        // J9 копирование слоя из другого проекта (его папку выбирает пользователь)
+        // копирование слоя из другого проекта (его папку выбирает пользователь)
         [Fact]
-        public void J9_CopyFromAnotherProject()
+        public void CopyFromAnotherProject()
         {
             var other = NewProject(out string otherFolder);
             Set(other, "TmpFolder", Path.GetTempPath());
@@ -299,9 +299,9 @@ namespace Sherpa.Tests
             form.Dispose();
         }
 
-        // J7: режим рабочей (отображаемой) основы: слои базовой основы копируются в рабочий набор, он сохраняется и рисуется
+        // режим рабочей (отображаемой) основы: слои базовой основы копируются в рабочий набор, он сохраняется и рисуется
         [Fact]
-        public void J7_WorkLayersMode()
+        public void WorkLayersMode()
         {
             var form = RasterTab(out string folder);
             Import(form, MakeTiff(Path.Combine(folder, ".."), "a", 500000, 6200000), "a");

@@ -10,7 +10,7 @@ namespace Sherpa.Tests
 {
     public class RouteLibUITests
     {
-        // S13: вершина ставится на маршрут без окна (окна RouteLib.UI открываются только там, где есть WPF)
+        // новая вершина ставится на маршрут без окна (окна RouteLib.UI открываются только там, где есть WPF)
         [Fact]
         public void AddVertexPutsPointOnRoute()
         {

@@ -40,7 +40,7 @@ namespace Sherpa.Tests
 
         internal static readonly ShapeLib.DBFFieldType Int = ShapeLib.DBFFieldType.FTInteger, Str = ShapeLib.DBFFieldType.FTString;
 
-        // ошибки, которые обработчик J15 показывает пользователю: пусто, недопустимый тип поля, координаты не в градусах
+        // ошибки, которые обработчик ввода точек-заданий показывает пользователю: пусто, недопустимый тип поля, координаты не в градусах
         [Fact]
         public void TaskShapeErrors()
         {
@@ -64,7 +64,7 @@ namespace Sherpa.Tests
             proj.Close();
         }
 
-        // J16: точечный читатель на линейном shape и shape без поля Id_Obj - фатальные ошибки
+        // ввод BPM: точечный читатель на линейном shape и shape без поля Id_Obj - фатальные ошибки
         [Fact]
         public void MdbShapeReadersFatalErrors()
         {

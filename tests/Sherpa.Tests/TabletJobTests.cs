@@ -13,7 +13,7 @@ using Route = Sherpa.Data.Models.Route;
 
 namespace Sherpa.Tests
 {
-    // Работы Form1 с планшетом (J3, J11-J14) через её обработчики; тот же класс, что MtpTests:
+    // Работы Form1 с планшетом через её обработчики; тот же класс, что MtpTests:
     // переменная SHERPA_MTP_ROOT общая, эти тесты не должны идти параллельно
     public partial class MtpTests
     {
@@ -42,7 +42,7 @@ namespace Sherpa.Tests
             return System.Xml.Linq.XDocument.Load(Path.Combine(tab, "config.xml")).Root.Element(name).Value;
         }
 
-        // J11: новый проект p1 (J1) копируется на планшет Tab1 обработчиком (сначала без места на планшете - сообщение)
+        // новый проект p1 копируется на планшет Tab1 обработчиком (сначала без места на планшете - сообщение)
         static Form1 ProjectOnTablet(out string win, out string tab)
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("ru-RU");
@@ -59,9 +59,9 @@ namespace Sherpa.Tests
             return form;
         }
 
-        // J11, J12 (без растров), J3 и на найденном проекте J5 (склонение сохраняется на планшете), J6 (запрещено)
+        // копирование на планшет и с него (без растров), поиск проекта на планшете и на найденном проекте склонение (сохраняется на планшете) и экстент (запрещено)
         [Fact]
-        public void J11_J12_J3_TabletProject()
+        public void TabletProject()
         {
             var form = ProjectOnTablet(out string win, out string tab);
             Assert.True(File.Exists(Path.Combine(tab, "BASE", "db", "routes2.sqlite")));
@@ -89,9 +89,9 @@ namespace Sherpa.Tests
             form.Dispose();
         }
 
-        // J13: в проект на планшете добавляются данные Windows-проекта, отобранные по автору и датам
+        // в проект на планшете добавляются данные Windows-проекта, отобранные по автору и датам
         [Fact]
-        public void J13_MergeIntoTabletProjectWithFilters()
+        public void MergeIntoTabletProjectWithFilters()
         {
             var form = ProjectOnTablet(out string win, out string tab);
             var lib = new RoutesLibrary(Path.Combine(win, "BASE"), false, true);
@@ -132,9 +132,9 @@ namespace Sherpa.Tests
             form.Dispose();
         }
 
-        // J14: Windows-проект, связанный с копией на планшете, после смены масштабов передаёт на планшет только масштабы
+        // Windows-проект, связанный с копией на планшете, после смены масштабов передаёт на планшет только масштабы
         [Fact]
-        public void J14_SyncScalesToTabletCopy()
+        public void SyncScalesToTabletCopy()
         {
             var form = ProjectOnTablet(out string win, out string tab);
             form.ProjectMinScaleTextBox.Text = "100000";

@@ -15,7 +15,7 @@ using W = DocumentFormat.OpenXml.Wordprocessing;
 
 namespace Sherpa.Tests
 {
-    // Отчёты Word (J17 - протокол выгрузки, J18 - полевые журналы и журнал образцов) на базе проекта, сделанной в тесте;
+    // Отчёты Word (протокол выгрузки, полевые журналы и журнал образцов) на базе проекта, сделанной в тесте;
     // документы (.doc с содержимым .docx, как их пишет замена Aspose.Words) читаются DocumentFormat.OpenXml
     public class WordReportTests : IDisposable
     {
@@ -65,9 +65,9 @@ namespace Sherpa.Tests
             return string.Join("\n", d.MainDocumentPart.Document.Body.Descendants<W.Paragraph>().Select(p => p.InnerText));
         }
 
-        // J18: полевой журнал с фото 100 точек и журнал образцов
+        // полевой журнал с фото 100 точек и журнал образцов
         [Fact]
-        public void J18_FieldObsAndSamplesJournals()
+        public void FieldObsAndSamplesJournals()
         {
             var form = OpenFilledProject(out _);
             string outDir = Path.Combine(Path.GetTempPath(), "sherpa-word-" + Path.GetRandomFileName());
@@ -110,9 +110,9 @@ namespace Sherpa.Tests
             form.Dispose();
         }
 
-        // J16, ошибка: базы BPM нет - протокол импорта называет ошибку, импорт не выполнен
+        // ввод BPM, ошибка: базы BPM нет - протокол импорта называет ошибку, импорт не выполнен
         [Fact]
-        public void J16_ImportProtocolNamesMissingDatabase()
+        public void ImportProtocolNamesMissingDatabase()
         {
             var job = (Form1.ImportJob)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Form1.ImportJob));
             job.Db_Bpm_FilePath = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName(), "bpm.mdb");
