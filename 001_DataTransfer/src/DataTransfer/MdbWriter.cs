@@ -144,35 +144,35 @@ namespace MdbExporter
                     }
                 }
             }
-            foreach (var drilling in db.Context.Points.Where(p => p.PointType == PointTypeEnum.Photo))
+            foreach (var photoPoint in db.Context.Points.Where(p => p.PointType == PointTypeEnum.Photo))
             {
-                if (Filter(drilling))
+                if (Filter(photoPoint))
                 {
-                    var author = db.Context.GetAuthorFromPoint(drilling);
-                    var route = db.Context.GetRouteFromPoint(drilling);
+                    var author = db.Context.GetAuthorFromPoint(photoPoint);
+                    var route = db.Context.GetRouteFromPoint(photoPoint);
 
-                    string signDir = Path.Combine(pathFotoAbs, author.Name.ToString() + "_TRIP_" + drilling.Created.Year.ToString(), (route != null ? "Маршрут" + route.RouteNum : "Вне_маршрута"));
+                    string signDir = Path.Combine(pathFotoAbs, author.Name.ToString() + "_TRIP_" + photoPoint.Created.Year.ToString(), (route != null ? "Маршрут" + route.RouteNum : "Вне_маршрута"));
                     if (!Directory.Exists(signDir))
                         Directory.CreateDirectory(signDir);
 
-                    foreach (var photo in db.Context.GetPointPhotos(drilling))
+                    foreach (var photo in db.Context.GetPointPhotos(photoPoint))
                     {
                         k += CopyImages(db, photo, signDir);
                     }
                 }
             }
-            foreach (var well in db.Context.Points.Where(p => p.PointType == PointTypeEnum.Sample))
+            foreach (var samplePoint in db.Context.Points.Where(p => p.PointType == PointTypeEnum.Sample))
             {
-                if (Filter(well))
+                if (Filter(samplePoint))
                 {
-                    var author = db.Context.GetAuthorFromPoint(well);
-                    var route = db.Context.GetRouteFromPoint(well);
+                    var author = db.Context.GetAuthorFromPoint(samplePoint);
+                    var route = db.Context.GetRouteFromPoint(samplePoint);
 
-                    string signDir = Path.Combine(pathFotoAbs, author.Name.ToString() + "_TRIP_" + well.Created.Year.ToString(), (route != null ? "Маршрут" + route.RouteNum : "Вне_маршрута"));
+                    string signDir = Path.Combine(pathFotoAbs, author.Name.ToString() + "_TRIP_" + samplePoint.Created.Year.ToString(), (route != null ? "Маршрут" + route.RouteNum : "Вне_маршрута"));
                     if (!Directory.Exists(signDir))
                         Directory.CreateDirectory(signDir);
 
-                    foreach (var photo in db.Context.GetPointPhotos(well))
+                    foreach (var photo in db.Context.GetPointPhotos(samplePoint))
                     {
                         k += CopyImages(db, photo, signDir);
                     }
