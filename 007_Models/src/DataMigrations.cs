@@ -43,63 +43,63 @@ namespace Sherpa.Data
             var observationPoints = source.Context.ObservationPoints.AsNoTracking().ToList();
             var intervals = source.Context.Intervals.AsNoTracking().ToList();
             var taskPoints = source.Context.TaskPoints.AsNoTracking().ToList();
-            foreach (var invariants in routes)
+            foreach (var route in routes)
             {
-                invariants.Author = authors.Where(p => p.Id == invariants.Author.Id).FirstOrDefault();
-                if (invariants.RouteType != null)
-                    invariants.RouteType = routeTypes.Where(p => p.Id == invariants.RouteType.Id).FirstOrDefault();
+                route.Author = authors.Where(p => p.Id == route.Author.Id).FirstOrDefault();
+                if (route.RouteType != null)
+                    route.RouteType = routeTypes.Where(p => p.Id == route.RouteType.Id).FirstOrDefault();
             }
-            foreach (var invariants in routePoints)
+            foreach (var routePoint in routePoints)
             {
-                invariants.Point = points.Where(p => p.Id == invariants.PointId).FirstOrDefault();
-                if (invariants.Route != null)
-                    invariants.Route = routes.Where(p => p.Id == invariants.Route.Id).FirstOrDefault();
-            }
-
-            foreach (var invariants in offRoutePoints)
-            {
-                invariants.Point = points.Where(p => p.Id == invariants.PointId).FirstOrDefault();
-                invariants.Author = authors.Where(p => p.Id == invariants.Author.Id).FirstOrDefault();
-            }
-            foreach (var invariants in observationPoints)
-            {
-                invariants.Point = points.Where(p => p.Id == invariants.Point.Id).FirstOrDefault();
-                if (invariants.ObservationPointType != null)
-                    invariants.ObservationPointType = observationPointTypes.Where(p => p.Id == invariants.ObservationPointType.Id).FirstOrDefault();
-            }
-            foreach (var invariants in intervals)
-            {
-                invariants.Point = points.Where(p => p.Id == invariants.Point.Id).FirstOrDefault();
+                routePoint.Point = points.Where(p => p.Id == routePoint.PointId).FirstOrDefault();
+                if (routePoint.Route != null)
+                    routePoint.Route = routes.Where(p => p.Id == routePoint.Route.Id).FirstOrDefault();
             }
 
-            foreach (var invariants in taskPoints)
+            foreach (var offRoutePoint in offRoutePoints)
             {
-                invariants.Point = points.Where(p => p.Id == invariants.Point.Id).FirstOrDefault();
+                offRoutePoint.Point = points.Where(p => p.Id == offRoutePoint.PointId).FirstOrDefault();
+                offRoutePoint.Author = authors.Where(p => p.Id == offRoutePoint.Author.Id).FirstOrDefault();
+            }
+            foreach (var observationPoint in observationPoints)
+            {
+                observationPoint.Point = points.Where(p => p.Id == observationPoint.Point.Id).FirstOrDefault();
+                if (observationPoint.ObservationPointType != null)
+                    observationPoint.ObservationPointType = observationPointTypes.Where(p => p.Id == observationPoint.ObservationPointType.Id).FirstOrDefault();
+            }
+            foreach (var interval in intervals)
+            {
+                interval.Point = points.Where(p => p.Id == interval.Point.Id).FirstOrDefault();
+            }
+
+            foreach (var taskPoint in taskPoints)
+            {
+                taskPoint.Point = points.Where(p => p.Id == taskPoint.Point.Id).FirstOrDefault();
             }
 
             var strikeDips = source.Context.Set<StrikeDip>().Include("Type").AsNoTracking().ToList();
             var strikeDipTypes = source.Context.Set<StrikeDipType>().AsNoTracking().ToList();
             var photoSets = source.Context.Set<PhotoSet>().AsNoTracking().ToList();
-            foreach (var invariants in strikeDips)
+            foreach (var strikeDip in strikeDips)
             {
-                invariants.Point = points.Where(p => p.Id == invariants.Point.Id).FirstOrDefault();
-                if (invariants.Type != null)
-                    invariants.Type = strikeDipTypes.Where(p => p.Id == invariants.Type.Id).FirstOrDefault();
+                strikeDip.Point = points.Where(p => p.Id == strikeDip.Point.Id).FirstOrDefault();
+                if (strikeDip.Type != null)
+                    strikeDip.Type = strikeDipTypes.Where(p => p.Id == strikeDip.Type.Id).FirstOrDefault();
             }
-            foreach (var invariants in photoSets)
+            foreach (var photoSet in photoSets)
             {
-                invariants.Point = points.Where(p => p.Id == invariants.Point.Id).FirstOrDefault();
+                photoSet.Point = points.Where(p => p.Id == photoSet.Point.Id).FirstOrDefault();
             }
 
             var samples = source.Context.Set<Sample>().AsNoTracking().ToList();
             var sampleTypes = source.Context.Set<SampleType>().AsNoTracking().ToList();
-            foreach (var invariants in samples)
+            foreach (var sample in samples)
             {
-                invariants.Point = points.Where(p => p.Id == invariants.Point.Id).FirstOrDefault();
-                var sstypes = invariants.SampleTypes.ToList();
-                invariants.SampleTypes.Clear();
+                sample.Point = points.Where(p => p.Id == sample.Point.Id).FirstOrDefault();
+                var sstypes = sample.SampleTypes.ToList();
+                sample.SampleTypes.Clear();
                 foreach (var sampleType in sstypes)
-                    invariants.SampleTypes.Add(sampleTypes.Where(p => p.Id == sampleType.Id).FirstOrDefault());
+                    sample.SampleTypes.Add(sampleTypes.Where(p => p.Id == sampleType.Id).FirstOrDefault());
             }
 
             // отбор данных (filter - по автору и датам): маршрут - целиком, по датам всех его точек; внемаршрутная точка - по своей дате
@@ -125,37 +125,37 @@ namespace Sherpa.Data
 
             //Add Points if not existing, mark as modified if source is later than destination
             destContext.Configuration.AutoDetectChangesEnabled = false;
-            foreach(var invariants in points)
+            foreach(var point in points)
             {
-                if (destPoints.ContainsKey(invariants.Id))
+                if (destPoints.ContainsKey(point.Id))
                 {
-                    destContext.Set<Point>().Attach(invariants);
-                    var sourceModified = invariants.Modified;
-                    var destModified = destPoints[invariants.Id];
+                    destContext.Set<Point>().Attach(point);
+                    var sourceModified = point.Modified;
+                    var destModified = destPoints[point.Id];
                     if (sourceModified > destModified)
                     {
-                        destContext.Entry(invariants).State = EntityState.Modified;
-                        destContext.AttachRange(routePoints.Where(p => p.Point == invariants), true);
-                        destContext.AttachRange(offRoutePoints.Where(p => p.Point == invariants), true);
-                        destContext.AttachRange(observationPoints.Where(p => p.Point == invariants), true);
-                        destContext.AttachRange(intervals.Where(p => p.Point == invariants), true);
-                        destContext.AttachRange<PhotoSet, Guid>(photoSets.Where(p => p.Point == invariants), destContext.Set<PhotoSet>().AsNoTracking().Where(a=>a.Point.Id == invariants.Id));
-                        destContext.AttachSamplesRange(samples.Where(p => p.Point == invariants), destContext.Set<Sample>().AsNoTracking().Where(a=>a.Point.Id == invariants.Id), sampleTypes);
-                        destContext.AttachRange<StrikeDip, Guid>(strikeDips.Where(p => p.Point == invariants), destContext.Set<StrikeDip>().AsNoTracking().Where(a=>a.Point.Id == invariants.Id));
-                        destContext.AttachRange<TaskPoint, Guid>(taskPoints.Where(p => p.Point == invariants), destContext.Set<TaskPoint>().AsNoTracking().Where(a=>a.Point.Id == invariants.Id));
+                        destContext.Entry(point).State = EntityState.Modified;
+                        destContext.AttachRange(routePoints.Where(p => p.Point == point), true);
+                        destContext.AttachRange(offRoutePoints.Where(p => p.Point == point), true);
+                        destContext.AttachRange(observationPoints.Where(p => p.Point == point), true);
+                        destContext.AttachRange(intervals.Where(p => p.Point == point), true);
+                        destContext.AttachRange<PhotoSet, Guid>(photoSets.Where(p => p.Point == point), destContext.Set<PhotoSet>().AsNoTracking().Where(a=>a.Point.Id == point.Id));
+                        destContext.AttachSamplesRange(samples.Where(p => p.Point == point), destContext.Set<Sample>().AsNoTracking().Where(a=>a.Point.Id == point.Id), sampleTypes);
+                        destContext.AttachRange<StrikeDip, Guid>(strikeDips.Where(p => p.Point == point), destContext.Set<StrikeDip>().AsNoTracking().Where(a=>a.Point.Id == point.Id));
+                        destContext.AttachRange<TaskPoint, Guid>(taskPoints.Where(p => p.Point == point), destContext.Set<TaskPoint>().AsNoTracking().Where(a=>a.Point.Id == point.Id));
                     }
                 }
                 else
                 {
-                    destContext.Set<Point>().Add(invariants);
-                    destContext.Set<RoutePoint>().AddRange(routePoints.Where(p => p.Point == invariants));
-                    destContext.Set<OffRoutePoint>().AddRange(offRoutePoints.Where(p => p.Point == invariants));
-                    destContext.Set<ObservationPoint>().AddRange(observationPoints.Where(p => p.Point == invariants));
-                    destContext.Set<Interval>().AddRange(intervals.Where(p => p.Point == invariants));
-                    destContext.Set<PhotoSet>().AddRange(photoSets.Where(p => p.Point == invariants));
-                    destContext.Set<Sample>().AddRange(samples.Where(p => p.Point == invariants));
-                    destContext.Set<StrikeDip>().AddRange(strikeDips.Where(p => p.Point == invariants));
-                    destContext.Set<TaskPoint>().AddRange(taskPoints.Where(p => p.Point == invariants));
+                    destContext.Set<Point>().Add(point);
+                    destContext.Set<RoutePoint>().AddRange(routePoints.Where(p => p.Point == point));
+                    destContext.Set<OffRoutePoint>().AddRange(offRoutePoints.Where(p => p.Point == point));
+                    destContext.Set<ObservationPoint>().AddRange(observationPoints.Where(p => p.Point == point));
+                    destContext.Set<Interval>().AddRange(intervals.Where(p => p.Point == point));
+                    destContext.Set<PhotoSet>().AddRange(photoSets.Where(p => p.Point == point));
+                    destContext.Set<Sample>().AddRange(samples.Where(p => p.Point == point));
+                    destContext.Set<StrikeDip>().AddRange(strikeDips.Where(p => p.Point == point));
+                    destContext.Set<TaskPoint>().AddRange(taskPoints.Where(p => p.Point == point));
                 }
             }
 
@@ -166,12 +166,12 @@ namespace Sherpa.Data
                 userObjectsDictionary.Add(destUserObject.Id, destUserObject.Created);
             }
             
-            foreach (var invariants in userObjects)
+            foreach (var userObject in userObjects)
             {
-                if (!userObjectsDictionary.ContainsKey(invariants.Id) && (filter == null || filter(invariants.Author, new[] { invariants.Created.DateTime })))
+                if (!userObjectsDictionary.ContainsKey(userObject.Id) && (filter == null || filter(userObject.Author, new[] { userObject.Created.DateTime })))
                 {
-                    invariants.Author = authors.Where(p => p.Id == invariants.Author.Id).FirstOrDefault();
-                destContext.Set<UserObject>().Add(invariants);
+                    userObject.Author = authors.Where(p => p.Id == userObject.Author.Id).FirstOrDefault();
+                destContext.Set<UserObject>().Add(userObject);
                 }
              }
 
