@@ -75,10 +75,10 @@ namespace Sherpa.Data
 
             modelBuilder.Types()
                 .Configure(c => {
-                    var sugarProperties = c.ClrType
+                    var nonPublicProperties = c.ClrType
                         .GetProperties(BindingFlags.NonPublic | BindingFlags.Instance)
                         .Where(propInfo => propInfo.GetCustomAttributes(typeof(ColumnAttribute), true).Length > 0);
-                    foreach (var property in sugarProperties)
+                    foreach (var property in nonPublicProperties)
                         c.Property(property).HasColumnName(property.Name);
                 });
 
