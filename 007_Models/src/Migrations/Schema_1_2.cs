@@ -42,8 +42,7 @@ namespace Sherpa.Data.Migrations
         {
             using (DbCommand cmd = conn.CreateCommand())
             {
-                var s1_2 = getSqlFromResource(resourceName);
-                cmd.CommandText = s1_2;
+                cmd.CommandText = getSqlFromResource(resourceName);
                 cmd.ExecuteNonQuery();
             }
         }
