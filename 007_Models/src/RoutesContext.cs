@@ -335,8 +335,7 @@ namespace Sherpa.Data
                 {
                     if (startrp != null && rp.Point.PointType == PointTypeEnum.Observation)
                     {
-                        var ret = GetObservationPoint(rp.Point);
-                        return ret;
+                        return GetObservationPoint(rp.Point);
                     }
                 }
             }
