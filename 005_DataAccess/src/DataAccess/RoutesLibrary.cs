@@ -231,11 +231,11 @@ namespace RouteLib
                 }
             }
 
-            using (var root = connection.CreateCommand())
+            using (var command = connection.CreateCommand())
             {
                 // enable foreign key constraints
-                root.CommandText = "PRAGMA foreign_keys = ON";
-                root.ExecuteNonQuery();
+                command.CommandText = "PRAGMA foreign_keys = ON";
+                command.ExecuteNonQuery();
             }
             var context = new RoutesContext(connection);
             if (enableLog) context.Database.Log = Console.Write;
