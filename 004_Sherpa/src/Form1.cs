@@ -159,7 +159,7 @@ namespace Sherpa
 			f_GCSposition = null;
 			GpsLocator = new Locator(1);
 
-			Dirty_tPanеl = false;
+			Dirty_tPanel = false;
 			VisibleReversibleLine = false;
 
 		}
@@ -1791,7 +1791,7 @@ namespace Sherpa
 									break;
 							}
 							Graphics.Dispose();
-							Dirty_tPanеl = true;
+							Dirty_tPanel = true;
 							tPanel_Invalidate(false, false);
 							break;
 					}
@@ -1816,7 +1816,7 @@ namespace Sherpa
 									  new System.Drawing.Point(ijPoints[0].X + 10, ijPoints[0].Y));
 				MyGraphics.DrawLine(fPen, new System.Drawing.Point(ijPoints[0].X, ijPoints[0].Y - 10),
 									  new System.Drawing.Point(ijPoints[0].X, ijPoints[0].Y + 10));
-				Dirty_tPanеl = true;
+				Dirty_tPanel = true;
 			}
 
 			if (FlagDrawServLine && ijPoints.Count > 1) { // ---Draw service line---
@@ -1824,7 +1824,7 @@ namespace Sherpa
 				for (i = 1; i <= loopTo; i++) {
 					MyGraphics.DrawLine(fPen, ijPoints[i - 1], ijPoints[i]);
 				}
-				Dirty_tPanеl = true;
+				Dirty_tPanel = true;
 			}
 
 		}
@@ -1980,18 +1980,18 @@ namespace Sherpa
 			}
 			bool flInvalidate = false;
 			if (OnlyDirtyPanel) {
-				flInvalidate = Dirty_tPanеl;
+				flInvalidate = Dirty_tPanel;
 			} else {
 				flInvalidate = true;
 			}
 			if (flInvalidate) {
 				tPanel.Invalidate();
-				Dirty_tPanеl = false;
+				Dirty_tPanel = false;
 			}
 
 		}
 
-		bool Dirty_tPanеl;
+		bool Dirty_tPanel;
 
 		private void Form1_Load(object sender, EventArgs e)
 		{
