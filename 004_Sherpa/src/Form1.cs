@@ -1381,8 +1381,8 @@ namespace Sherpa
 					int d, L, T, R, B, nObj, nSel;
 					PointD SelPt1, SelPt2;
 					int i;
-					bool flVisible;
-					bool flUpdateRoute;
+					bool flOnRoute;
+					bool flSelectable;
 					double dX, dY;
 
 					switch (ActiveMainTool) {
@@ -1419,42 +1419,42 @@ namespace Sherpa
 							int loopTo = MyProject.ObsPoints.Count - 1;
 							for (i = 0; i <= loopTo; i++) {
 								if (SelRect.IsPointInsideMe(MyProject.ObsPoints[i])) {
-									flVisible = MyProject.ObsPoints[i].RouteRef != null;
-									flUpdateRoute = false;
+									flOnRoute = MyProject.ObsPoints[i].RouteRef != null;
+									flSelectable = false;
 									switch (MyProject.ObsPoints[i].Type) {
 										case ObsPoint.ObsPointType.ObsPoint:
-											if (flVisible) {
-												flUpdateRoute = !((MyProject.RoutesSelectedCodes & 2) == 0);
+											if (flOnRoute) {
+												flSelectable = !((MyProject.RoutesSelectedCodes & 2) == 0);
 											} else {
-												flUpdateRoute = !((MyProject.ObsPointsSelectedCodes & 2) == 0);
+												flSelectable = !((MyProject.ObsPointsSelectedCodes & 2) == 0);
 											}
 											break;
 										case ObsPoint.ObsPointType.IntervalPoint:
-											flUpdateRoute = !((MyProject.RoutesSelectedCodes & 4) == 0);
+											flSelectable = !((MyProject.RoutesSelectedCodes & 4) == 0);
 											break;
 										case ObsPoint.ObsPointType.SamplePoint:
-											if (flVisible) {
-												flUpdateRoute = !((MyProject.RoutesSelectedCodes & 8) == 0);
+											if (flOnRoute) {
+												flSelectable = !((MyProject.RoutesSelectedCodes & 8) == 0);
 											} else {
-												flUpdateRoute = !((MyProject.ObsPointsSelectedCodes & 8) == 0);
+												flSelectable = !((MyProject.ObsPointsSelectedCodes & 8) == 0);
 											}
 											break;
 										case ObsPoint.ObsPointType.PhotoPoint:
-											if (flVisible) {
-												flUpdateRoute = !((MyProject.RoutesSelectedCodes & 16) == 0);
+											if (flOnRoute) {
+												flSelectable = !((MyProject.RoutesSelectedCodes & 16) == 0);
 											} else {
-												flUpdateRoute = !((MyProject.ObsPointsSelectedCodes & 16) == 0);
+												flSelectable = !((MyProject.ObsPointsSelectedCodes & 16) == 0);
 											}
 											break;
 										case ObsPoint.ObsPointType.TaskPoint:
-											if (flVisible) {
-												flUpdateRoute = !((MyProject.RoutesSelectedCodes & 32) == 0);
+											if (flOnRoute) {
+												flSelectable = !((MyProject.RoutesSelectedCodes & 32) == 0);
 											} else {
-												flUpdateRoute = !((MyProject.ObsPointsSelectedCodes & 32) == 0);
+												flSelectable = !((MyProject.ObsPointsSelectedCodes & 32) == 0);
 											}
 											break;
 									}
-									if (flUpdateRoute) {
+									if (flSelectable) {
 										ObsPointSel.Add(MyProject.ObsPoints[i]);
 									}
 								}
