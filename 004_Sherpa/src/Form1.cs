@@ -201,8 +201,8 @@ namespace Sherpa
 				ToolType = 10;
 			} else {
 				ToolType = 20;
-				if ((MyProject.RoutesSelectedCodes & 256) != 0) { ToolType += 1; }
-				if ((MyProject.RoutesSelectedCodes & 512) != 0) { ToolType += 2; }
+				if ((MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.Sample2RouteLine) != 0) { ToolType += 1; }
+				if ((MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.Photo2RouteLine) != 0) { ToolType += 2; }
 
 				var MyActiveRoute = MyProject.Routes[MyProject.ActiveRouteIndx];
 				foreach (ObsPoint MyObsPoint in MyActiveRoute.ObsPointRef) {
@@ -627,10 +627,10 @@ namespace Sherpa
 						flUpdateRoute = true;
 						break;
 					case ObsPoint.ObsPointType.SamplePoint:
-						flUpdateRoute = !((MyProject.RoutesSelectedCodes & 256) == 0);
+						flUpdateRoute = !((MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.Sample2RouteLine) == 0);
 						break;
 					case ObsPoint.ObsPointType.PhotoPoint:
-						flUpdateRoute = !((MyProject.RoutesSelectedCodes & 512) == 0);
+						flUpdateRoute = !((MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.Photo2RouteLine) == 0);
 						break;
 				}
 
@@ -705,19 +705,19 @@ namespace Sherpa
 				MyProject.Routes[MyProject.ActiveRouteIndx].AddNewPoint(MyObsPoint);
 				switch (MyObsPoint.Type) {
 					case ObsPoint.ObsPointType.ObsPoint:
-						MyProject.RoutesSelectedCodes = (MyProject.RoutesSelectedCodes | 2);
+						MyProject.RoutesSelectedCodes = (MyProject.RoutesSelectedCodes | (int)SherpaClass.SelectObjCode.ObsPoint);
 						break;
 					case ObsPoint.ObsPointType.IntervalPoint:
-						MyProject.RoutesSelectedCodes = (MyProject.RoutesSelectedCodes | 4);
+						MyProject.RoutesSelectedCodes = (MyProject.RoutesSelectedCodes | (int)SherpaClass.SelectObjCode.IntervalPoint);
 						break;
 					case ObsPoint.ObsPointType.SamplePoint:
-						MyProject.RoutesSelectedCodes = (MyProject.RoutesSelectedCodes | 8);
+						MyProject.RoutesSelectedCodes = (MyProject.RoutesSelectedCodes | (int)SherpaClass.SelectObjCode.SamplePoint);
 						break;
 					case ObsPoint.ObsPointType.PhotoPoint:
-						MyProject.RoutesSelectedCodes = (MyProject.RoutesSelectedCodes | 16);
+						MyProject.RoutesSelectedCodes = (MyProject.RoutesSelectedCodes | (int)SherpaClass.SelectObjCode.PhotoPoint);
 						break;
 					case ObsPoint.ObsPointType.TaskPoint:
-						MyProject.RoutesSelectedCodes = (MyProject.RoutesSelectedCodes | 32);
+						MyProject.RoutesSelectedCodes = (MyProject.RoutesSelectedCodes | (int)SherpaClass.SelectObjCode.TaskPoint);
 						break;
 					default:
 						break;
@@ -725,19 +725,19 @@ namespace Sherpa
 			} else {
 				switch (MyObsPoint.Type) {
 					case ObsPoint.ObsPointType.ObsPoint:
-						MyProject.ObsPointsSelectedCodes = (MyProject.ObsPointsSelectedCodes | 2);
+						MyProject.ObsPointsSelectedCodes = (MyProject.ObsPointsSelectedCodes | (int)SherpaClass.SelectObjCode.ObsPoint);
 						break;
 					case ObsPoint.ObsPointType.IntervalPoint:
-						MyProject.ObsPointsSelectedCodes = (MyProject.ObsPointsSelectedCodes | 4);
+						MyProject.ObsPointsSelectedCodes = (MyProject.ObsPointsSelectedCodes | (int)SherpaClass.SelectObjCode.IntervalPoint);
 						break;
 					case ObsPoint.ObsPointType.SamplePoint:
-						MyProject.ObsPointsSelectedCodes = (MyProject.ObsPointsSelectedCodes | 8);
+						MyProject.ObsPointsSelectedCodes = (MyProject.ObsPointsSelectedCodes | (int)SherpaClass.SelectObjCode.SamplePoint);
 						break;
 					case ObsPoint.ObsPointType.PhotoPoint:
-						MyProject.ObsPointsSelectedCodes = (MyProject.ObsPointsSelectedCodes | 16);
+						MyProject.ObsPointsSelectedCodes = (MyProject.ObsPointsSelectedCodes | (int)SherpaClass.SelectObjCode.PhotoPoint);
 						break;
 					case ObsPoint.ObsPointType.TaskPoint:
-						MyProject.ObsPointsSelectedCodes = (MyProject.ObsPointsSelectedCodes | 32);
+						MyProject.ObsPointsSelectedCodes = (MyProject.ObsPointsSelectedCodes | (int)SherpaClass.SelectObjCode.TaskPoint);
 						break;
 					default:
 						break;
@@ -1424,33 +1424,33 @@ namespace Sherpa
 									switch (MyProject.ObsPoints[i].Type) {
 										case ObsPoint.ObsPointType.ObsPoint:
 											if (flOnRoute) {
-												flSelectable = !((MyProject.RoutesSelectedCodes & 2) == 0);
+												flSelectable = !((MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.ObsPoint) == 0);
 											} else {
-												flSelectable = !((MyProject.ObsPointsSelectedCodes & 2) == 0);
+												flSelectable = !((MyProject.ObsPointsSelectedCodes & (int)SherpaClass.SelectObjCode.ObsPoint) == 0);
 											}
 											break;
 										case ObsPoint.ObsPointType.IntervalPoint:
-											flSelectable = !((MyProject.RoutesSelectedCodes & 4) == 0);
+											flSelectable = !((MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.IntervalPoint) == 0);
 											break;
 										case ObsPoint.ObsPointType.SamplePoint:
 											if (flOnRoute) {
-												flSelectable = !((MyProject.RoutesSelectedCodes & 8) == 0);
+												flSelectable = !((MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.SamplePoint) == 0);
 											} else {
-												flSelectable = !((MyProject.ObsPointsSelectedCodes & 8) == 0);
+												flSelectable = !((MyProject.ObsPointsSelectedCodes & (int)SherpaClass.SelectObjCode.SamplePoint) == 0);
 											}
 											break;
 										case ObsPoint.ObsPointType.PhotoPoint:
 											if (flOnRoute) {
-												flSelectable = !((MyProject.RoutesSelectedCodes & 16) == 0);
+												flSelectable = !((MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.PhotoPoint) == 0);
 											} else {
-												flSelectable = !((MyProject.ObsPointsSelectedCodes & 16) == 0);
+												flSelectable = !((MyProject.ObsPointsSelectedCodes & (int)SherpaClass.SelectObjCode.PhotoPoint) == 0);
 											}
 											break;
 										case ObsPoint.ObsPointType.TaskPoint:
 											if (flOnRoute) {
-												flSelectable = !((MyProject.RoutesSelectedCodes & 32) == 0);
+												flSelectable = !((MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.TaskPoint) == 0);
 											} else {
-												flSelectable = !((MyProject.ObsPointsSelectedCodes & 32) == 0);
+												flSelectable = !((MyProject.ObsPointsSelectedCodes & (int)SherpaClass.SelectObjCode.TaskPoint) == 0);
 											}
 											break;
 									}
@@ -1459,7 +1459,7 @@ namespace Sherpa
 									}
 								}
 							}
-							if ((MyProject.RoutesSelectedCodes & 1) != 0) {
+							if ((MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.Line) != 0) {
 								int loopTo1 = MyProject.Routes.Count - 1;
 								for (i = 0; i <= loopTo1; i++) {
                                     if (MyProject.Routes[i][SelRect])
@@ -1469,7 +1469,7 @@ namespace Sherpa
 								}
 							}
 
-							if ((MyProject.UserObjectsSelectedCodes & 1024) != 0) {
+							if ((MyProject.UserObjectsSelectedCodes & (int)SherpaClass.SelectObjCode.Point) != 0) {
 
 								int loopTo2 = MyProject.FreePoints.Count - 1;
 								for (i = 0; i <= loopTo2; i++) {
@@ -1479,7 +1479,7 @@ namespace Sherpa
 								}
 							}
 
-							if ((MyProject.UserObjectsSelectedCodes & 1) != 0) {
+							if ((MyProject.UserObjectsSelectedCodes & (int)SherpaClass.SelectObjCode.Line) != 0) {
 								int loopTo3 = MyProject.FreeLines.Count - 1;
 								for (i = 0; i <= loopTo3; i++) {
 									if (MyProject.FreeLines[i][SelRect]) {
@@ -1488,7 +1488,7 @@ namespace Sherpa
 								}
 							}
 
-							if ((MyProject.UserObjectsSelectedCodes & 2048) != 0) {
+							if ((MyProject.UserObjectsSelectedCodes & (int)SherpaClass.SelectObjCode.Polygon) != 0) {
 								int loopTo4 = MyProject.FreePolygones.Count - 1;
 								for (i = 0; i <= loopTo4; i++) {
 									if (MyProject.FreePolygones[i][SelRect]) {
@@ -1717,7 +1717,7 @@ namespace Sherpa
 
 									if (MyDbLine != null) {
 										MyProject.FreeLines.Add(new UserLine(MyDbLine.Id, MyActiveRoute, xyPoints));
-										MyProject.UserObjectsSelectedCodes = MyProject.UserObjectsSelectedCodes | 1;
+										MyProject.UserObjectsSelectedCodes = MyProject.UserObjectsSelectedCodes | (int)SherpaClass.SelectObjCode.Line;
 									}
 								} else if (ActiveMainTool == MainTool.DrawPolygonButton) {
 									UserObject MyDbPolygon;
@@ -1729,7 +1729,7 @@ namespace Sherpa
 
 									if (MyDbPolygon != null) {
 										MyProject.FreePolygones.Add(new UserPolygon(MyDbPolygon.Id, MyActiveRoute, xyPoints));
-										MyProject.UserObjectsSelectedCodes = MyProject.UserObjectsSelectedCodes | 2048;
+										MyProject.UserObjectsSelectedCodes = MyProject.UserObjectsSelectedCodes | (int)SherpaClass.SelectObjCode.Polygon;
 									}
 								} else if (ActiveMainTool == MainTool.DrawPointButton) {
 									UserObject MyDbPoint;
@@ -1744,7 +1744,7 @@ namespace Sherpa
 										MyProject.FreePoints.Add(new ObsPoint(MyDate, MyDbPoint.Id,
 																		xyPoints[0].x, xyPoints[0].y, ObsPoint.ObsPointType.UserPoint,
 																		MyActiveRoute, Conversions.ToString(0), true, 0));
-										MyProject.UserObjectsSelectedCodes = MyProject.UserObjectsSelectedCodes | 1024;
+										MyProject.UserObjectsSelectedCodes = MyProject.UserObjectsSelectedCodes | (int)SherpaClass.SelectObjCode.Point;
 									}
 								}
 							}
