@@ -62,8 +62,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 7167;
-                        checkBoxSpl.MyProject.UserObjectsSelectedCodes &= value;
+                        checkBoxSpl.MyProject.UserObjectsSelectedCodes &= 7167;
                     }
 
                     break;
@@ -74,8 +73,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 8190;
-                        checkBoxSpl.MyProject.UserObjectsSelectedCodes &= value;
+                        checkBoxSpl.MyProject.UserObjectsSelectedCodes &= 8190;
                     }
 
                     break;
@@ -86,8 +84,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 6143;
-                        checkBoxSpl.MyProject.UserObjectsSelectedCodes &= value;
+                        checkBoxSpl.MyProject.UserObjectsSelectedCodes &= 6143;
                     }
 
                     break;
@@ -100,8 +97,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 8184;
-                        checkBoxSpl.MyProject.RoutesSelectedCodes &= value;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes &= 8184;
                     }
 
                     break;
@@ -126,8 +122,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 8063;
-                        checkBoxSpl.MyProject.RoutesSelectedCodes &= value;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes &= 8063;
                     }
 
                     break;
@@ -138,8 +133,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 8183;
-                        checkBoxSpl.MyProject.RoutesSelectedCodes &= value;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes &= 8183;
                     }
 
                     break;
@@ -150,8 +144,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 8175;
-                        checkBoxSpl.MyProject.RoutesSelectedCodes &= value;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes &= 8175;
                     }
 
                     break;
@@ -162,8 +155,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 8159;
-                        checkBoxSpl.MyProject.RoutesSelectedCodes &= value;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes &= 8159;
                     }
 
                     break;
@@ -174,8 +166,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 8189;
-                        checkBoxSpl.MyProject.ObsPointsSelectedCodes &= value;
+                        checkBoxSpl.MyProject.ObsPointsSelectedCodes &= 8189;
                     }
 
                     break;
@@ -186,8 +177,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 8183;
-                        checkBoxSpl.MyProject.ObsPointsSelectedCodes &= value;
+                        checkBoxSpl.MyProject.ObsPointsSelectedCodes &= 8183;
                     }
 
                     break;
@@ -198,8 +188,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 8175;
-                        checkBoxSpl.MyProject.ObsPointsSelectedCodes &= value;
+                        checkBoxSpl.MyProject.ObsPointsSelectedCodes &= 8175;
                     }
 
                     break;
@@ -210,8 +199,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 8159;
-                        checkBoxSpl.MyProject.ObsPointsSelectedCodes &= value;
+                        checkBoxSpl.MyProject.ObsPointsSelectedCodes &= 8159;
                     }
 
                     break;
@@ -225,8 +213,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 7935;
-                        checkBoxSpl.MyProject.RoutesSelectedCodes &= value;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes &= 7935;
                     }
 
                     checkBoxSpl.MainForm.ResetButtons();
@@ -238,8 +225,7 @@ internal class VectorStyleCntrl
                     }
                     else
                     {
-                        int value = 7679;
-                        checkBoxSpl.MyProject.RoutesSelectedCodes &= value;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes &= 7679;
                     }
 
                     checkBoxSpl.MainForm.ResetButtons();
