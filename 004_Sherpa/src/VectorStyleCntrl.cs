@@ -58,7 +58,7 @@ internal class VectorStyleCntrl
                 case TypeElCode.UserPoints:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.UserObjectsSelectedCodes |= 1024;
+                        checkBoxSpl.MyProject.UserObjectsSelectedCodes |= (int)SherpaClass.SelectObjCode.Point;
                     }
                     else
                     {
@@ -69,7 +69,7 @@ internal class VectorStyleCntrl
                 case TypeElCode.UserLines:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.UserObjectsSelectedCodes |= 1;
+                        checkBoxSpl.MyProject.UserObjectsSelectedCodes |= (int)SherpaClass.SelectObjCode.Line;
                     }
                     else
                     {
@@ -80,7 +80,7 @@ internal class VectorStyleCntrl
                 case TypeElCode.UserPolygones:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.UserObjectsSelectedCodes |= 2048;
+                        checkBoxSpl.MyProject.UserObjectsSelectedCodes |= (int)SherpaClass.SelectObjCode.Polygon;
                     }
                     else
                     {
@@ -91,9 +91,9 @@ internal class VectorStyleCntrl
                 case TypeElCode.RouteMain:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.RoutesSelectedCodes |= 1;
-                        checkBoxSpl.MyProject.RoutesSelectedCodes |= 2;
-                        checkBoxSpl.MyProject.RoutesSelectedCodes |= 4;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes |= (int)SherpaClass.SelectObjCode.Line;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes |= (int)SherpaClass.SelectObjCode.ObsPoint;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes |= (int)SherpaClass.SelectObjCode.IntervalPoint;
                     }
                     else
                     {
@@ -104,8 +104,8 @@ internal class VectorStyleCntrl
                 case TypeElCode.RouteObjIds:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.RoutesSelectedCodes |= 0x40;
-                        checkBoxSpl.MyProject.ObsPointsSelectedCodes |= 0x40;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes |= (int)SherpaClass.SelectObjCode.IdObg;
+                        checkBoxSpl.MyProject.ObsPointsSelectedCodes |= (int)SherpaClass.SelectObjCode.IdObg;
                     }
                     else
                     {
@@ -118,7 +118,7 @@ internal class VectorStyleCntrl
                 case TypeElCode.RouteIntIds:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.RoutesSelectedCodes |= 0x80;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes |= (int)SherpaClass.SelectObjCode.IdInt;
                     }
                     else
                     {
@@ -129,7 +129,7 @@ internal class VectorStyleCntrl
                 case TypeElCode.RouteSamplePoints:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.RoutesSelectedCodes |= 8;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes |= (int)SherpaClass.SelectObjCode.SamplePoint;
                     }
                     else
                     {
@@ -140,7 +140,7 @@ internal class VectorStyleCntrl
                 case TypeElCode.RoutePhotoPoints:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.RoutesSelectedCodes |= 0x10;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes |= (int)SherpaClass.SelectObjCode.PhotoPoint;
                     }
                     else
                     {
@@ -151,7 +151,7 @@ internal class VectorStyleCntrl
                 case TypeElCode.RouteTaskPoints:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.RoutesSelectedCodes |= 32;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes |= (int)SherpaClass.SelectObjCode.TaskPoint;
                     }
                     else
                     {
@@ -162,7 +162,7 @@ internal class VectorStyleCntrl
                 case TypeElCode.ObsPointsOutOfRoute:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.ObsPointsSelectedCodes |= 2;
+                        checkBoxSpl.MyProject.ObsPointsSelectedCodes |= (int)SherpaClass.SelectObjCode.ObsPoint;
                     }
                     else
                     {
@@ -173,7 +173,7 @@ internal class VectorStyleCntrl
                 case TypeElCode.SamplePoints:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.ObsPointsSelectedCodes |= 8;
+                        checkBoxSpl.MyProject.ObsPointsSelectedCodes |= (int)SherpaClass.SelectObjCode.SamplePoint;
                     }
                     else
                     {
@@ -184,7 +184,7 @@ internal class VectorStyleCntrl
                 case TypeElCode.PhotoPoints:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.ObsPointsSelectedCodes |= 0x10;
+                        checkBoxSpl.MyProject.ObsPointsSelectedCodes |= (int)SherpaClass.SelectObjCode.PhotoPoint;
                     }
                     else
                     {
@@ -195,7 +195,7 @@ internal class VectorStyleCntrl
                 case TypeElCode.TaskPoints:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.ObsPointsSelectedCodes |= 32;
+                        checkBoxSpl.MyProject.ObsPointsSelectedCodes |= (int)SherpaClass.SelectObjCode.TaskPoint;
                     }
                     else
                     {
@@ -209,7 +209,7 @@ internal class VectorStyleCntrl
                 case TypeElCode.FlagSamples2RouteLine:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.RoutesSelectedCodes |= 256;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes |= (int)SherpaClass.SelectObjCode.Sample2RouteLine;
                     }
                     else
                     {
@@ -221,7 +221,7 @@ internal class VectorStyleCntrl
                 case TypeElCode.FlagPhotos2RouteLine:
                     if (checkBoxSpl.Checked)
                     {
-                        checkBoxSpl.MyProject.RoutesSelectedCodes |= 512;
+                        checkBoxSpl.MyProject.RoutesSelectedCodes |= (int)SherpaClass.SelectObjCode.Photo2RouteLine;
                     }
                     else
                     {
@@ -335,59 +335,59 @@ internal class VectorStyleCntrl
         switch (TypeEl)
         {
             case CheckBoxSpl.TypeElCode.UserPoints:
-                @checked = (MyProject.UserObjectsSelectedCodes & 0x400) != 0;
+                @checked = (MyProject.UserObjectsSelectedCodes & (int)SherpaClass.SelectObjCode.Point) != 0;
                 break;
             case CheckBoxSpl.TypeElCode.UserLines:
-                @checked = (MyProject.UserObjectsSelectedCodes & 1) != 0;
+                @checked = (MyProject.UserObjectsSelectedCodes & (int)SherpaClass.SelectObjCode.Line) != 0;
                 break;
             case CheckBoxSpl.TypeElCode.UserPolygones:
-                @checked = (MyProject.UserObjectsSelectedCodes & 0x800) != 0;
+                @checked = (MyProject.UserObjectsSelectedCodes & (int)SherpaClass.SelectObjCode.Polygon) != 0;
                 break;
             case CheckBoxSpl.TypeElCode.RouteMain:
-                @checked = (((MyProject.RoutesSelectedCodes & 1) != 0 || (MyProject.RoutesSelectedCodes & 2) != 0 || (MyProject.RoutesSelectedCodes & 4) != 0 || (MyProject.RoutesSelectedCodes & 0x40) != 0 || (MyProject.RoutesSelectedCodes & 0x80) != 0) ? true : false);
+                @checked = (((MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.Line) != 0 || (MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.ObsPoint) != 0 || (MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.IntervalPoint) != 0 || (MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.IdObg) != 0 || (MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.IdInt) != 0) ? true : false);
                 if (@checked)
                 {
-                    MyProject.RoutesSelectedCodes |= 1;
-                    MyProject.RoutesSelectedCodes |= 2;
-                    MyProject.RoutesSelectedCodes |= 4;
+                    MyProject.RoutesSelectedCodes |= (int)SherpaClass.SelectObjCode.Line;
+                    MyProject.RoutesSelectedCodes |= (int)SherpaClass.SelectObjCode.ObsPoint;
+                    MyProject.RoutesSelectedCodes |= (int)SherpaClass.SelectObjCode.IntervalPoint;
                 }
 
                 break;
             case CheckBoxSpl.TypeElCode.RouteObjIds:
-                @checked = (MyProject.RoutesSelectedCodes & 0x40) != 0;
+                @checked = (MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.IdObg) != 0;
                 break;
             case CheckBoxSpl.TypeElCode.RouteIntIds:
-                @checked = (MyProject.RoutesSelectedCodes & 0x80) != 0;
+                @checked = (MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.IdInt) != 0;
                 break;
             case CheckBoxSpl.TypeElCode.RouteSamplePoints:
-                @checked = (MyProject.RoutesSelectedCodes & 8) != 0;
+                @checked = (MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.SamplePoint) != 0;
                 break;
             case CheckBoxSpl.TypeElCode.RoutePhotoPoints:
-                @checked = (MyProject.RoutesSelectedCodes & 0x10) != 0;
+                @checked = (MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.PhotoPoint) != 0;
                 break;
             case CheckBoxSpl.TypeElCode.RouteTaskPoints:
-                @checked = (MyProject.RoutesSelectedCodes & 0x20) != 0;
+                @checked = (MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.TaskPoint) != 0;
                 break;
             case CheckBoxSpl.TypeElCode.ObsPointsOutOfRoute:
-                @checked = (MyProject.ObsPointsSelectedCodes & 2) != 0;
+                @checked = (MyProject.ObsPointsSelectedCodes & (int)SherpaClass.SelectObjCode.ObsPoint) != 0;
                 break;
             case CheckBoxSpl.TypeElCode.SamplePoints:
-                @checked = (MyProject.ObsPointsSelectedCodes & 8) != 0;
+                @checked = (MyProject.ObsPointsSelectedCodes & (int)SherpaClass.SelectObjCode.SamplePoint) != 0;
                 break;
             case CheckBoxSpl.TypeElCode.PhotoPoints:
-                @checked = (MyProject.ObsPointsSelectedCodes & 0x10) != 0;
+                @checked = (MyProject.ObsPointsSelectedCodes & (int)SherpaClass.SelectObjCode.PhotoPoint) != 0;
                 break;
             case CheckBoxSpl.TypeElCode.TaskPoints:
-                @checked = (MyProject.ObsPointsSelectedCodes & 0x20) != 0;
+                @checked = (MyProject.ObsPointsSelectedCodes & (int)SherpaClass.SelectObjCode.TaskPoint) != 0;
                 break;
             case CheckBoxSpl.TypeElCode.FlagDrawScaleRuler:
                 @checked = MyProject.FlagDrawScaleRuler;
                 break;
             case CheckBoxSpl.TypeElCode.FlagSamples2RouteLine:
-                @checked = (MyProject.RoutesSelectedCodes & 0x100) != 0;
+                @checked = (MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.Sample2RouteLine) != 0;
                 break;
             case CheckBoxSpl.TypeElCode.FlagPhotos2RouteLine:
-                @checked = (MyProject.RoutesSelectedCodes & 0x200) != 0;
+                @checked = (MyProject.RoutesSelectedCodes & (int)SherpaClass.SelectObjCode.Photo2RouteLine) != 0;
                 break;
         }
 
