@@ -277,7 +277,7 @@ internal class VectorStyleCntrl
 
         Sherpa.My.MyProject.Forms.Form1.LayersTreePanel.Visible = false;
         Graphics graphics = tPanel.CreateGraphics();
-        Font font = new Font("Arial", 14f);
+        Font font = new Font("Arial", Txt_Points);
         Width = 0;
         SizeF sizeF = graphics.MeasureString("NN точек наблюдения", font);
         el_Width = checked((int)Math.Round(sizeF.Width + sizeF.Height));
@@ -304,7 +304,7 @@ internal class VectorStyleCntrl
         Width = Math.Max(Width, checked(2 + el_Width + 15));
         MyComboBox = new ComboBox();
         MyComboBox.DropDownStyle = ComboBoxStyle.DropDownList;
-        MyComboBox.Font = new Font("Arial", 14f);
+        MyComboBox.Font = new Font("Arial", Txt_Points);
         MyComboBox.Size = new Size(el_Width, MyComboBox.Size.Height);
         MyComboBox.Location = new Point(2, checked(yUp + 10));
         yUp = checked(yUp + (10 + MyComboBox.Size.Height + 4));
@@ -326,11 +326,11 @@ internal class VectorStyleCntrl
 
     private void AddCheckBox(CheckBoxSpl.TypeElCode TypeEl, string Txt, Form1 _MainForm)
     {
-        CheckBoxSpl checkBoxSpl = new CheckBoxSpl(tPanel, MyProject, TypeEl, Txt, 14, _MainForm);
-        checkBoxSpl.Font = new Font("Arial", 14f);
+        CheckBoxSpl checkBoxSpl = new CheckBoxSpl(tPanel, MyProject, TypeEl, Txt, Txt_Points, _MainForm);
+        checkBoxSpl.Font = new Font("Arial", Txt_Points);
         checkBoxSpl.Size = new Size(el_Width, checkBoxSpl.Size.Height);
-        checkBoxSpl.Location = new Point(2, yUp);
-        yUp = checked(yUp + (checkBoxSpl.Size.Height + 4));
+        checkBoxSpl.Location = new Point(xleftForChk, yUp);
+        yUp = checked(yUp + (checkBoxSpl.Size.Height + yDlt));
         bool @checked = false;
         switch (TypeEl)
         {
