@@ -75,7 +75,7 @@ namespace Sherpa
             bool flag = true;
             if (!this.FlagNoData)
             {
-                flag = (Math.Abs((double) (this.LastLatitude - e.Position.Location.Latitude)) > 0.0) || (Math.Abs((double) (this.LastLongitude - e.Position.Location.Longitude)) > 0.0);
+                flag = (Math.Abs(this.LastLatitude - e.Position.Location.Latitude) > 0.0) || (Math.Abs(this.LastLongitude - e.Position.Location.Longitude) > 0.0);
             }
             this.LastLatitude = e.Position.Location.Latitude;
             this.LastLongitude = e.Position.Location.Longitude;
