@@ -212,13 +212,13 @@ namespace SherpaProject
             aaa = Job.OobsPath + @"\" + "OOBSL.SHP";
             if (File.Exists(aaa) || File.Exists(Path.ChangeExtension(aaa, ".shp")))
             {
-                var chtochtoznaetetotprirasklistivat = new LineShapeReader(aaa, "Id_Obj", Job.TargetProj4Name);
-                ShapeFiles.Add(chtochtoznaetetotprirasklistivat);
-                if (!chtochtoznaetetotprirasklistivat.FlagFatalErrors)
-                    chtochtoznaetetotprirasklistivat.FillData();
-                if (chtochtoznaetetotprirasklistivat.FlagFatalErrors)
+                var LineShape = new LineShapeReader(aaa, "Id_Obj", Job.TargetProj4Name);
+                ShapeFiles.Add(LineShape);
+                if (!LineShape.FlagFatalErrors)
+                    LineShape.FillData();
+                if (LineShape.FlagFatalErrors)
                 {
-                    chtochtoznaetetotprirasklistivat.Close();
+                    LineShape.Close();
                     return null;
                 }
                 for (int i = 0; i <= Objects.Refs.Count - 1; i++)
@@ -226,7 +226,7 @@ namespace SherpaProject
                     var rr = (Im_Route_Obj_Int_Ref)Objects.Refs[i];
                     if (rr.Status is Im_Route_Obj_Int_Ref.Im_Route_Obj_Int_Ref_Status.IntervalNum)
                     {
-                        var LnDef = (List<PointD>)chtochtoznaetetotprirasklistivat.GetCoordinates(rr.Nomer_ON);
+                        var LnDef = (List<PointD>)LineShape.GetCoordinates(rr.Nomer_ON);
                         if (LnDef is null)
                             continue;
                         if (LnDef.Count > 2)
@@ -246,7 +246,7 @@ namespace SherpaProject
                     }
                 }
 
-                chtochtoznaetetotprirasklistivat.Close();
+                LineShape.Close();
             }
 
             if (Objects.WithFatalErrors)
