@@ -208,11 +208,11 @@ namespace SherpaProject
 
             if (Objects.WithFatalErrors)
                 return null;
-            string aaa;
-            aaa = Job.OobsPath + @"\" + "OOBSL.SHP";
-            if (File.Exists(aaa) || File.Exists(Path.ChangeExtension(aaa, ".shp")))
+            string PathOOBSL;
+            PathOOBSL = Job.OobsPath + @"\" + "OOBSL.SHP";
+            if (File.Exists(PathOOBSL) || File.Exists(Path.ChangeExtension(PathOOBSL, ".shp")))
             {
-                var LineShape = new LineShapeReader(aaa, "Id_Obj", Job.TargetProj4Name);
+                var LineShape = new LineShapeReader(PathOOBSL, "Id_Obj", Job.TargetProj4Name);
                 ShapeFiles.Add(LineShape);
                 if (!LineShape.FlagFatalErrors)
                     LineShape.FillData();
