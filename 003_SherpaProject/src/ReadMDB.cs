@@ -557,8 +557,8 @@ namespace SherpaProject
                                 tmpObsPointObj_l.Reference = Conversions.ToString(Objects.FieldValueByRef("Privyzka_TN", objint));
                                 tmpObsPointObj_l.PrevInterval = "";
                                 tmpObsPointObj_l.ObsType = ImportClasses.ImObsPoint.ImObsType.ImObsTypeUndefined;
-                                string mmm = Strings.Trim(Conversions.ToString(Objects.FieldValueByRef("Type_TN", objint)));
-                                switch (Strings.UCase(mmm))
+                                string typeTN = Strings.Trim(Conversions.ToString(Objects.FieldValueByRef("Type_TN", objint)));
+                                switch (Strings.UCase(typeTN))
                                 {
                                     case "В ПЕРЕМЕЩЕННЫХ ОБРАЗОВАНИЯХ":
                                     case "В ПЕРЕМЕЩЕННЫХ ОБРАЗОВАНИЯХ?":
