@@ -318,8 +318,7 @@ namespace SherpaProject
                 }
             }
 
-            var Im = CreateIm();
-            return Im;
+            return CreateIm();
         }
 
         /// <summary>
@@ -419,8 +418,7 @@ namespace SherpaProject
                 ImportClasses.ImEndIntervalPoint tmpIntervalPointObj = null;
                 var tmpDate = rt.RouteDate;
                 string Avtor = Conversions.ToString(Routes.RefFieldValue("Geolog", j));
-                ImportClasses.ImRoute.ImRouteType rttt = ImportClasses.ImRoute.ImRouteType.ImRouteTypeUnknown;
-                var tmpRouteObj = new ImportClasses.ImRoute(rt.RouteId, Conversions.ToString(Routes.FieldValueByRef("List", rt)), Conversions.ToString(Routes.FieldValueByRef("Uchastok", rt)), Avtor, Conversions.ToInteger(Routes.FieldValueByRef("Marshrut", rt)), tmpDate, Conversions.ToString(Routes.FieldValueByRef("Tsel_M", rt)), Conversions.ToString(Routes.FieldValueByRef("Vyvod", rt)), rttt);
+                var tmpRouteObj = new ImportClasses.ImRoute(rt.RouteId, Conversions.ToString(Routes.FieldValueByRef("List", rt)), Conversions.ToString(Routes.FieldValueByRef("Uchastok", rt)), Avtor, Conversions.ToInteger(Routes.FieldValueByRef("Marshrut", rt)), tmpDate, Conversions.ToString(Routes.FieldValueByRef("Tsel_M", rt)), Conversions.ToString(Routes.FieldValueByRef("Vyvod", rt)), ImportClasses.ImRoute.ImRouteType.ImRouteTypeUnknown);
                 Im.AddRoute(tmpRouteObj);
                 for (int i = 0; i <= rt.DaughterTableRefs[0].Count - 1; i++)
                 {
