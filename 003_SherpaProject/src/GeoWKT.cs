@@ -77,8 +77,7 @@ namespace SherpaProject//WKT
         {
           var aPar = this["central_meridian"];
           if (aPar == null) return -999;
-          var res = Conversions.ToDouble(aPar.Value.strValue.Replace(".", ","));
-          return res;
+          return Conversions.ToDouble(aPar.Value.strValue.Replace(".", ","));
         }
       }
       public double xy2m//переводит координату в метр
@@ -88,8 +87,7 @@ namespace SherpaProject//WKT
           if (wktType == PRJType.Projected)
           {
             var mypr = (PROJCS)ResPar;
-            var z = Conversions.ToDouble(mypr.Linear_unit.ConversionFactor.strValue.Replace(".", ","));
-            return z;
+            return Conversions.ToDouble(mypr.Linear_unit.ConversionFactor.strValue.Replace(".", ","));
           }
           return 0.0;
         }
@@ -148,9 +146,8 @@ namespace SherpaProject//WKT
           ErrIndx = fIndx;
           return false;
         }
-        var qCompare = fIndx;
         int i, j;
-        for (i = qCompare; i <= WKTString.Length - 1; i++)
+        for (i = fIndx; i <= WKTString.Length - 1; i++)
         {
           if (Operators.CompareString(WKTString.Substring(i, 1), " ", false) != 0)
           {
