@@ -129,14 +129,14 @@ namespace SherpaProject//WKT
           ErrIndx = fIndx;
           return "";
         }
-        var qCompare = WKTString.IndexOf("[", fIndx);
-        if (qCompare < 0 || qCompare == WKTString.Length - 1)
+        var bracketIndx = WKTString.IndexOf("[", fIndx);
+        if (bracketIndx < 0 || bracketIndx == WKTString.Length - 1)
         {
           fIndxNew = fIndx;
           return "";
         }
-        else fIndxNew = qCompare + 1;
-        return Strings.Trim(WKTString.Substring(fIndx, qCompare - fIndx));
+        else fIndxNew = bracketIndx + 1;
+        return Strings.Trim(WKTString.Substring(fIndx, bracketIndx - fIndx));
       }
       
       public bool ReadDelimiter(bool maybeEndKey = false, bool maybeComma = true)
@@ -232,14 +232,14 @@ namespace SherpaProject//WKT
           ctrl.ErrIndx = ctrl.fIndx;
           return;
         }
-        var qCompare = ctrl.WKTString.IndexOf("\"", ctrl.fIndx+1);
-        if (qCompare < 0)
+        var quoteIndx = ctrl.WKTString.IndexOf("\"", ctrl.fIndx+1);
+        if (quoteIndx < 0)
         {
           ctrl.ErrIndx = ctrl.fIndx;
           return;
         }
-        Name = ctrl.WKTString.Substring(ctrl.fIndx + 1, qCompare - ctrl.fIndx - 1);
-        ctrl.fIndx = qCompare + 1;
+        Name = ctrl.WKTString.Substring(ctrl.fIndx + 1, quoteIndx - ctrl.fIndx - 1);
+        ctrl.fIndx = quoteIndx + 1;
       }
     }
     class NumberPar : WKT_Par
