@@ -361,11 +361,11 @@ namespace SherpaProject//WKT
       {
         Proj4Def = "";
 
-        var funk1 = "";
-        if (Geographic_cs != null) funk1 = Geographic_cs.DefineProj4Def();
+        var geoCode = "";
+        if (Geographic_cs != null) geoCode = Geographic_cs.DefineProj4Def();
 
         var datum_parms = "";
-        switch (funk1)
+        switch (geoCode)
         {
           case "EPSG:4284":
             {
@@ -490,9 +490,9 @@ namespace SherpaProject//WKT
       {
         Proj4Def = "";
 
-        var funk2 = "";
-        if (Datum != null) funk2 = Datum.DefineProj4Def();
-        if (Proj4Def.Equals("")) Proj4Def = funk2;
+        var datumCode = "";
+        if (Datum != null) datumCode = Datum.DefineProj4Def();
+        if (Proj4Def.Equals("")) Proj4Def = datumCode;
         return Proj4Def;
       }
     }
