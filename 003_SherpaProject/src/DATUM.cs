@@ -45,10 +45,9 @@ namespace SherpaProject
 			if (!flag)
 			{
 				string str = ctrl.ReadKey();
-				string str1 = str;
 				if (Operators.CompareString(str, "TOWGS84", false) != 0)
 				{
-					if (Operators.CompareString(str1, "AUTHORITY", false) != 0)
+					if (Operators.CompareString(str, "AUTHORITY", false) != 0)
 					{
 						ctrl.ErrIndx = ctrl.fIndx;
 						return;
@@ -103,9 +102,8 @@ namespace SherpaProject
 			}
 			if (this.Name != null)
 			{
-				string upper = Strings.Trim(this.Name.Name.ToUpper());
-				string str = upper;
-				if (Operators.CompareString(upper, "D_PULKOVO", false) == 0 || Operators.CompareString(str, "D_PULKOVO_1942", false) == 0 || Operators.CompareString(str, "D_PULKOVO_42", false) == 0 || Operators.CompareString(str, "PULKOVO 1942", false) == 0 || Operators.CompareString(str, "PULKOVO_1942", false) == 0 || Operators.CompareString(str, "PULKOVO_42", false) == 0 || Operators.CompareString(str, "PULKOVO", false) == 0)
+				string str = Strings.Trim(this.Name.Name.ToUpper());
+				if (Operators.CompareString(str, "D_PULKOVO", false) == 0 || Operators.CompareString(str, "D_PULKOVO_1942", false) == 0 || Operators.CompareString(str, "D_PULKOVO_42", false) == 0 || Operators.CompareString(str, "PULKOVO 1942", false) == 0 || Operators.CompareString(str, "PULKOVO_1942", false) == 0 || Operators.CompareString(str, "PULKOVO_42", false) == 0 || Operators.CompareString(str, "PULKOVO", false) == 0)
 				{
 					proj4Code = "EPSG:4284";
 				}
