@@ -462,7 +462,7 @@ namespace SherpaProject
                         {
                             for (p = 0; p <= (ByteByPixel - 1); p++)
                             {
-                                valRowK[p, j] = (float)Math.Min((double)(255.0), (valRowK[p, j] / Math.Max(1, kandRowK[j])));
+                                valRowK[p, j] = (float)Math.Min(255.0, (valRowK[p, j] / Math.Max(1, kandRowK[j])));
                             }
                         }
                         DstPix[iByte + 0] = (byte)Math.Round(valRowK[2, j]);
@@ -733,7 +733,7 @@ namespace SherpaProject
                     {
                         for (p = 0; p <= ByteByPixel - 1;p++)
                         {
-                            ResRowVal[p, j] = (float)(ResRowVal[p, j] + SrcRow[p, k]);
+                            ResRowVal[p, j] = ResRowVal[p, j] + SrcRow[p, k];
                         }
                         //
                         ResRowK[j] = ResRowK[j] + 1;
