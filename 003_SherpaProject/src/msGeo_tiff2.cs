@@ -1269,12 +1269,10 @@ namespace SherpaProject
         {
             string[] aExt = { "TFW", "jGW", "WLD" };
             double[] dsWorldTransform;
-            string ExeT;
 
             foreach (string SrcExt in aExt)
             {
-                ExeT = SrcExt;
-                dsWorldTransform = ReadGeoTransform(System.IO.Path.ChangeExtension(srcFilePath, ExeT), out iRet);
+                dsWorldTransform = ReadGeoTransform(System.IO.Path.ChangeExtension(srcFilePath, SrcExt), out iRet);
                 if (iRet != ParStatus.NotDefine)
                 {
                     return dsWorldTransform;
