@@ -514,7 +514,7 @@ namespace SherpaProject
                         }
                 }
             }
-            kInt = Math.Max(0, (int)kObsPoint - 1 + (int)kIntPoint);
+            kInt = Math.Max(0, kObsPoint - 1 + kIntPoint);
             
 
         }
@@ -626,33 +626,33 @@ namespace SherpaProject
                     {
                         IQueryable<Sample> ObsPointSamples;
                         ObsPointSamples = MyDbLib.Context.GetPointSamples(ObsPointExt);
-                        if (ObsPointSamples != null) { kSamples = kSamples + (int)(ObsPointSamples.Count()); }
+                        if (ObsPointSamples != null) { kSamples = kSamples + ObsPointSamples.Count(); }
 
                         IQueryable<StrikeDip> ObsPointStrikes;
                         ObsPointStrikes = MyDbLib.Context.GetPointStrikes(ObsPointExt);
-                        if (ObsPointStrikes != null) { kStrikes = kStrikes + (int)(ObsPointStrikes.Count()); }
+                        if (ObsPointStrikes != null) { kStrikes = kStrikes + ObsPointStrikes.Count(); }
                         break;
                     }
                 case ObsPoint.ObsPointType.IntervalPoint :
                     {
                         IQueryable<Sample> ObsPointSamples;
                         ObsPointSamples = MyDbLib.Context.GetPointSamples(ObsPointExt);
-                        if (ObsPointSamples != null) { kSamples = kSamples + (int)(ObsPointSamples.Count()); }
+                        if (ObsPointSamples != null) { kSamples = kSamples + ObsPointSamples.Count(); }
 
                         IQueryable<StrikeDip> ObsPointStrikes;
                         ObsPointStrikes = MyDbLib.Context.GetPointStrikes(ObsPointExt);
-                        if (ObsPointStrikes != null) { kStrikes = kStrikes + (int)(ObsPointStrikes.Count()); }
+                        if (ObsPointStrikes != null) { kStrikes = kStrikes + ObsPointStrikes.Count(); }
                         break;
                     }
                 case ObsPoint.ObsPointType.SamplePoint :
                     {
                         IQueryable<Sample> ObsPointSamples;
                         ObsPointSamples = MyDbLib.Context.GetPointSamples(ObsPointExt);
-                        if (ObsPointSamples != null) { kSamples = kSamples + (int)ObsPointSamples.Count(); }
+                        if (ObsPointSamples != null) { kSamples = kSamples + ObsPointSamples.Count(); }
 
                         IQueryable<StrikeDip> ObsPointStrikes;
                         ObsPointStrikes = MyDbLib.Context.GetPointStrikes(ObsPointExt);
-                        if (ObsPointStrikes != null) { kStrikes = kStrikes + (int)(ObsPointStrikes.Count()); }
+                        if (ObsPointStrikes != null) { kStrikes = kStrikes + ObsPointStrikes.Count(); }
                         break;
                     }
             }
