@@ -45,7 +45,7 @@ namespace SherpaProject
             PageWidth = ((_section.PageSetup.PageWidth - _section.PageSetup.RightMargin - _section.PageSetup.LeftMargin) * pt2mm) - 4.0d;
 
             // В класс DocumentBuilder положим основные объекты, с которыми мы в дальнейшем будем работать
-            b = new DocumentBuilder((Document)Doc);
+            b = new DocumentBuilder(Doc);
 
             // Задаём параметры по умолчанию
             b.ParagraphFormat.ClearFormatting();
@@ -181,7 +181,7 @@ namespace SherpaProject
 
             // ВЫЧИСЛЯЕМ ПАРАМЕТРЫ
 
-            _clr = (Color)b.Font.Color;
+            _clr = b.Font.Color;
             if (string.IsNullOrEmpty(Alignment))
             {
                 switch (b.ParagraphFormat.Alignment)
@@ -226,8 +226,8 @@ namespace SherpaProject
 
             _Font_Size = Font_Size < 0 ? b.Font.Size : Font_Size;
 
-            _Font_Bold = Font_Bold < 0 ? (bool)b.Font.Bold : Font_Bold == 0 ? false : true;
-            _Font_Italic = Font_Italic < 0 ? (bool)b.Font.Italic : Font_Italic == 0 ? false : true;
+            _Font_Bold = Font_Bold < 0 ? b.Font.Bold : Font_Bold == 0 ? false : true;
+            _Font_Italic = Font_Italic < 0 ? b.Font.Italic : Font_Italic == 0 ? false : true;
             if (string.IsNullOrEmpty(StyleName))
             {
                 switch (b.ParagraphFormat.StyleIdentifier)
@@ -269,7 +269,7 @@ namespace SherpaProject
             }
 
 
-            _Font_Name = string.IsNullOrEmpty(Font_Name) ? (string)b.Font.Name : Font_Name;
+            _Font_Name = string.IsNullOrEmpty(Font_Name) ? b.Font.Name : Font_Name;
 
             // ВЫЗВАТЬ УСТАНОВКУ СТИЛЯ
             SetStyle(_clr, _Alignment, _LeftIndent, _Font_Size, _Font_Bold, _Font_Italic, _StyleName, _Font_Name);
