@@ -168,8 +168,7 @@ namespace SherpaProject
             WorkExtent = null;
             if (RastersExtent != null)
             {
-                var Extent = RastersExtent.Clone();
-                WorkExtent = Extent;
+                WorkExtent = RastersExtent.Clone();
             }
             if (UserExtent != null)
             {
