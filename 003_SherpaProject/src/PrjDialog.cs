@@ -131,8 +131,7 @@ namespace SherpaProject
 
         private string WriteDplPar(double Val)
         {
-            string strVal = Strings.Trim(Conversion.Str(Val)).Replace(",", ".");
-            return strVal;
+            return Strings.Trim(Conversion.Str(Val)).Replace(",", ".");
         }
         private string RetCode2String(RetCodeType RetCode)
         {
