@@ -195,8 +195,7 @@ namespace SherpaProject
             V_Merge = CellMerge.None;
 
             Font = Clmn.MainFont;
-            ParagraphAlignment PA = Clmn.MainAlignment;
-            FillCell(PA);
+            FillCell(Clmn.MainAlignment);
         }
 
         void FillCell(ParagraphAlignment Alignment)
