@@ -561,7 +561,7 @@ namespace SherpaProject
                                     case "В ПЕРЕМЕЩЕННЫХ ОБРАЗОВАНИЯХ":
                                     case "В ПЕРЕМЕЩЕННЫХ ОБРАЗОВАНИЯХ?":
                                         {
-                                            tmpObsPointObj_l.ObsType = ImportClasses.ImObsPoint.ImObsType.ImObsTypeEluvium;
+                                            tmpObsPointObj_l.ObsType = ImportClasses.ImObsPoint.ImObsType.ImObsTypeDeluvi;
                                             break;
                                         }
 
@@ -575,7 +575,7 @@ namespace SherpaProject
                                     case "В ЭЛЮВИАЛЬНЫХ ОБРАЗОВАНИЯХ":
                                     case "В ЭЛЮВИАЛЬНЫХ ОБРАЗОВАНИЯХ?":
                                         {
-                                            tmpObsPointObj_l.ObsType = ImportClasses.ImObsPoint.ImObsType.ImObsTypeDeluvi;
+                                            tmpObsPointObj_l.ObsType = ImportClasses.ImObsPoint.ImObsType.ImObsTypeEluvium;
                                             break;
                                         }
 

@@ -124,7 +124,7 @@ namespace ImportExt {
 
 			// порядок - как в справочнике типов точек наблюдения (RoutesContextExtensions.obsTypeNames)
 			public enum ImObsType {
-				ImObsTypeUndefined = 0, ImObsTypeEluvium = 1, ImObsTypeKoren = 2, ImObsTypeDeluvi = 3, ImObsTypeRihl = 4
+				ImObsTypeUndefined = 0, ImObsTypeDeluvi = 1, ImObsTypeKoren = 2, ImObsTypeEluvium = 3, ImObsTypeRihl = 4
 			};
 
 			public int PointNum;
