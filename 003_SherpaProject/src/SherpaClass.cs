@@ -1033,12 +1033,12 @@ namespace SherpaProject
             PointD ptTrgRT = CoordDef.myXY_myLonLat(ptSrcRT);
             PointD ptTrgRB = CoordDef.myXY_myLonLat(ptSrcRB);
 
-            double trgXt = System.Math.Min(System.Math.Min(ptTrgLT.x, ptTrgRT.x), System.Math.Min(ptTrgLB.x, ptTrgRB.x));  // слева
-            double trgXb = System.Math.Max(System.Math.Max(ptTrgLT.x, ptTrgRT.x), System.Math.Max(ptTrgLB.x, ptTrgRB.x)); // справа
+            double trgXl = System.Math.Min(System.Math.Min(ptTrgLT.x, ptTrgRT.x), System.Math.Min(ptTrgLB.x, ptTrgRB.x));  // слева
+            double trgXr = System.Math.Max(System.Math.Max(ptTrgLT.x, ptTrgRT.x), System.Math.Max(ptTrgLB.x, ptTrgRB.x)); // справа
             double trgYt = System.Math.Min(System.Math.Min(ptTrgLT.y, ptTrgRT.y), System.Math.Min(ptTrgLB.y, ptTrgRB.y));  // сверху
             double trgYb = System.Math.Max(System.Math.Max(ptTrgLT.y, ptTrgRT.y), System.Math.Max(ptTrgLB.y, ptTrgRB.y)); // снизу
 
-            return new rRectangleD(trgXt, trgYt, trgXb - trgXt, trgYb - trgYt);
+            return new rRectangleD(trgXl, trgYt, trgXr - trgXl, trgYb - trgYt);
         }
 
         public rRectangleD GRrect2XYrect(rRectangleD GrRect)
