@@ -899,20 +899,20 @@ namespace SherpaProject
             // пересчитываем в единицы измерения карты
             int range_km = (int)Math.Round(Math.Round(S0 / Scale / 100000));
             string range_text = "km";
-            Double range_pixels = 100000;
+            Double cm_per_unit = 100000;
             if (range_km == 0)
             {
                 range_text = "m";
-                range_pixels = 100;
+                cm_per_unit = 100;
                 range_km = (int)Math.Round(Math.Round(S0 / Scale / 100));
                 if (range_km == 0)
                 {
                     range_text = "sm";
-                    range_pixels = 1;
+                    cm_per_unit = 1;
                     range_km = (int)Math.Round(Math.Round(S0 / Scale / 1));
                 }
             }
-            S = range_km * range_pixels * Scale; // поскольку RPK на метр, то S будет в метрах
+            S = range_km * cm_per_unit * Scale; // поскольку RPK на метр, то S будет в метрах
             SolidBrush drawBrush = new SolidBrush(Color.Black);
             Font drawFont = new System.Drawing.Font("Arial", 12f);
             FontWithFontMetrics nFontForDic = new FontWithFontMetrics(drawFont);
