@@ -658,7 +658,7 @@ namespace SherpaProject
                     DbState = State.Synchronized;
                 }
 
-                bool reportWasChanged = false;
+                bool folderWasChanged = false;
                 for (int i = ImgState.Count - 1; i >= 0; i--)
                 {
                     switch (ImgState[i].state)
@@ -666,21 +666,21 @@ namespace SherpaProject
                         case State.WinChanged:
                             CopyToMtp(ProjectFolder, ElType.Image, ImgState[i].name, RefreshMtpFolderMode.None);
                             ImgState[i].state = State.Synchronized;
-                            reportWasChanged = true;
+                            folderWasChanged = true;
                             break;
                         case State.MtpMustDeleted:
                             Delete(ElType.Image, ImgState[i].name, RefreshMtpFolderMode.None);
                             ImgState.RemoveAt(i);
-                            reportWasChanged = true;
+                            folderWasChanged = true;
                             break;
                     }
                 }
-                if (reportWasChanged)
+                if (folderWasChanged)
                 {
                     mtpRefreshFolder(imagesFolder, Tablet, RefreshMtpFolder);
                 }
 
-                reportWasChanged = false;
+                folderWasChanged = false;
                 for (int i = RstState.Count - 1; i >= 0; i--)
                 {
                     switch (RstState[i].state)
@@ -688,16 +688,16 @@ namespace SherpaProject
                         case State.WinChanged:
                             CopyToMtp(ProjectFolder, ElType.Raster, RstState[i].name, RefreshMtpFolderMode.None);
                             RstState[i].state = State.Synchronized;
-                            reportWasChanged = true;
+                            folderWasChanged = true;
                             break;
                         case State.MtpMustDeleted:
                             Delete(ElType.Raster, RstState[i].name, RefreshMtpFolderMode.None);
                             RstState.RemoveAt(i);
-                            reportWasChanged = true;
+                            folderWasChanged = true;
                             break;
                     }
                 }
-                if (reportWasChanged)
+                if (folderWasChanged)
                 {
                     mtpRefreshFolder(rastersFolder, Tablet, RefreshMtpFolder);
                 }
