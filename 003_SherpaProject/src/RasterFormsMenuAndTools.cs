@@ -237,7 +237,7 @@ namespace SherpaProject
             }
         }
 
-        // Запись подложки в виде .tndlbmp
+        // Запись подложки в виде .tlbmp
         private string WriteVariants(Tiff2MyClass Tif2My,
                                      string resTlbmpImgPath,
                                      int MaxImageW,
@@ -301,14 +301,14 @@ namespace SherpaProject
             return "";
         }
 
-        // Запись варианта в .tndlbmp
+        // Запись варианта в .tlbmp
         private string WriteVariant(Tiff2MyClass Tif2My)
         {
 
             Tif2My.SetReductionFactor(ReadWrite.VariantReductionFactor);
             System.Drawing.Image newImage;
 
-            // Цикл записи картинки подоснов в .tndlbmp по плиткам tileW * tileH
+            // Цикл записи картинки подоснов в .tlbmp по плиткам tileW * tileH
             int x2;
             int y2;
 
