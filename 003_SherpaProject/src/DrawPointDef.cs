@@ -87,8 +87,8 @@ namespace SherpaProject
                     Rectangle DstRect;
 
                     pP = Screen.get_ij_PanelPxlsWithoutTranc(OutPoint); // Центр pP - в пикселах
-                    pP.X = (int)Math.Round((double)(pP.X - (TagSize.Width / 2d + TagShiftX)));
-                    pP.Y = (int)Math.Round((double)(pP.Y - (TagSize.Height / 2d + TagShiftY)));
+                    pP.X = (int)Math.Round(pP.X - (TagSize.Width / 2d + TagShiftX));
+                    pP.Y = (int)Math.Round(pP.Y - (TagSize.Height / 2d + TagShiftY));
                     DstRect = new Rectangle(pP, TagSize);
                     Graphics.DrawIcon(IconImage, DstRect);
                 }
@@ -98,8 +98,8 @@ namespace SherpaProject
         public override Point UpperRight(PanelDef Screen, ObsPoint OutPoint)
         {
             Point pTxt = Screen.get_ij_PanelPxlsWithoutTranc(OutPoint);    // Центр pTxt - в пикселах
-            pTxt.X = (int)Math.Round((double)(pTxt.X + (TagSize.Width / 2d - TagShiftX)));
-            pTxt.Y = (int)Math.Round((double)(pTxt.Y - (TagSize.Height / 2d + TagShiftY)));
+            pTxt.X = (int)Math.Round(pTxt.X + (TagSize.Width / 2d - TagShiftX));
+            pTxt.Y = (int)Math.Round(pTxt.Y - (TagSize.Height / 2d + TagShiftY));
             return pTxt;
         }
     }
