@@ -669,12 +669,12 @@ namespace SherpaProject
                 this.RowStyles[0].SizeType = SizeType.AutoSize;
 
                 ShowButton = new VisibleButton(workLayer);
-                ShowButton.Size = new Size((int)Math.Round(20 * Scale), (int)Math.Round(20 * Scale));
+                ShowButton.Size = new Size((int)Math.Round(20 * Scale), (int)Math.Round(buttonH * Scale));
                 ShowButton.Text = "";
                 this.Controls.Add(ShowButton, 0, 0);
 
                 TranparencyScrollBar = new MyHScrollBar(workLayer);
-                TranparencyScrollBar.Size = new Size(scrollBarW, (int)Math.Round(17 * Scale));
+                TranparencyScrollBar.Size = new Size(scrollBarW, (int)Math.Round(scrollBarH * Scale));
                 TranparencyScrollBar.Minimum = 0;
                 TranparencyScrollBar.Maximum = txtWplus;
                 TranparencyScrollBar.SmallChange = 1;
