@@ -31,8 +31,7 @@ namespace SherpaProject
             get
             {
                 SizeF MeasSpace = G.MeasureString(Txt, MyFont.MyFont);
-                Size Space = checked(new Size((int)Math.Round(Math.Round((double)MeasSpace.Width)), (int)Math.Round(Math.Round((double)MeasSpace.Height))));
-                return Space;
+                return checked(new Size((int)Math.Round(Math.Round((double)MeasSpace.Width)), (int)Math.Round(Math.Round((double)MeasSpace.Height))));
             }
         }
 
