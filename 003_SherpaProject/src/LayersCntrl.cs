@@ -281,8 +281,7 @@ namespace SherpaProject
             if (LayerIndx < 0)
                 return -1;
             var workLayers = this.workLayers.WorkLayers;
-            var RowIndx = workLayers.Count - LayerIndx - 1;
-            return RowIndx;
+            return workLayers.Count - LayerIndx - 1;
 
         }//---int FindworkRowIndx(int LayerIndx)
 
@@ -309,8 +308,7 @@ namespace SherpaProject
             if (RowIndx < 0)
                 return -1;
             var workLayers = this.workLayers.WorkLayers;
-            var LayerIndx = workLayers.Count - RowIndx - 1;
-            return LayerIndx;
+            return workLayers.Count - RowIndx - 1;
         }//---private int FindworkLayerIndx(int RowIndx)
 
         #endregion
@@ -711,8 +709,7 @@ namespace SherpaProject
                 strFormat.SetMeasurableCharacterRanges(chRange);
 
                 var buttonRegion = g.MeasureCharacterRanges(txt, font, layoutRect, strFormat);
-                var rect = buttonRegion[0].GetBounds(g);
-                return rect;
+                return buttonRegion[0].GetBounds(g);
             }//---private RectangleF TextSize(string txt, Font font, Graphics g)
         }//---class workTableRow
 
