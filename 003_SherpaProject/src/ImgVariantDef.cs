@@ -105,8 +105,7 @@ namespace SherpaProject
                 string FileNameW = Path.ChangeExtension(Filepath, tmpExt);
                 if (File.Exists(FileNameW)) // Определяем файл привязки
                 {
-                    string res = ImgVariantDef.ReadTGW(FileNameW, ImageW , ImageH , ref yTop ,ref yBottom , ref xLeft, ref xRight );
-                    return res;
+                    return ImgVariantDef.ReadTGW(FileNameW, ImageW , ImageH , ref yTop ,ref yBottom , ref xLeft, ref xRight );
 
 
                 }
