@@ -760,8 +760,7 @@ namespace SherpaProject
             if (L.Img != null)
             {
                 string RasterFullPath = ProjectFolder + "\\Rasters\\" + L.FileRelPath;
-                bool b = (Rasters == null || Rasters.Contains(Path.GetFileNameWithoutExtension(RasterFullPath)));
-                if (b)
+                if (Rasters == null || Rasters.Contains(Path.GetFileNameWithoutExtension(RasterFullPath)))
                 {
                     L.Img.Close();
                     L.Img = null;
@@ -798,8 +797,7 @@ namespace SherpaProject
             if (L.Img == null)
             {
                 string RasterFullPath = GetRasterFullPath(L);
-                bool b = (Rasters == null || Rasters.Contains(Path.GetFileNameWithoutExtension(RasterFullPath)));
-                if (b)
+                if (Rasters == null || Rasters.Contains(Path.GetFileNameWithoutExtension(RasterFullPath)))
                 {
                     TiledImageClass Img = new TiledImageClass();
                     if (File.Exists(RasterFullPath))
