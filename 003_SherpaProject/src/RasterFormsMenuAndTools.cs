@@ -105,8 +105,7 @@ namespace SherpaProject
                 return;
             }
 
-            var rtvTag = selectedRaster;
-            var def = rtvTag.RasterDef;
+            var def = selectedRaster.RasterDef;
             if (def == null)
             {
                 RasterDefHeaderLabel.Text = "Все растры";
