@@ -331,7 +331,7 @@ namespace SherpaProject
                             bool ErrFlag;
                             string oldRastPath;
                             long FreeSpace;
-                            string NewRasterFileLength;
+                            string ErrMsg;
                             var NewRasterLayer = CreateNewLayerDefByEditPanel();
                             if (NewRasterLayer == null)
                                 return;
@@ -360,15 +360,15 @@ namespace SherpaProject
                             if (RasterFileLength > FreeSpace)
                             {
                                 Wait.WaitFinish();
-                                NewRasterFileLength = "На диске недостаточно места" + System.Environment.NewLine + "для размещения копируемого растра";
-                                Interaction.MsgBox(NewRasterFileLength, MsgBoxStyle.Exclamation);
+                                ErrMsg = "На диске недостаточно места" + System.Environment.NewLine + "для размещения копируемого растра";
+                                Interaction.MsgBox(ErrMsg, MsgBoxStyle.Exclamation);
                                 return;
                             }
 
                             System.IO.File.Copy(oldRastPath, newRastPath_tlbmp);
                             var tmpImg = new TiledImageClass();
-                            NewRasterFileLength = tmpImg.OpenForRead(newRastPath_tlbmp);
-                            if (string.Compare(NewRasterFileLength, "") == 0)
+                            ErrMsg = tmpImg.OpenForRead(newRastPath_tlbmp);
+                            if (string.Compare(ErrMsg, "") == 0)
                             {
                                 PointD pt0;
                                 PointD pt1;
@@ -421,7 +421,7 @@ namespace SherpaProject
                             }
                             else
                             {
-                                Interaction.MsgBox(NewRasterFileLength, MsgBoxStyle.Exclamation);
+                                Interaction.MsgBox(ErrMsg, MsgBoxStyle.Exclamation);
                                 ErrFlag = true;
                             }
 
