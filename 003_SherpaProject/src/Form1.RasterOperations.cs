@@ -260,7 +260,7 @@ namespace SherpaProject
                             if (NewRasterLayer == null)
                                 return;
                             bool ExternalPriorityFlag = ExternalPriorityCheckBox.Checked;
-                            string newFile = "";
+                            string ErrMsg = "";
                             string NewRasterPath = Strings.Trim(NewRasterImportPathTextBox.Text);
                             string newNewRasterLayerPath_tlbmp = MyProject.ProjectFolder + @"\Rasters\" + NewRasterLayer.FileRelPath;
                             if (string.Compare(NewRasterPath, "") == 0)
@@ -278,8 +278,8 @@ namespace SherpaProject
                             Wait.WaitStart();
                             var ExtentRect = MyProject.workGeographExtent;
                             var src = new Tiff2MyClass();
-                            newFile = src.Open(NewRasterPath, MyProject.CoordDef.PRJ.WKTString, TmpFolder + @"\", ExternalPriorityFlag, ExtentRect, MyProject.CoordDef.PRJ.ProjectionCentralMeridian, 15d, 15d);
-                            if (string.Compare(newFile, "") == 0)
+                            ErrMsg = src.Open(NewRasterPath, MyProject.CoordDef.PRJ.WKTString, TmpFolder + @"\", ExternalPriorityFlag, ExtentRect, MyProject.CoordDef.PRJ.ProjectionCentralMeridian, 15d, 15d);
+                            if (string.Compare(ErrMsg, "") == 0)
                             {
                                 BlockSize = 256;
                                 col = 256;
@@ -297,25 +297,25 @@ namespace SherpaProject
                                     kk = checked(kk * 2);
                                 }
 
-                                newFile = WriteVariants(src, newNewRasterLayerPath_tlbmp, BlockSize, col, row, SubPixelArr);
+                                ErrMsg = WriteVariants(src, newNewRasterLayerPath_tlbmp, BlockSize, col, row, SubPixelArr);
                             }
 
                             src.Close();
                             src = null;
                             Wait.WaitFinish();
-                            if (string.Compare(newFile, "") != 0)
+                            if (string.Compare(ErrMsg, "") != 0)
                             {
-                                Interaction.MsgBox(newFile, MsgBoxStyle.Exclamation);
+                                Interaction.MsgBox(ErrMsg, MsgBoxStyle.Exclamation);
                                 return;
                             }
 
                             var tmpImg = new TiledImageClass();
-                            newFile = tmpImg.OpenForRead(newNewRasterLayerPath_tlbmp);
-                            if (string.Compare(newFile, "") == 0)
+                            ErrMsg = tmpImg.OpenForRead(newNewRasterLayerPath_tlbmp);
+                            if (string.Compare(ErrMsg, "") == 0)
                                 NewRasterLayer.Img = tmpImg;
                             else
                             {
-                                Interaction.MsgBox(newFile, MsgBoxStyle.Exclamation);
+                                Interaction.MsgBox(ErrMsg, MsgBoxStyle.Exclamation);
                                 return;
                             }
 
