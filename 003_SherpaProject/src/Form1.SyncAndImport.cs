@@ -183,8 +183,8 @@ namespace SherpaProject
             SimpleShapeFile MyFile;
             string pPar;
             int TxtAttrNumber = -1;
-            string YearAttr = "TXT";
-            int i, Year;
+            string TxtAttr = "TXT";
+            int i, IntName;
             List<PointD> OnePnt = null;
             string Name, Txt;
             if (ReadTaskPointsPathTextBox.Text == "")
@@ -224,12 +224,12 @@ namespace SherpaProject
                 }
                 if (Er == "")
                 {
-                    TxtAttrNumber = MyFile.FindAttr(YearAttr);
+                    TxtAttrNumber = MyFile.FindAttr(TxtAttr);
                     if (TxtAttrNumber >= 0)
                     {
                         if (MyFile[TxtAttrNumber] != MapTools.ShapeLib.DBFFieldType.FTString)
                         {
-                            Er = "недопустимый тип поля " + YearAttr;
+                            Er = "недопустимый тип поля " + TxtAttr;
                         }
                     }
                 }
@@ -250,8 +250,8 @@ namespace SherpaProject
                         {
                             if (NameAttrType == MapTools.ShapeLib.DBFFieldType.FTInteger)
                             {
-                                Year = Conversions.ToInteger(MyFile.ReadAttr(NameAttrNumber, i, false));
-                                Name = Strings.Trim(Conversion.Str(Year));
+                                IntName = Conversions.ToInteger(MyFile.ReadAttr(NameAttrNumber, i, false));
+                                Name = Strings.Trim(Conversion.Str(IntName));
                             }
                             else
                             {
