@@ -26,28 +26,28 @@ namespace SherpaProject
             }
             if (tmpMtpFolder.LinkedProject != MtpSherpaFolder.LinkedSherpaClassKind.ExtProject)
             {
-                string DestFolder, SourceFolder, FileDevice, SourceDevice;
+                string DestFolder, SourceFolder, DestSubFolder, SourceSubFolder;
                 long Space;
                 DestFolder = ExProject.ProjectFolder;
                 SourceFolder = MyProject.ProjectFolder;
                 Space = WinSpace.ComputeFreeSpace(DestFolder);
                 if (MyOpOptions.dB)
                 {
-                    FileDevice = DestFolder + @"\BASE\db";
-                    SourceDevice = SourceFolder + @"\BASE\db";
-                    Space = Space + WinSpace.TargetSpace(FileDevice, "*.sqlite", true);
-                    Space = Space - WinSpace.TargetSpace(SourceDevice, "*.sqlite", true);
-                    FileDevice = DestFolder + @"\BASE\images";
-                    SourceDevice = SourceFolder + @"\BASE\images";
-                    Space = Space + WinSpace.TargetSpace(FileDevice, "*.jpg", true);
-                    Space = Space - WinSpace.TargetSpace(SourceDevice, "*.jpg", true);
+                    DestSubFolder = DestFolder + @"\BASE\db";
+                    SourceSubFolder = SourceFolder + @"\BASE\db";
+                    Space = Space + WinSpace.TargetSpace(DestSubFolder, "*.sqlite", true);
+                    Space = Space - WinSpace.TargetSpace(SourceSubFolder, "*.sqlite", true);
+                    DestSubFolder = DestFolder + @"\BASE\images";
+                    SourceSubFolder = SourceFolder + @"\BASE\images";
+                    Space = Space + WinSpace.TargetSpace(DestSubFolder, "*.jpg", true);
+                    Space = Space - WinSpace.TargetSpace(SourceSubFolder, "*.jpg", true);
                 }
                 if (MyOpOptions.Rasters)
                 {
-                    FileDevice = DestFolder + @"\Rasters";
-                    SourceDevice = SourceFolder + @"\Rasters";
-                    Space = Space + WinSpace.TargetSpace(FileDevice, "*.tlbmp", true);
-                    Space = Space - WinSpace.TargetSpace(SourceDevice, "*.tlbmp", true);
+                    DestSubFolder = DestFolder + @"\Rasters";
+                    SourceSubFolder = SourceFolder + @"\Rasters";
+                    Space = Space + WinSpace.TargetSpace(DestSubFolder, "*.tlbmp", true);
+                    Space = Space - WinSpace.TargetSpace(SourceSubFolder, "*.tlbmp", true);
                 }
                 if (Space < 10000000)
                 {
