@@ -519,8 +519,8 @@ namespace SherpaProject
             else
             {
                 var Authors = new List<string>();
-                foreach (Author tmpLR in MyProject.MyDbLib.Authors)
-                    Authors.Add(tmpLR.Name);
+                foreach (Author tmpAuthor in MyProject.MyDbLib.Authors)
+                    Authors.Add(tmpAuthor.Name);
                 Authors.Sort();
                 AddDataAuthorsCheckedListBox.Items.Clear();
                 for (int i = 0, loopTo = Authors.Count - 1; i <= loopTo; i++)
