@@ -22,13 +22,13 @@ namespace SherpaProject
             List<string> NotInDbFotoList;
             List<string> UNUSED_EXTERNAL_CODES;
             string REZ_PRJ_PATH;
-            string IMAGE_FOLDER;
+            string OOBS_FOLDER;
             string DB_FOLDER;
             string FACT_FOLDER;
             string KFM_FOLDER;
             string KFM_GEOL_FOLDER;
             string BPD_FOLDER;
-            string DB_BPD_FOLDER;
+            string OOPR_FOLDER;
             string DB_BPM_NAME;
             string SDB_FOLDER;
             string TRIP_PK_FOLDER;
@@ -120,10 +120,10 @@ namespace SherpaProject
             Directory.CreateDirectory(KFM_FOLDER);
             KFM_GEOL_FOLDER = KFM_FOLDER + "\\KFM_GEOL";
             Directory.CreateDirectory(KFM_GEOL_FOLDER);
-            IMAGE_FOLDER = KFM_GEOL_FOLDER + @"\OOBS";
-            Directory.CreateDirectory(IMAGE_FOLDER);
-            DB_BPD_FOLDER = KFM_GEOL_FOLDER + @"\OOPR";
-            Directory.CreateDirectory(DB_BPD_FOLDER);
+            OOBS_FOLDER = KFM_GEOL_FOLDER + @"\OOBS";
+            Directory.CreateDirectory(OOBS_FOLDER);
+            OOPR_FOLDER = KFM_GEOL_FOLDER + @"\OOPR";
+            Directory.CreateDirectory(OOPR_FOLDER);
             BPD_FOLDER = FACT_FOLDER + "\\BPD";
             Directory.CreateDirectory(BPD_FOLDER);
             DB_FOLDER = BPD_FOLDER + "\\DB";
@@ -216,7 +216,7 @@ namespace SherpaProject
             // и точки наблюдения (OOBSР)
             int FieldId; // счетчик записей в shape-файле
             int i, k;
-            if (CreateExportShape(ref OOBSL_R_ExportShape, ref OOBSL_R_ExportShapeRec, IMAGE_FOLDER + @"\OOBSL_R", ExportShapeType.RoutLine, PrjString))
+            if (CreateExportShape(ref OOBSL_R_ExportShape, ref OOBSL_R_ExportShapeRec, OOBS_FOLDER + @"\OOBSL_R", ExportShapeType.RoutLine, PrjString))
             {
                 FieldId = 0;
                 var loopTo3 = MyProject.Routes.Count - 1;
@@ -299,7 +299,7 @@ namespace SherpaProject
             }
             int[] IntervalList;
             IntervalList = new int[MyProject.Routes.Count + 1];
-            if (CreateExportShape(ref OOBSL_R_ExportShape, ref OOBSL_R_ExportShapeRec, IMAGE_FOLDER + @"\OOBSL", ExportShapeType.IntervalLine, PrjString))
+            if (CreateExportShape(ref OOBSL_R_ExportShape, ref OOBSL_R_ExportShapeRec, OOBS_FOLDER + @"\OOBSL", ExportShapeType.IntervalLine, PrjString))
             {
                 FieldId = 0;
                 var loopTo5 = MyProject.Routes.Count - 1;
@@ -454,7 +454,7 @@ namespace SherpaProject
                 return;
             }
             string ObsPointNameTxt;
-            if (CreateExportShape(ref OOBSL_R_ExportShape, ref OOBSL_R_ExportShapeRec, IMAGE_FOLDER + @"\OOBSP", ExportShapeType.OOBSP, PrjString))
+            if (CreateExportShape(ref OOBSL_R_ExportShape, ref OOBSL_R_ExportShapeRec, OOBS_FOLDER + @"\OOBSP", ExportShapeType.OOBSP, PrjString))
             {
                 ObsPointNameTxt = "";
                 FieldId = 0;
@@ -636,7 +636,7 @@ namespace SherpaProject
                                             if (TekDef.IsToExport(SampleTypeIds))
                                             {
                                                 FieldId = checked(FieldId + 1);
-                                                if (FieldId == 0 && CreateExportShape(ref OOBSL_R_ExportShape, ref OOBSL_R_ExportShapeRec, DB_BPD_FOLDER + @"\" + TekDef.ShapePrefix + "_OOPRP", ExportShapeType.OOPRP, PrjString) == false)
+                                                if (FieldId == 0 && CreateExportShape(ref OOBSL_R_ExportShape, ref OOBSL_R_ExportShapeRec, OOPR_FOLDER + @"\" + TekDef.ShapePrefix + "_OOPRP", ExportShapeType.OOPRP, PrjString) == false)
                                                 {
                                                     Wait.WaitFinish();
                                                     Interaction.MsgBox("Ошибка при формировании файла " + TekDef.ShapePrefix + "_OOPRP", MsgBoxStyle.Critical);
@@ -698,7 +698,7 @@ namespace SherpaProject
                                     foreach (var oMyStrikeDip in oStrikeDipCollection)
                                     {
                                         FieldId = checked(FieldId + 1);
-                                        if (FieldId == 0 && CreateExportShape(ref OOBSL_R_ExportShape, ref OOBSL_R_ExportShapeRec, DB_BPD_FOLDER + @"\BEDD_OOPRP", ExportShapeType.BEDD, PrjString) == false)
+                                        if (FieldId == 0 && CreateExportShape(ref OOBSL_R_ExportShape, ref OOBSL_R_ExportShapeRec, OOPR_FOLDER + @"\BEDD_OOPRP", ExportShapeType.BEDD, PrjString) == false)
                                         {
                                             Wait.WaitFinish();
                                             Interaction.MsgBox("Ошибка при формировании файла BEDD_OOPRP", MsgBoxStyle.Critical);
