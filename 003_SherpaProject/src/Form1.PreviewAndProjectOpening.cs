@@ -234,9 +234,9 @@ namespace SherpaProject {
         private string TestTmpFolderFreeSpace(string SelectedPath, long MinFreeSpace) {
             long FreeSpace;
             string DiskName = System.IO.Directory.GetDirectoryRoot(SelectedPath).ToUpper();
-            FreeSpace = (long)WinSpace.ComputeFreeSpace(SelectedPath);
+            FreeSpace = WinSpace.ComputeFreeSpace(SelectedPath);
             //переделм в мегабайты
-            FreeSpace = (long)Math.Round((double)((double)FreeSpace / 1000000.0));
+            FreeSpace = (long)Math.Round((double)FreeSpace / 1000000.0);
             if ((double)FreeSpace / 1000 < MinFreeSpace) {
                 return "Выбрана рабочая папка " + SelectedPath + "\r\nна диске " + DiskName + " около " + Strings.Trim(Conversion.Str(FreeSpace)) + " Мбт свободной памяти\r\n(желательно не менее " + Strings.Trim(Conversion.Str(MinFreeSpace) + " Гбт)");
             }
@@ -280,14 +280,14 @@ namespace SherpaProject {
                 //вычислить масштаб картинки
                 PanelDef Scr=null;
                 if (PreViewPanelPars.Scale < 0) {
-                    var _with1 = new System.Drawing.Size((int)PreViewMapPanel.Width, (int)PreViewMapPanel.Height);
+                    var _with1 = new System.Drawing.Size(PreViewMapPanel.Width, PreViewMapPanel.Height);
                     Scr = new PanelDef(_with1, new PointD(R.xCenter, R.yCenter), (MyProject.MinScale + MyProject.MaxScale) / 2, (double)G.DpiX, (double)G.DpiY, MyProject.CoordDef);
                     double DpiX, DpiY, PanelW, PanelH, kX, kY, k;
                     PointD XYc;
                     DpiX = (double)G.DpiX;
                     DpiY = (double)G.DpiY;
-                    PanelW = (double)(PreViewMapPanel.Width - 10) * 0.0254 / (double)DpiX;
-                    PanelH = (double)(PreViewMapPanel.Height - 10) * 0.0254 / (double)DpiY;
+                    PanelW = (double)(PreViewMapPanel.Width - 10) * 0.0254 / DpiX;
+                    PanelH = (double)(PreViewMapPanel.Height - 10) * 0.0254 / DpiY;
                     kX = PanelW / (R.width * MyProject.CoordDef.x2m);
                     kY = PanelH / (R.height * MyProject.CoordDef.x2m);
                     k = Math.Min(kX, kY);
@@ -297,7 +297,7 @@ namespace SherpaProject {
                     PreViewPanelPars.PanelPos = Scr.PanelPosUp;
                     PreViewPanelPars.Scale = Scr.Scale;
                 }
-                var _with2 = new Size((int)PreViewMapPanel.Width, (int)PreViewMapPanel.Height);
+                var _with2 = new Size(PreViewMapPanel.Width, PreViewMapPanel.Height);
                 Scr = new PanelDef(_with2, PreViewPanelPars.PanelPos, PreViewPanelPars.Scale, (double)G.DpiX, (double)G.DpiY, MyProject.CoordDef);
 
                 //нарисовать картинку
@@ -316,7 +316,7 @@ namespace SherpaProject {
                 //нарисовать координату целевого пикселя
 
                 if (PreViewPanelPars.TargetPointXY != null) {
-                    var P = new Pen((Color)Color.Red, 2);
+                    var P = new Pen(Color.Red, 2);
                     P.DashStyle = System.Drawing.Drawing2D.DashStyle.Solid;
                     Point MyPt = Scr.get_ij_PanelPxls(PreViewPanelPars.TargetPointXY);
                     if (MyPt.Y >= 0) {
@@ -325,7 +325,7 @@ namespace SherpaProject {
                         int Y1;
                         int Y2;
                         X1 = 0;
-                        X2 = (int)PreViewMapPanel.Width;
+                        X2 = PreViewMapPanel.Width;
                         Y1 = MyPt.Y;
                         Y2 = Y1;
                         G.DrawLine(P, X1, Y1, X2, Y2);
@@ -338,7 +338,7 @@ namespace SherpaProject {
                         X1 = MyPt.X;
                         Y1 = 0;
                         X2 = X1;
-                        Y2 = (int)PreViewMapPanel.Height;
+                        Y2 = PreViewMapPanel.Height;
                         G.DrawLine(P, X1, Y1, X2, Y2);
                     }
                     P.Dispose();
