@@ -171,7 +171,7 @@ namespace SherpaProject
                 i = WinSpace.ComputeFreeSpace(j.ResFolder);
                 s = WinSpace.TargetSpace(MyProject.ProjectFolder + @"\" + "BASE" + @"\" + "images" + @"\", "*.*", true);
                 long Reserv = 20000000L;
-                if (s + (long)Reserv > i)
+                if (s + Reserv > i)
                 {
                     Wait.WaitFinish();
                     Interaction.MsgBox("На заданном Вами диске недостаточно места" + "\r\n" + "для формирования полевых журналов", MsgBoxStyle.Exclamation);
@@ -247,7 +247,7 @@ namespace SherpaProject
             ExtRouteProperties RouteProps;
             ObsPoint NoRoutObs;
             res = "";
-            var Report = new FieldObsWordDoc(DocPath, (int)Job.FieldObsDocWithPhoto != 0);
+            var Report = new FieldObsWordDoc(DocPath, Job.FieldObsDocWithPhoto != DocumentsJob.DocWithPhotoType.None);
             Report.Open(Aspose.Words.PaperSize.A4, Aspose.Words.Orientation.Portrait, 25d, 10d, -1d, -1d);
             CreateFieldobsDocHeader(Report, Job, R, R_BegIndx, R_EndIndx);
             SamplesTypeList = new SamplesType();
