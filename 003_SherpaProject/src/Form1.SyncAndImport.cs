@@ -202,7 +202,7 @@ namespace SherpaProject
             }
             else
             {
-                if (MyFile.TypeShp != 1)
+                if (MyFile.TypeShp != (int)MapTools.ShapeLib.ShapeType.Point)
                 {
                     Er = "Shape не точечного типа";
                 }
