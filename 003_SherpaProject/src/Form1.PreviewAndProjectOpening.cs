@@ -280,8 +280,7 @@ namespace SherpaProject {
                 //вычислить масштаб картинки
                 PanelDef Scr=null;
                 if (PreViewPanelPars.Scale < 0) {
-                    var _with1 = new System.Drawing.Size(PreViewMapPanel.Width, PreViewMapPanel.Height);
-                    Scr = new PanelDef(_with1, new PointD(R.xCenter, R.yCenter), (MyProject.MinScale + MyProject.MaxScale) / 2, (double)G.DpiX, (double)G.DpiY, MyProject.CoordDef);
+                    Scr = new PanelDef(new System.Drawing.Size(PreViewMapPanel.Width, PreViewMapPanel.Height), new PointD(R.xCenter, R.yCenter), (MyProject.MinScale + MyProject.MaxScale) / 2, (double)G.DpiX, (double)G.DpiY, MyProject.CoordDef);
                     double DpiX, DpiY, PanelW, PanelH, kX, kY, k;
                     PointD XYc;
                     DpiX = (double)G.DpiX;
@@ -297,8 +296,7 @@ namespace SherpaProject {
                     PreViewPanelPars.PanelPos = Scr.PanelPosUp;
                     PreViewPanelPars.Scale = Scr.Scale;
                 }
-                var _with2 = new Size(PreViewMapPanel.Width, PreViewMapPanel.Height);
-                Scr = new PanelDef(_with2, PreViewPanelPars.PanelPos, PreViewPanelPars.Scale, (double)G.DpiX, (double)G.DpiY, MyProject.CoordDef);
+                Scr = new PanelDef(new Size(PreViewMapPanel.Width, PreViewMapPanel.Height), PreViewPanelPars.PanelPos, PreViewPanelPars.Scale, (double)G.DpiX, (double)G.DpiY, MyProject.CoordDef);
 
                 //нарисовать картинку
 
@@ -412,8 +410,7 @@ namespace SherpaProject {
                 for (I = 0; I <= MyProject.workLayers.WorkLayers.Count - 1; I++) {
                     var WL = MyProject.workLayers.WorkLayers[I];
                     BaseEl = WL.BaseElRef;
-                    var _with3 = BaseEl;
-                    if (_with3 is RasterLayer) {
+                    if (BaseEl is RasterLayer) {
                         Layer = (RasterLayer)BaseEl;
                         if (ComputeAllRectXY_work == null) {
                             ComputeAllRectXY_work = Layer.Img.VariantXYrect_0;
@@ -436,8 +433,7 @@ namespace SherpaProject {
                 //в этом режиме есть указатель на workLayer
                 var WL = MyProject.workLayers.WorkLayers[workLayerIndx];
                 BaseEl = WL.BaseElRef;
-                var _with4 = BaseEl;
-                if (_with4 is RasterLayer) {
+                if (BaseEl is RasterLayer) {
                     Layer = (RasterLayer)BaseEl;
                     ComputeAllRectXY_work = Layer.Img.VariantXYrect_0;
                 } else {
@@ -520,8 +516,7 @@ namespace SherpaProject {
                     var WL = MyProject.workLayers.WorkLayers[I];
                     if (WL.Show && WL.Transparency > 0) {
                         BaseEl = WL.BaseElRef;
-                        var _with5 = BaseEl;
-                        if (_with5 is RasterGroup) {
+                        if (BaseEl is RasterGroup) {
                             Group = (RasterGroup)BaseEl;
                             for (J = 0; J <= Group.Layers.Count - 1; J++) {
                                 WorkLayerItem = Group.Layers[J];
@@ -544,8 +539,7 @@ namespace SherpaProject {
                 var WL = MyProject.workLayers.WorkLayers[workLayerIndx];
                 if (WL.Show && WL.Transparency > 0) {
                     BaseEl = WL.BaseElRef;
-                    var _with6 = BaseEl;
-                    if (_with6 is RasterGroup) {
+                    if (BaseEl is RasterGroup) {
                         Group = (RasterGroup)BaseEl;
                         for (J = 0; J <= Group.Layers.Count - 1; J++) {
                             WorkLayerItem = Group.Layers[J];
