@@ -85,8 +85,7 @@ namespace SherpaProject
                     Authors = new List<string>();
                     foreach (object checkedItem in My.MyProject.Forms.Form1.DocumentsAuthorsCheckedListBox.CheckedItems)
                     {
-                        var obj = RuntimeHelpers.GetObjectValue(checkedItem);
-                        Authors.Add(obj.ToString());
+                        Authors.Add(RuntimeHelpers.GetObjectValue(checkedItem).ToString());
                     }
 
                     if (Authors.Count == 0)
@@ -761,10 +760,9 @@ namespace SherpaProject
                         TypeCodes.Add(SampleType.Id);
                     }
 
-                    var PetrogDesc = Sample.PetrogDesc;
                     r.Els.Add(new ObservationSampleDefForJournal(Sample.SampleNum, 
                                                                  Sample.FieldDesc, 
-                                                                 PetrogDesc, 
+                                                                 Sample.PetrogDesc, 
                                                                  BegDist, EndDist, TypeCodes));
                 }
 
