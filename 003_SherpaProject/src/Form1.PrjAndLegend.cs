@@ -288,8 +288,7 @@ namespace SherpaProject
 
         private string WriteDplPar(double Val)
         {
-            string sVal = Conversion.Str(Val).Trim().Replace(",", ".");
-            return sVal;
+            return Conversion.Str(Val).Trim().Replace(",", ".");
         }
 
 
