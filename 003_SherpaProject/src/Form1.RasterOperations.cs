@@ -460,8 +460,7 @@ namespace SherpaProject
             if (string.Compare(newFile, "") == 0)
                 return null;
             NewRasterLayer.FileRelPath = newFile + ".tlbmp";
-            string Comment = Strings.Trim(RasterDefEditCommentTextBox.Text);
-            NewRasterLayer.Comment = Comment;
+            NewRasterLayer.Comment = Strings.Trim(RasterDefEditCommentTextBox.Text);
             return NewRasterLayer;
         }
 
