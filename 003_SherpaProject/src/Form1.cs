@@ -568,8 +568,7 @@ namespace SherpaProject
         private void NewProjectFindPathButton_Click(object sender, System.EventArgs e)
         {
             var folderDlg = new System.Windows.Forms.FolderBrowserDialog();
-            System.Windows.Forms.DialogResult result = folderDlg.ShowDialog();
-            if ((result == System.Windows.Forms.DialogResult.OK))
+            if ((folderDlg.ShowDialog() == System.Windows.Forms.DialogResult.OK))
             {
                 NewProjectPathTextBox.Text = folderDlg.SelectedPath;
             }
