@@ -396,8 +396,7 @@ namespace SherpaProject
         {
             FolderBrowserDialog FW = new FolderBrowserDialog();
             FW.Description = "Задать папку для расположения копируемого проекта";
-            var tmpResult = FW.ShowDialog();
-            if (tmpResult == DialogResult.OK)
+            if (FW.ShowDialog() == DialogResult.OK)
             {
                 var tmpStr = Strings.Trim(FW.SelectedPath);
                 CopyFromTabletWinTextBox.Text = tmpStr;
