@@ -12,7 +12,7 @@ namespace SherpaProject
         private void ExecuteSyncOperationButton_Click(object sender, EventArgs e)
         {
             SyncOperations MyOpOptions;
-            List<string> ProcessedTables;
+            List<string> ReleasedRasters;
             if (SyncProjectPathTextBox.Text == "")
             {
                 Interaction.MsgBox("Не задан проект для синхронизации данных", MsgBoxStyle.Exclamation);
@@ -102,17 +102,17 @@ namespace SherpaProject
             ExProject.Save();
             string sourcePrjFolder = ExProject.ProjectFolder;
             ExProject.Close();
-            int projectType = 0;
+            int releaseKind = 0;
             if (MyOpOptions.dB)
-                projectType = 1;
+                releaseKind = 1;
             if (MyOpOptions.Rasters)
-                projectType = 2;
-            ProcessedTables = new List<string>();
-            if (projectType == 2)
-                ProcessedTables = null;
-            if (projectType != 0)
+                releaseKind = 2;
+            ReleasedRasters = new List<string>();
+            if (releaseKind == 2)
+                ReleasedRasters = null;
+            if (releaseKind != 0)
             {
-                MyProject.TemporarilyRelease_dB(ProcessedTables);
+                MyProject.TemporarilyRelease_dB(ReleasedRasters);
             }
             if (tmpMtpFolder.LinkedProject == MtpSherpaFolder.LinkedSherpaClassKind.ExtProject)
             {
@@ -150,7 +150,7 @@ namespace SherpaProject
                     SyncOperations.ResetAllFiles(mySourceFolder, myDestFolder, myExt);
                 }
             }
-            MyProject.RestoreTemporarilyFreed_dB(ProcessedTables);
+            MyProject.RestoreTemporarilyFreed_dB(ReleasedRasters);
             Wait.WaitFinish();
             Interaction.MsgBox("Операция выполнена", MsgBoxStyle.Information);
             SyncProjectPathTextBox.Text = "";
