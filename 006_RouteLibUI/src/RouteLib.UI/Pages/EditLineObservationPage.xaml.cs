@@ -42,7 +42,7 @@ namespace RouteLib.UI.Pages
 
                     maxCodeValue++;
 
-                    var contractor = new Author
+                    var newAuthor = new Author
                         {
                             Name = dialog.Author.Text,
                             Id = Guid.NewGuid(),
@@ -50,8 +50,8 @@ namespace RouteLib.UI.Pages
                         };
 
 
-                    bvm.Authors.Insert(bvm.Authors.Count() - 1, contractor);
-                    bvm.Author = contractor;
+                    bvm.Authors.Insert(bvm.Authors.Count() - 1, newAuthor);
+                    bvm.Author = newAuthor;
                 }
                 else
                 {
