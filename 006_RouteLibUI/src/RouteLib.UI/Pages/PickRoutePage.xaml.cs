@@ -62,8 +62,7 @@ namespace RouteLib.UI.Pages
         {
             var a = p.X - q.X;
             var b = p.Y - q.Y;
-            var distance = Math.Sqrt(a * a + b * b);
-            return distance;
+            return Math.Sqrt(a * a + b * b);
         }
 
         #endregion
