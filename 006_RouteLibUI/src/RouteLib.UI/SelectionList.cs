@@ -73,8 +73,7 @@ namespace RouteLib.UI
 
         public IEnumerable<U> GetSelection<U>(Func<SelectionItem<T>, U> expression)
         {
-            var selection = this.Where(e => e.IsSelected).Select(expression);
-            return selection;
+            return this.Where(e => e.IsSelected).Select(expression);
         }
 
         private void item_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
