@@ -149,8 +149,7 @@ namespace RouteLib.UI.ViewModels
             {
                 if (IsValid)
                 {
-                    var oldState = Context.Entry(CurrentObject).State;
-                    switch (oldState)
+                    switch (Context.Entry(CurrentObject).State)
                     {
                         case EntityState.Detached:
                             insertObject();
@@ -187,8 +186,7 @@ namespace RouteLib.UI.ViewModels
                 Context.UndoChanges();
                 throw dbUpdateEx;
             }
-            SelectObservationEventArgs eventArgs = new SelectObservationEventArgs(CurrentObject.Point);
-            OnSelectObject(this, eventArgs);
+            OnSelectObject(this, new SelectObservationEventArgs(CurrentObject.Point));
         }
 
         // Добавление нового внемаршрутного объекта наблюдения       
@@ -218,8 +216,7 @@ namespace RouteLib.UI.ViewModels
                 Context.UndoChanges();
                 throw dbUpdateEx;
             }
-            SelectObservationEventArgs eventArgs = new SelectObservationEventArgs(CurrentObject.Point);
-            OnSelectObject(this, eventArgs);
+            OnSelectObject(this, new SelectObservationEventArgs(CurrentObject.Point));
         }
 
         #endregion
