@@ -209,8 +209,7 @@ namespace RouteLib.UI.ViewModels
 
 		private Point createCurrentObject(PointTypeEnum pointType, double lon, double lat)
 		{
-			System.Guid id = this.NewId();
-			Point p = new Point() { Id = id };
+			Point p = new Point() { Id = this.NewId() };
 			p.Lon = lon;
 			p.Lat = lat;
 			p.PointType = pointType;
@@ -383,8 +382,7 @@ namespace RouteLib.UI.ViewModels
 			try
 			{
 				Context.SaveChanges();
-				var arg = new SelectObservationEventArgs(CurrentObject);
-				OnSelectObject(this, arg);
+				OnSelectObject(this, new SelectObservationEventArgs(CurrentObject));
 			}
 			catch (DbUpdateException dbEx)
 			{
@@ -460,8 +458,7 @@ namespace RouteLib.UI.ViewModels
                 ShowMessage(ex.Message, "Ошибка", MessageBoxButton.OK, null);
                 return;
 			}
-			var arg = new SelectObservationEventArgs(CurrentObject);
-			OnSelectObject(this, arg);
+			OnSelectObject(this, new SelectObservationEventArgs(CurrentObject));
 		}
 
 		private void putPhotoSets(Point point)
