@@ -125,8 +125,7 @@ namespace RouteLib.UI.ViewModels
                 Context.UndoChanges();
                 ModernDialog.ShowMessage(ex.Message, "Ошибка", MessageBoxButton.OK);
             }
-            var ev = new SelectUserObjectEventArgs(CurrentObject);
-            OnSelectObject(this, ev);
+            OnSelectObject(this, new SelectUserObjectEventArgs(CurrentObject));
             
         }
 
