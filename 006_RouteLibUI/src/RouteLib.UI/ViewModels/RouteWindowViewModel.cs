@@ -125,8 +125,7 @@ namespace RouteLib.UI.ViewModels
             Route route = param as Route;
             if (route != null)
             {
-                SelectRouteEventArgs e = new SelectRouteEventArgs(route);
-                OnSelectObject(this, e);
+                OnSelectObject(this, new SelectRouteEventArgs(route));
             }
         }
         #endregion // Private Methods
