@@ -26,8 +26,7 @@ namespace RouteLib.UI
 
         private void ModernWindow_Loaded(object sender, RoutedEventArgs e)
         {
-            var OSVersion = Environment.OSVersion;
-            var version = OSVersion.Version;
+            var version = Environment.OSVersion.Version;
             if (version.Major == 10)
             {
                 this.WindowState = WindowState.Normal;
