@@ -26,8 +26,7 @@ namespace RouteLib.UI
 
         private void ModernWindow_Loaded(object sender, RoutedEventArgs e)
         {
-            var os = Environment.OSVersion;
-            var ver = os.Version;
+            var ver = Environment.OSVersion.Version;
             if (ver.Major == 10)
             {
                 this.WindowState = WindowState.Normal;
