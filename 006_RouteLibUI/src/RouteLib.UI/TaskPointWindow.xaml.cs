@@ -25,8 +25,7 @@ namespace RouteLib.UI
         }
         private void ModernWindow_Loaded(object sender, RoutedEventArgs e)
         {
-            var osVersion = System.Environment.OSVersion;
-            var v = osVersion.Version;
+            var v = System.Environment.OSVersion.Version;
             if (v.Major == 10)
             {
                 this.WindowState = WindowState.Normal; //fix for win10 bug - window WindowState must be initial Normal to maximime correct 
