@@ -35,5 +35,17 @@ namespace Sherpa.Tests
             Assert.True(rp.InLineString);
             Assert.Equal(PointTypeEnum.Vertex, rp.Point.PointType);
         }
+
+        // маршрут, открытый для правки, несёт свою дату, а не сегодняшнюю
+        // (модель представления, которую строит EditRouteViewModel; сама страница WPF под Mono не открывается)
+        [Fact]
+        public void EditRouteKeepsStoredDate()
+        {
+            var route = Route.CreateRoute();
+            route.Author = new Author { Code = "ИВ" };
+            route.RouteDate = new System.DateTimeOffset(2015, 7, 10, 0, 0, 0, System.TimeSpan.FromHours(3));
+            var view = new RouteLib.UI.ViewModels.RouteViewModel(route);
+            Assert.Equal(new System.DateTime(2015, 7, 10), view.RouteDate);
+        }
     }
 }

@@ -32,6 +32,7 @@ namespace RouteLib.UI.ViewModels
             routeCode = dto.Code;
             firstPointNum = dto.FirstPointNum;
             routeNum = dto.RouteNum;
+            routeDate = dto.RouteDate.DateTime;
             this.nom = dto.Nom;
             author = dto.Author;
             objectives = dto.Objectives;
